@@ -1,0 +1,174 @@
+// Stand-in for the MES server behind the API library: one in-memory MES per loadLibrary(). This file holds
+// the shared table code, the data file, the checks every function makes, the error texts and the trace.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using com.daltenor.mes.imsapi.domain.container;
+
+namespace com.daltenor.mes.imsapi.client.dotnet {
+    internal partial class StandIn : IIMSApiDotNet {
+        internal const string DATA_FILE = "standin-data.txt";
+        private const int OK = 0;
+
+        private static readonly Dictionary<IMSApiDotNetErrors, string> errorTexts = new Dictionary<IMSApiDotNetErrors, string> {
+            { IMSApiDotNetErrors.NO_ERRORS, "No errors." },
+            { IMSApiDotNetErrors.NOT_INITIALIZED, "The library is not initialised." },
+            { IMSApiDotNetErrors.DATA_FILE_ERROR, "The data file is missing or unreadable." },
+            { IMSApiDotNetErrors.INVALID_SESSION, "The session is invalid or has ended." },
+            { IMSApiDotNetErrors.UNKNOWN_STATION, "The station is unknown." },
+            { IMSApiDotNetErrors.LOGIN_FAILED, "Unknown user or wrong password." },
+            { IMSApiDotNetErrors.INVALID_REGISTRATION_TYPE, "The registration type must be S or U." },
+            { IMSApiDotNetErrors.UNKNOWN_ERROR_CODE, "The error code is unknown." },
+            { IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH, "The number of values does not fit the number of keys." },
+            { IMSApiDotNetErrors.OBJECT_NOT_FOUND, "The object does not exist." },
+            { IMSApiDotNetErrors.INVALID_JSON, "The JSON text is invalid." },
+            { IMSApiDotNetErrors.ATTRIBUTE_NOT_DEFINED, "The attribute is not defined for this object type." },
+            { IMSApiDotNetErrors.VALUE_EXISTS, "The value exists and may not be overwritten." },
+            { IMSApiDotNetErrors.VALUE_MISMATCH, "The value differs from the stored one." },
+        };
+
+        private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
+        private readonly HashSet<long> sessions = new HashSet<long>();
+        private long lastSessionId;
+        private bool initialized;
+
+        private static int Code(IMSApiDotNetErrors error) {
+            return (int)error;
+        }
+
+        /// <summary>The rows of a table; a table that nothing wrote yet is empty.</summary>
+        private List<Row> Table(string name) {
+            if (!tables.TryGetValue(name, out List<Row> rows)) {
+                rows = new List<Row>();
+                tables[name] = rows;
+            }
+            return rows;
+        }
+
+        /// <summary>A scalar parameter's key: its name in upper snake case (workOrderNumber -> WORK_ORDER_NUMBER).</summary>
+        internal static string Key(string name) {
+            StringBuilder key = new StringBuilder();
+            for (int i = 0; i < name.Length; i++) {
+                if (i > 0 && char.IsUpper(name[i]) && !char.IsUpper(name[i - 1])) key.Append('_');
+                key.Append(char.ToUpperInvariant(name[i]));
+            }
+            return key.ToString();
+        }
+
+        /// <summary>A row matches when it holds every filter key with an equal value.</summary>
+        private static bool Matches(Row row, IEnumerable<KeyValuePair<string, string>> filters) {
+            return filters.All(f => row.TryGetValue(f.Key, out string value) && value == f.Value);
+        }
+
+        private static IEnumerable<KeyValuePair<string, string>> Pairs(KeyValue[] filters) {
+            return (filters ?? new KeyValue[0]).Select(f => new KeyValuePair<string, string>(f.key, f.value));
+        }
+
+        private static IEnumerable<KeyValuePair<string, string>> Pairs(params string[] keysAndValues) {
+            for (int i = 0; i + 1 < keysAndValues.Length; i += 2) {
+                yield return new KeyValuePair<string, string>(keysAndValues[i], keysAndValues[i + 1]);
+            }
+        }
+
+        /// <summary>The rows of a table that match every filter.</summary>
+        private IEnumerable<Row> Select(string table, IEnumerable<KeyValuePair<string, string>> filters) {
+            return Table(table).Where(row => Matches(row, filters)).ToList();
+        }
+
+        private Row Find(string table, params string[] keysAndValues) {
+            return Select(table, Pairs(keysAndValues)).FirstOrDefault();
+        }
+
+        /// <summary>Each row's values for the result keys in their order, "" for a key it lacks, all rows in one flat array.</summary>
+        private static string[] Values(IEnumerable<Row> rows, string[] resultKeys) {
+            resultKeys = resultKeys ?? new string[0];
+            return rows.SelectMany(row => resultKeys.Select(k => row.TryGetValue(k, out string v) ? v : "")).ToArray();
+        }
+
+        /// <summary>Adds a row, or updates the stored row that matches it on the given key fields.</summary>
+        private Row Put(string table, Row row, params string[] keyFields) {
+            Row stored = Table(table).FirstOrDefault(r => keyFields.All(k => r.TryGetValue(k, out string v) && row.TryGetValue(k, out string w) && v == w));
+            if (stored == null) {
+                stored = new Row();
+                Table(table).Add(stored);
+            }
+            foreach (KeyValuePair<string, string> field in row) stored[field.Key] = field.Value;
+            return stored;
+        }
+
+        /// <summary>Reads the values as rows of keys.Length; a count that is not a whole number of rows gives null.</summary>
+        private static List<Row> Rows(string[] keys, string[] values) {
+            keys = keys ?? new string[0];
+            values = values ?? new string[0];
+            if (keys.Length == 0 ? values.Length > 0 : values.Length % keys.Length != 0) return null;
+            List<Row> rows = new List<Row>();
+            for (int i = 0; i < values.Length; i += keys.Length) {
+                Row row = new Row();
+                for (int k = 0; k < keys.Length; k++) row[keys[k]] = values[i + k];
+                rows.Add(row);
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Writes the uploaded rows, each with the scope fields added; a row whose first key's value matches a
+        /// stored row of the same scope updates it, else it is added. One "0" per row written.
+        /// </summary>
+        private int Upload(string table, string[] keys, string[] values, Row scope, out string[] results) {
+            results = null;
+            List<Row> rows = Rows(keys, values);
+            if (rows == null) return Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH);
+            foreach (Row row in rows) {
+                foreach (KeyValuePair<string, string> field in scope ?? new Row()) row[field.Key] = field.Value;
+                Put(table, row, (scope ?? new Row()).Keys.Append(keys[0]).ToArray());
+            }
+            results = rows.Select(r => "0").ToArray();
+            return OK;
+        }
+
+        /// <summary>Reads the data file beside this library into the tables.</summary>
+        private int LoadData() {
+            string path = Path.Combine(Path.GetDirectoryName(typeof(StandIn).Assembly.Location), DATA_FILE);
+            tables.Clear();
+            try {
+                foreach (string line in File.ReadAllLines(path)) {
+                    if (line.Trim().Length == 0 || line.TrimStart().StartsWith("#")) continue;
+                    string[] parts = line.Split('\t');
+                    Row row = new Row();
+                    foreach (string field in parts.Skip(1)) {
+                        int eq = field.IndexOf('=');
+                        if (eq <= 0) return Code(IMSApiDotNetErrors.DATA_FILE_ERROR);
+                        row[field.Substring(0, eq)] = field.Substring(eq + 1);
+                    }
+                    Table(parts[0]).Add(row);
+                }
+            } catch (IOException) {
+                return Code(IMSApiDotNetErrors.DATA_FILE_ERROR);
+            } catch (UnauthorizedAccessException) {
+                return Code(IMSApiDotNetErrors.DATA_FILE_ERROR);
+            }
+            return OK;
+        }
+
+        /// <summary>
+        /// The checks every function makes, in order: the library is initialised, the session is open,
+        /// the station (where one is passed) is in the data file.
+        /// </summary>
+        private int Begin(IMSApiSessionContextStruct sessionContext, string stationNumber = null) {
+            if (!initialized) return Code(IMSApiDotNetErrors.NOT_INITIALIZED);
+            if (sessionContext == null || !sessions.Contains(sessionContext.sessionId)) return Code(IMSApiDotNetErrors.INVALID_SESSION);
+            if (stationNumber != null && Find("station", "STATION_NUMBER", stationNumber) == null) return Code(IMSApiDotNetErrors.UNKNOWN_STATION);
+            return OK;
+        }
+
+        /// <summary>Writes the trace line of a call and returns its result.</summary>
+        private static int End(int result, [CallerMemberName] string function = null) {
+            Trace.WriteLine(function + " returned " + result);
+            return result;
+        }
+    }
+}
