@@ -34,6 +34,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         ATTRIBUTE_NOT_DEFINED = -11,
         VALUE_EXISTS = -12,
         VALUE_MISMATCH = -13,
+        BATCH_COMPLETE = -14,
     }
 }
 

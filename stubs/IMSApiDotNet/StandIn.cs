@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -29,6 +30,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.ATTRIBUTE_NOT_DEFINED, "The attribute is not defined for this object type." },
             { IMSApiDotNetErrors.VALUE_EXISTS, "The value exists and may not be overwritten." },
             { IMSApiDotNetErrors.VALUE_MISMATCH, "The value differs from the stored one." },
+            { IMSApiDotNetErrors.BATCH_COMPLETE, "The batch is complete." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
@@ -87,6 +89,32 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         private static string[] Values(IEnumerable<Row> rows, string[] resultKeys) {
             resultKeys = resultKeys ?? new string[0];
             return rows.SelectMany(row => resultKeys.Select(k => row.TryGetValue(k, out string v) ? v : "")).ToArray();
+        }
+
+        /// <summary>The values of the matching rows of a table for the result keys.</summary>
+        private string[] Get(string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys) {
+            return Values(Select(table, filters), resultKeys);
+        }
+
+        /// <summary>The rows of a table that share at least one key with a parent row and agree on every key they share.</summary>
+        private IEnumerable<Row> Joined(IEnumerable<Row> parents, string table) {
+            List<Row> parentRows = parents.ToList();
+            return Table(table).Where(row => parentRows.Any(parent => {
+                List<string> shared = row.Keys.Where(parent.ContainsKey).ToList();
+                return shared.Count > 0 && shared.All(k => row[k] == parent[k]);
+            })).ToList();
+        }
+
+        /// <summary>Filters as a row.</summary>
+        private static Row Scope(KeyValue[] filters) {
+            Row scope = new Row();
+            foreach (KeyValue filter in filters ?? new KeyValue[0]) scope[filter.key] = filter.value;
+            return scope;
+        }
+
+        /// <summary>A number or flag in its invariant text form.</summary>
+        private static string Text(IFormattable value) {
+            return value.ToString(null, CultureInfo.InvariantCulture);
         }
 
         /// <summary>Adds a row, or updates the stored row that matches it on the given key fields.</summary>
