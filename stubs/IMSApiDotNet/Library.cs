@@ -35,6 +35,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         VALUE_EXISTS = -12,
         VALUE_MISMATCH = -13,
         BATCH_COMPLETE = -14,
+        QUANTITY_EXCEEDED = -15,
+        UNKNOWN_COLUMN = -16,
+        FORMULA_ERROR = -17,
+        WRONG_ARGUMENT_COUNT = -18,
     }
 }
 

@@ -155,12 +155,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         public int attribCreateAttributeClass(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeClassCreateFilter, string[] classCreateKeys, string[] classCreateValues, string[] classCreateResultKeys, ref string[] classCreateResultValues) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            Row scope = Scope(attributeClassCreateFilter);
-            result = Upload("attributeClass", classCreateKeys, classCreateValues, scope, out string[] written);
-            if (result != OK) return End(result);
-            List<Row> rows = Rows(classCreateKeys, classCreateValues);
-            classCreateResultValues = Values(rows.Select(row => Select("attributeClass", scope.Concat(Pairs(classCreateKeys[0], row[classCreateKeys[0]]))).First()), classCreateResultKeys);
-            return End(OK);
+            List<Row> written = new List<Row>();
+            result = Upload("attributeClass", classCreateKeys, classCreateValues, Scope(attributeClassCreateFilter), out _, written);
+            if (result == OK) classCreateResultValues = Values(written, classCreateResultKeys);
+            return End(result);
         }
 
         public int attribManageAttributeClassAttribute(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeClassManageAttributeFilter, string[] classAttributeKeys, string[] classAttributeValues, ref string[] classAttributeResultValues) {

@@ -2,6 +2,7 @@
 // the shared table code, the data file, the checks every function makes, the error texts and the trace.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -31,6 +32,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.VALUE_EXISTS, "The value exists and may not be overwritten." },
             { IMSApiDotNetErrors.VALUE_MISMATCH, "The value differs from the stored one." },
             { IMSApiDotNetErrors.BATCH_COMPLETE, "The batch is complete." },
+            { IMSApiDotNetErrors.QUANTITY_EXCEEDED, "The quantity is more than remains." },
+            { IMSApiDotNetErrors.UNKNOWN_COLUMN, "The column is not one of the object's columns." },
+            { IMSApiDotNetErrors.FORMULA_ERROR, "The expression could not be evaluated." },
+            { IMSApiDotNetErrors.WRONG_ARGUMENT_COUNT, "The number of arguments does not fit the function." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
@@ -144,18 +149,47 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
         /// <summary>
         /// Writes the uploaded rows, each with the scope fields added; a row whose first key's value matches a
-        /// stored row of the same scope updates it, else it is added. One "0" per row written.
+        /// stored row of the same scope updates it, else it is added. One "0" per row written; the stored rows go to written.
         /// </summary>
-        private int Upload(string table, string[] keys, string[] values, Row scope, out string[] results) {
+        private int Upload(string table, string[] keys, string[] values, Row scope, out string[] results, List<Row> written = null) {
             results = null;
             List<Row> rows = Rows(keys, values);
             if (rows == null) return Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH);
             foreach (Row row in rows) {
                 foreach (KeyValuePair<string, string> field in scope ?? new Row()) row[field.Key] = field.Value;
-                Put(table, row, (scope ?? new Row()).Keys.Append(keys[0]).ToArray());
+                Row stored = Put(table, row, (scope ?? new Row()).Keys.Append(keys[0]).ToArray());
+                written?.Add(stored);
             }
             results = rows.Select(r => "0").ToArray();
             return OK;
+        }
+
+        /// <summary>
+        /// Evaluates a formula with System.Data: each parameter is a column (a number where its value is one), the
+        /// formula the expression of one more column, over one row. Gives null and the reason when it can't be evaluated.
+        /// </summary>
+        private static string Evaluate(string expression, IEnumerable<KeyValuePair<string, string>> parameters, out string error) {
+            error = null;
+            try {
+                using (DataTable table = new DataTable { Locale = CultureInfo.InvariantCulture }) {
+                    List<KeyValuePair<string, string>> values = parameters.ToList();
+                    foreach (KeyValuePair<string, string> parameter in values) {
+                        bool number = double.TryParse(parameter.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
+                        table.Columns.Add(parameter.Key, number ? typeof(double) : typeof(string));
+                    }
+                    table.Columns.Add("RESULT", typeof(object), expression);
+                    table.Rows.Add(table.NewRow());
+                    foreach (KeyValuePair<string, string> parameter in values) {
+                        table.Rows[0][parameter.Key] = table.Columns[parameter.Key].DataType == typeof(double)
+                            ? double.Parse(parameter.Value, CultureInfo.InvariantCulture) : parameter.Value;
+                    }
+                    object result = table.Rows[0]["RESULT"];
+                    return result is IFormattable formattable ? Text(formattable) : result.ToString();
+                }
+            } catch (Exception e) when (e is DataException || e is ArgumentException || e is FormatException || e is InvalidCastException || e is OverflowException) {
+                error = e.Message;
+                return null;
+            }
         }
 
         /// <summary>Reads the data file beside this library into the tables.</summary>
