@@ -27,4 +27,9 @@ namespace com.daltenor.mes.imsapi.domain.container {
         public long mdaRootKey;
         public int adviceType;
     }
+
+    public class RuleResult {
+        public string ruleResult;
+        public int prio;
+    }
 }

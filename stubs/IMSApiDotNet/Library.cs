@@ -39,6 +39,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         UNKNOWN_COLUMN = -16,
         FORMULA_ERROR = -17,
         WRONG_ARGUMENT_COUNT = -18,
+        NO_FREE_EXTERNAL_DATA = -19,
+        EQUIPMENT_MISSING = -20,
     }
 }
 

@@ -1,7 +1,7 @@
 // Stand-in for the MES server: the custom group. Custom functions are rows of customFunction in the data file
-// (FUNCTION_NAME, PARAMETERS: the in-argument names, comma-separated, CONTENT: an expression over them). Custom
-// database objects are named by their key/value pairs: their columns are rows of dbColumn in the data file, their rows
-// are rows of dbObject carrying those pairs.
+// (FUNCTION_NAME, PARAMETERS: the in-argument names, comma-separated, CONTENT: an expression over them, RETURNS: the
+// name of its one out-argument). Custom database objects are named by their key/value pairs: their columns are rows of
+// dbColumn in the data file, their rows are rows of dbObject carrying those pairs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -100,6 +100,32 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             dbColumnUpdateResultValues = updateResults.ToArray();
             dbColumnDeleteResultValues = deletes.Select(filter => Table("dbObject").RemoveAll(row => Matches(row, scope) && Matches(row, filter)) > 0 ? OK : Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND))
                 .Select(code => Text(code)).ToArray();
+            return End(OK);
+        }
+
+        public int customGetFunctions(IMSApiSessionContextStruct sessionContext, KeyValue[] functionFilterKeyValues, string[] functionInfoResultKeys, out string[] functionInfoResultValues) {
+            functionInfoResultValues = null;
+            int result = Begin(sessionContext);
+            if (result == OK) functionInfoResultValues = Get("customFunction", Pairs(functionFilterKeyValues), functionInfoResultKeys);
+            return End(result);
+        }
+
+        /// <summary>
+        /// The functions that the filter selects; their parameters (FUNCTION_NAME, PARAMETER_INDEX, PARAMETER_NAME), their one
+        /// return value (FUNCTION_NAME, RETURN_INDEX, RETURN_NAME) and the error codes that customFunction gives for them
+        /// (FUNCTION_NAME, ERROR_CODE, ERROR_TEXT).
+        /// </summary>
+        public int customGetFunctionInfo(IMSApiSessionContextStruct sessionContext, KeyValue[] functionInfoFilterKeyValues, string[] functionInfoResultKeys, out string[] functionInfoResultValues, string[] parameterInfoResultKeys, out string[] parameterInfoResultValues, string[] returnInfoResultKeys, out string[] returnInfoResultValues, string[] errorCodeResultKeys, out string[] errorCodeResultValues) {
+            functionInfoResultValues = parameterInfoResultValues = returnInfoResultValues = errorCodeResultValues = null;
+            int result = Begin(sessionContext);
+            if (result != OK) return End(result);
+            List<Row> functions = Select("customFunction", Pairs(functionInfoFilterKeyValues)).ToList();
+            functionInfoResultValues = Values(functions, functionInfoResultKeys);
+            parameterInfoResultValues = Values(functions.SelectMany(function => function.GetValueOrDefault("PARAMETERS", "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+                .Select((name, index) => new Row { { "FUNCTION_NAME", function["FUNCTION_NAME"] }, { "PARAMETER_INDEX", Text(index) }, { "PARAMETER_NAME", name } })), parameterInfoResultKeys);
+            returnInfoResultValues = Values(functions.Select(function => new Row { { "FUNCTION_NAME", function["FUNCTION_NAME"] }, { "RETURN_INDEX", "0" }, { "RETURN_NAME", function.GetValueOrDefault("RETURNS", "") } }), returnInfoResultKeys);
+            errorCodeResultValues = Values(functions.SelectMany(function => new[] { IMSApiDotNetErrors.WRONG_ARGUMENT_COUNT, IMSApiDotNetErrors.FORMULA_ERROR }
+                .Select(error => new Row { { "FUNCTION_NAME", function["FUNCTION_NAME"] }, { "ERROR_CODE", Text(Code(error)) }, { "ERROR_TEXT", errorTexts[error] } })), errorCodeResultKeys);
             return End(OK);
         }
     }

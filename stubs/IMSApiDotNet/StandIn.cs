@@ -36,6 +36,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.UNKNOWN_COLUMN, "The column is not one of the object's columns." },
             { IMSApiDotNetErrors.FORMULA_ERROR, "The expression could not be evaluated." },
             { IMSApiDotNetErrors.WRONG_ARGUMENT_COUNT, "The number of arguments does not fit the function." },
+            { IMSApiDotNetErrors.NO_FREE_EXTERNAL_DATA, "No external data is left to hand out." },
+            { IMSApiDotNetErrors.EQUIPMENT_MISSING, "Required equipment is not set up." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
