@@ -158,7 +158,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
 
 			// errorString starts empty and holds the looked-up text only if the call succeeds.
-			result = imsapi.imsapiGetErrorText(sessionContext, errorCode, ref errorString);
+			result = imsapi.imsapiGetErrorText(sessionContext, errorCode, out errorString);
 
 			if (result != (int)IMSApiDotNetErrors.NO_ERRORS) {
 				printErrorText(result);

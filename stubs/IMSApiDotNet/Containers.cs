@@ -32,4 +32,40 @@ namespace com.daltenor.mes.imsapi.domain.container {
         public string ruleResult;
         public int prio;
     }
+
+    public class ImsApiGroupStruct {
+        public string groupName;
+        public string groupDescr;
+    }
+
+    public class ImsApiFunctionStruct {
+        public string functionName;
+        public string functionDescr;
+        public string groupName;
+        public string sinceVersion;
+    }
+
+    public class ImsApiParameterStruct {
+        public string paramName;
+        public string paramDescr;
+        public string dataType;
+        public string conditionParamName;
+        public bool hasKeys;
+        public string keyParamName;
+        public string direction;
+    }
+
+    public class ImsApiParamConditionStruct {
+        public string conditionValue;
+        public string conditionDescr;
+        public string sinceVersion;
+    }
+
+    public class ImsApiKeyStruct {
+        public string keyName;
+        public string keyDescr;
+        public string dataType;
+        public string sinceVersion;
+        public bool isRequired;
+    }
 }

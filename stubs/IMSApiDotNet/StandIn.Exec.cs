@@ -1,7 +1,7 @@
 // Stand-in for the MES server: the exec group. Formulas are named expressions (formula keys are the names, formula values
 // the expressions, or rows of the formula table in the data file that the references select: FORMULA_NAME, FORMULA);
 // parameters are a row of names and values. Rules are rows of rule in the data file (RULE_SET, RULE_TYPE, RULE: a
-// condition over the rule properties, PRIO).
+// condition over the rule properties, PRIO). Timer processes are rows of timerProcess in the data file.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -67,6 +67,29 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             }
             ruleResults = results.ToArray();
             return End(OK);
+        }
+
+        /// <summary>Evaluates the catalogue formulas that the one row of formula keys and values selects; each row gives its fields and RESULT.</summary>
+        public int execFormulaCatalog(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] formulaKeys, string[] formulaValues, string[] parameterKeys, string[] parameterValues, string[] formularResultKeys, ref string[] formularResultValues) {
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> selectors = Rows(formulaKeys, formulaValues);
+            List<Row> parameterRows = Rows(parameterKeys, parameterValues);
+            if (selectors == null || selectors.Count > 1 || parameterRows == null || parameterRows.Count > 1) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
+            List<Row> formulas = Select("formula", selectors.SelectMany(row => row)).Select(row => new Row(row)).ToList();
+            if (formulas.Count == 0) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            foreach (Row formula in formulas) {
+                formula["RESULT"] = Evaluate(formula["FORMULA"], parameterRows.FirstOrDefault() ?? new Row(), out string error);
+                if (error != null) return End(Code(IMSApiDotNetErrors.FORMULA_ERROR));
+            }
+            formularResultValues = Values(formulas, formularResultKeys);
+            return End(OK);
+        }
+
+        public int execTimerProcess(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] timerProcessFilter, string[] timerProcessResultKeys, ref string[] timerProcessResultValues) {
+            int result = Begin(sessionContext, stationNumber);
+            if (result == OK) timerProcessResultValues = Get("timerProcess", Pairs(timerProcessFilter), timerProcessResultKeys);
+            return End(result);
         }
     }
 }

@@ -112,6 +112,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             })).ToList();
         }
 
+        /// <summary>The next id of a table: one more than the highest id stored under the key.</summary>
+        private long NextId(string table, string key) {
+            return Table(table).Select(row => long.TryParse(row.GetValueOrDefault(key), out long id) ? id : 0).DefaultIfEmpty(0).Max() + 1;
+        }
+
         /// <summary>Filters as a row.</summary>
         private static Row Scope(KeyValue[] filters) {
             Row scope = new Row();
