@@ -41,6 +41,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         WRONG_ARGUMENT_COUNT = -18,
         NO_FREE_EXTERNAL_DATA = -19,
         EQUIPMENT_MISSING = -20,
+        MISSING_KEY = -21,
     }
 }
 

@@ -1,10 +1,11 @@
 // Stand-in for the MES server: the mda group. A recipe is a row of recipe (RECIPE_ID and the pairs of its recipe filters),
 // its versions rows of recipeVersion (RECIPE_VERSION_ID, MAJOR_VERSION, MINOR_VERSION, ACTIVE, ...), their rows rows of
-// recipeData. Documents are rows of document (DOCUMENT_ID, TARGET_TYPE, their attribute and data pairs), their bytes kept
-// beside them.
+// recipeData. Documents are rows of document (DOCUMENT_ID, TARGET_TYPE, ACTIVE, their attribute and data pairs), their
+// bytes kept beside them. An uploaded custom function is a row of customFunction, its content the expression's text.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text;
 using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
@@ -104,6 +105,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             document["DOCUMENT_ID"] = Text(NextId("document", "DOCUMENT_ID"));
             document["TARGET_TYPE"] = Text(targetType);
             document["CONTENT_SIZE"] = Text((content ?? new byte[0]).Length);
+            document["ACTIVE"] = "0";
             Table("document").Add(document);
             documentContents[document["DOCUMENT_ID"]] = (byte[])(content ?? new byte[0]).Clone();
             return End(OK);
@@ -115,6 +117,46 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             if (!documentContents.TryGetValue(Text(documentId), out byte[] stored)) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             content = (byte[])stored.Clone();
+            return End(OK);
+        }
+
+        /// <summary>Each recipe version with its recipe's fields, of the object type and matching the filter.</summary>
+        public int mdaGetRecipeHeaderAndVersion(IMSApiSessionContextStruct sessionContext, string stationNumber, int objectType, KeyValue[] recipeHeaderFilter, string[] recipeHeaderResultKeys, out string[] recipeHeaderResultValues) {
+            recipeHeaderResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            IEnumerable<Row> rows = Table("recipeVersion").Select(version => {
+                Row row = new Row(Find("recipe", "RECIPE_ID", version["RECIPE_ID"]));
+                foreach (KeyValuePair<string, string> field in version) row[field.Key] = field.Value;
+                return row;
+            });
+            recipeHeaderResultValues = Values(rows.Where(row => Matches(row, Pairs("OBJECT_TYPE", Text(objectType)).Concat(Pairs(recipeHeaderFilter)))), recipeHeaderResultKeys);
+            return End(OK);
+        }
+
+        /// <summary>Each row selects documents and activates them; one "0" or error code a row.</summary>
+        public int mdaActivateDocument(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] mdaActivateDocumentKeys, string[] mdaActivateDocumentValues, out string[] mdaActivateDocumentResult) {
+            mdaActivateDocumentResult = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> rows = Rows(mdaActivateDocumentKeys, mdaActivateDocumentValues);
+            if (rows == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
+            mdaActivateDocumentResult = rows.Select(row => {
+                List<Row> documents = Select("document", row).ToList();
+                documents.ForEach(document => document["ACTIVE"] = "1");
+                return documents.Count > 0 ? OK : Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND);
+            }).Select(code => Text(code)).ToArray();
+            return End(OK);
+        }
+
+        /// <summary>Stores a custom function: the pairs (FUNCTION_NAME, PARAMETERS, ...) and the content as its expression (UTF-8).</summary>
+        public int mdaUploadCustomFunction(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] mdaValues, byte[] content) {
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row function = Scope(mdaValues);
+            if (!function.ContainsKey("FUNCTION_NAME")) return End(Code(IMSApiDotNetErrors.MISSING_KEY));
+            function["CONTENT"] = Encoding.UTF8.GetString(content ?? new byte[0]);
+            Put("customFunction", function, "FUNCTION_NAME");
             return End(OK);
         }
     }

@@ -38,6 +38,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.WRONG_ARGUMENT_COUNT, "The number of arguments does not fit the function." },
             { IMSApiDotNetErrors.NO_FREE_EXTERNAL_DATA, "No external data is left to hand out." },
             { IMSApiDotNetErrors.EQUIPMENT_MISSING, "Required equipment is not set up." },
+            { IMSApiDotNetErrors.MISSING_KEY, "A required key is missing." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
@@ -101,6 +102,18 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         /// <summary>The values of the matching rows of a table for the result keys.</summary>
         private string[] Get(string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys) {
             return Values(Select(table, filters), resultKeys);
+        }
+
+        /// <summary>
+        /// The matching rows; a filter MAX_ROWS is no match but the most rows to give, and hasMore tells whether more rows
+        /// matched.
+        /// </summary>
+        private List<Row> PagedRows(string table, KeyValue[] filters, out bool hasMore) {
+            List<Row> rows = Select(table, Pairs(filters).Where(f => f.Key != "MAX_ROWS")).ToList();
+            KeyValue maxRows = (filters ?? new KeyValue[0]).FirstOrDefault(f => f.key == "MAX_ROWS");
+            int max = maxRows != null && int.TryParse(maxRows.value, out int parsed) && parsed > 0 ? parsed : rows.Count;
+            hasMore = rows.Count > max;
+            return rows.Take(max).ToList();
         }
 
         /// <summary>The rows of a table that share at least one key with a parent row and agree on every key they share.</summary>

@@ -1,0 +1,296 @@
+// Stand-in for the MES server: the mdata group (master data). Most getters read rows of the data file: part, calendar,
+// workplan, workplanActivity, activityParameter, activityDevice, failureType, failureDefinition, contact, machineAsset,
+// stationConfigCode, stationParameter, stationLicense, costCenter, wageType, user, userGroup. Work orders (workOrder) and
+// BOM rows (bom: PART_NUMBER, BOM_VERSION, BOM_INDEX, COMP_NAME, ..., WORK_ORDER_NUMBER for a work order's own rows) start
+// in the data file and are changed by the calls; order clusters are rows of orderCluster (CLUSTER_NAME, ...) and their
+// items rows of orderClusterItem carrying the CLUSTER_NAME.
+using System.Collections.Generic;
+using System.Linq;
+using com.daltenor.mes.imsapi.domain.container;
+
+namespace com.daltenor.mes.imsapi.client.dotnet {
+    internal partial class StandIn {
+        /// <summary>A getter over a data-file table with a key/value filter.</summary>
+        private int MasterData(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys, out string[] resultValues) {
+            resultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result == OK) resultValues = Get(table, filters, resultKeys);
+            return result;
+        }
+
+        /// <summary>A getter over a table with a key/value filter that may hold MAX_ROWS.</summary>
+        private int PagedData(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, KeyValue[] filter, string[] resultKeys, out string[] resultValues, out bool hasMore) {
+            resultValues = null;
+            hasMore = false;
+            int result = Begin(sessionContext, stationNumber);
+            if (result == OK) resultValues = Values(PagedRows(table, filter, out hasMore), resultKeys);
+            return result;
+        }
+
+        public int mdataGetPartData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] partFilter, string[] partDataResultKeys, out string[] partDataResultValues) {
+            return End(MasterData(sessionContext, stationNumber, "part", Pairs(partFilter), partDataResultKeys, out partDataResultValues));
+        }
+
+        public int mdataGetCalendarData(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] calendarDataResultKeys, out string[] calendarDataResultValues) {
+            return End(MasterData(sessionContext, stationNumber, "calendar", Pairs("STATION_NUMBER", stationNumber), calendarDataResultKeys, out calendarDataResultValues));
+        }
+
+        public int mdataGetWorkplanData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] workplanFilter, string[] workplanDataResultKeys, out string[] workplanDataResultValues) {
+            return End(MasterData(sessionContext, stationNumber, "workplan", Pairs(workplanFilter), workplanDataResultKeys, out workplanDataResultValues));
+        }
+
+        public int mdataGetFailureDataForStation(IMSApiSessionContextStruct sessionContext, string stationNumber, int functionMode, string[] failureDataResultKeys, out string[] failureDataResultValues) {
+            return End(MasterData(sessionContext, stationNumber, "failureType", Pairs("STATION_NUMBER", stationNumber), failureDataResultKeys, out failureDataResultValues));
+        }
+
+        /// <summary>Station mode 1 gives only the station's failure definitions; any other mode all that match the filter.</summary>
+        public int mdataGetFailureDefinition(IMSApiSessionContextStruct sessionContext, string stationNumber, int stationMode, int functionMode, KeyValue[] failureDataFilter, string[] failureDataResultKeys, out string[] failureDataResultValues) {
+            IEnumerable<KeyValuePair<string, string>> filters = Pairs(failureDataFilter);
+            if (stationMode == 1) filters = filters.Concat(Pairs("STATION_NUMBER", stationNumber));
+            return End(MasterData(sessionContext, stationNumber, "failureDefinition", filters, failureDataResultKeys, out failureDataResultValues));
+        }
+
+        public int mdataGetContactData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] filter, string[] resultKeys, out string[] resultValues, out bool hasMore) {
+            return End(PagedData(sessionContext, stationNumber, "contact", filter, resultKeys, out resultValues, out hasMore));
+        }
+
+        public int mdataGetWorkorders(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] filter, string[] resultKeys, out string[] resultValues, out bool hasMore) {
+            return End(PagedData(sessionContext, stationNumber, "workOrder", filter, resultKeys, out resultValues, out hasMore));
+        }
+
+        public int mdataGetCostCenter(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] mdataGetCostCenterFilter, string[] mdataGetCostCenterKeys, out string[] mdataGetCostCenterValues, out bool hasMore) {
+            return End(PagedData(sessionContext, stationNumber, "costCenter", mdataGetCostCenterFilter, mdataGetCostCenterKeys, out mdataGetCostCenterValues, out hasMore));
+        }
+
+        public int mdataGetWageType(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] mdataGetWageTypeFilter, string[] mdataGetWageTypeKeys, out string[] mdataGetWageTypeValues, out bool hasMore) {
+            return End(PagedData(sessionContext, stationNumber, "wageType", mdataGetWageTypeFilter, mdataGetWageTypeKeys, out mdataGetWageTypeValues, out hasMore));
+        }
+
+        public int mdataGetUserData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] mdataGetUserDataFilter, string[] mdataGetUserDataKeys, out string[] mdataGetUserDataValues, out bool hasMore) {
+            return End(PagedData(sessionContext, stationNumber, "user", mdataGetUserDataFilter, mdataGetUserDataKeys, out mdataGetUserDataValues, out hasMore));
+        }
+
+        public int mdataGetUserGroupData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] mdataGetUserGroupDataFilter, string[] mdataGetUserGroupDataKeys, out string[] mdataGetUserGroupDataValues) {
+            return End(MasterData(sessionContext, stationNumber, "userGroup", Pairs(mdataGetUserGroupDataFilter), mdataGetUserGroupDataKeys, out mdataGetUserGroupDataValues));
+        }
+
+        public int mdataGetMachineAssetStructure(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] machineAssetStructureFilter, string[] machineAssetStructureResultKeys, out string[] machineAssetStructureValues) {
+            return End(MasterData(sessionContext, stationNumber, "machineAsset", Pairs(machineAssetStructureFilter), machineAssetStructureResultKeys, out machineAssetStructureValues));
+        }
+
+        public int mdataGetStationConfiguration(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] stationConfigFilter, string[] stationConfigCodeResultKeys, out string[] stationConfigCodeResultValues, string[] stationParamResultKeys, out string[] stationParamResultValues, string[] stationLicenseResultKeys, out string[] stationLicenseResultValues) {
+            stationConfigCodeResultValues = stationParamResultValues = stationLicenseResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            IEnumerable<KeyValuePair<string, string>> filters = Pairs("STATION_NUMBER", stationNumber).Concat(Pairs(stationConfigFilter)).ToList();
+            stationConfigCodeResultValues = Get("stationConfigCode", filters, stationConfigCodeResultKeys);
+            stationParamResultValues = Get("stationParameter", filters, stationParamResultKeys);
+            stationLicenseResultValues = Get("stationLicense", filters, stationLicenseResultKeys);
+            return End(OK);
+        }
+
+        public int mdataGetWorkplanActivities(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] workplanFilter, string[] workplanDataResultKeys, out string[] workplanDataResultValues, string[] activitiesDataResultKeys, out string[] activitiesDataResultValues, string[] activityParamResultKeys, out string[] activityParamResultValues, string[] deviceDataResultKeys, out string[] deviceDataResultValues) {
+            workplanDataResultValues = activitiesDataResultValues = activityParamResultValues = deviceDataResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            IEnumerable<Row> workplans = Select("workplan", Pairs(workplanFilter));
+            IEnumerable<Row> activities = Joined(workplans, "workplanActivity");
+            workplanDataResultValues = Values(workplans, workplanDataResultKeys);
+            activitiesDataResultValues = Values(activities, activitiesDataResultKeys);
+            activityParamResultValues = Values(Joined(activities, "activityParameter"), activityParamResultKeys);
+            deviceDataResultValues = Values(Joined(activities, "activityDevice"), deviceDataResultKeys);
+            return End(OK);
+        }
+
+        /// <summary>Creates a work order from the pairs (a WORK_ORDER_NUMBER is given the next number where none is passed).</summary>
+        public int mdataCreateWorkorder(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] workorderUploadKeyValues, string[] workorderResultKeys, out string[] workorderResultValues) {
+            workorderResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row workOrder = Scope(workorderUploadKeyValues);
+            if (!workOrder.ContainsKey("WORK_ORDER_NUMBER")) workOrder["WORK_ORDER_NUMBER"] = Text(NextId("workOrder", "WORK_ORDER_NUMBER"));
+            if (Find("workOrder", "WORK_ORDER_NUMBER", workOrder["WORK_ORDER_NUMBER"]) != null) return End(Code(IMSApiDotNetErrors.VALUE_EXISTS));
+            Table("workOrder").Add(workOrder);
+            workorderResultValues = Values(new[] { workOrder }, workorderResultKeys);
+            return End(OK);
+        }
+
+        /// <summary>The first pair names the work order; the other pairs are set on it.</summary>
+        public int mdataChangeWorkorderData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] workorderChangeData) {
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row workOrder = workorderChangeData == null || workorderChangeData.Length == 0 ? null : Find("workOrder", workorderChangeData[0].key, workorderChangeData[0].value);
+            if (workOrder == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            foreach (KeyValue field in workorderChangeData.Skip(1)) workOrder[field.key] = field.value;
+            return End(OK);
+        }
+
+        /// <summary>Uploads rows of the work order's own BOM (bom rows carrying its WORK_ORDER_NUMBER).</summary>
+        public int mdataChangeWorkorderBomData(IMSApiSessionContextStruct sessionContext, string stationNumber, string workorderNumber, string[] changeWorkorderBomUploadKeys, string[] changeWorkorderBomUploadValues, out string[] changeWorkorderBomResultValues) {
+            changeWorkorderBomResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            if (Find("workOrder", "WORK_ORDER_NUMBER", workorderNumber) == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            return End(Upload("bom", changeWorkorderBomUploadKeys, changeWorkorderBomUploadValues, new Row { { "WORK_ORDER_NUMBER", workorderNumber } }, out changeWorkorderBomResultValues));
+        }
+
+        public int mdataSetProductionCycleTime(IMSApiSessionContextStruct sessionContext, string stationNumber, string serialNumber, string serialNumberPos, string workOrderNumber, int processLayer, double setupCycleTime, double prodCycleTime, string processType, int cycleTimeForMultipleBoard) {
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row workOrder = Find("workOrder", "WORK_ORDER_NUMBER", workOrderNumber);
+            if (workOrder == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            workOrder["SETUP_CYCLE_TIME"] = Text(setupCycleTime);
+            workOrder["PROD_CYCLE_TIME"] = Text(prodCycleTime);
+            workOrder["PROCESS_TYPE"] = processType;
+            workOrder["CYCLE_TIME_FOR_MULTIPLE_BOARD"] = Text(cycleTimeForMultipleBoard);
+            workOrder["CYCLE_TIME_STATION_NUMBER"] = stationNumber;
+            workOrder["CYCLE_TIME_PROCESS_LAYER"] = Text(processLayer);
+            return End(OK);
+        }
+
+        /// <summary>The rows of the newest BOM version of a product (of one BOM index where one is given).</summary>
+        private List<Row> LatestBom(string partNumber, string bomIndex) {
+            IEnumerable<KeyValuePair<string, string>> filters = Pairs("PART_NUMBER", partNumber);
+            if (!string.IsNullOrEmpty(bomIndex)) filters = filters.Concat(Pairs("BOM_INDEX", bomIndex));
+            List<Row> rows = Select("bom", filters).Where(row => !row.ContainsKey("WORK_ORDER_NUMBER")).ToList();
+            string latest = rows.Select(row => row.GetValueOrDefault("BOM_VERSION", "0")).OrderBy(v => long.TryParse(v, out long n) ? n : 0).LastOrDefault();
+            return rows.Where(row => row.GetValueOrDefault("BOM_VERSION", "0") == latest).ToList();
+        }
+
+        /// <summary>
+        /// Compares each uploaded row with the row of the product's BOM that has the same component name (COMP_NAME, when
+        /// verifyCompNameBased is 1) or the same first key: "0" when all its values agree, else the mismatch or not-found
+        /// code. createNewBom 1 stores the uploaded rows as the product's next BOM version.
+        /// </summary>
+        public int mdataBomVerify(IMSApiSessionContextStruct sessionContext, string stationNumber, int processLayer, string workOrderNumber, string productNumber, string bareBoardNumber, string bomIndex, string bomInfo, int bomValidFrom, string bomVersionERP, int verifyCompNameBased, int createNewBom, string[] bomUploadKeys, string[] bomUploadValues, out string[] bomResultValues) {
+            bomResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> rows = Rows(bomUploadKeys, bomUploadValues);
+            if (rows == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
+            List<Row> bom = LatestBom(productNumber, bomIndex);
+            string matchKey = verifyCompNameBased == 1 ? "COMP_NAME" : bomUploadKeys.FirstOrDefault();
+            bomResultValues = rows.Select(row => {
+                Row stored = bom.FirstOrDefault(b => b.GetValueOrDefault(matchKey) == row.GetValueOrDefault(matchKey));
+                if (stored == null) return Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND);
+                return Matches(stored, row) ? OK : Code(IMSApiDotNetErrors.VALUE_MISMATCH);
+            }).Select(code => Text(code)).ToArray();
+            if (createNewBom == 1) {
+                string version = Text(bom.Select(b => long.TryParse(b.GetValueOrDefault("BOM_VERSION"), out long n) ? n : 0).DefaultIfEmpty(0).Max() + 1);
+                foreach (Row row in rows) {
+                    row["PART_NUMBER"] = productNumber;
+                    row["BOM_VERSION"] = version;
+                    row["BOM_INDEX"] = bomIndex;
+                    row["BOM_INFO"] = bomInfo;
+                    row["BOM_VERSION_ERP"] = bomVersionERP;
+                    row["BARE_BOARD_NUMBER"] = bareBoardNumber;
+                    row["PROCESS_LAYER"] = Text(processLayer);
+                    Table("bom").Add(row);
+                }
+            }
+            return End(OK);
+        }
+
+        public int mdataGetBomData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] bomDataFilter, string[] bomDataResultKeys, out string[] bomDataResultValues) {
+            return End(MasterData(sessionContext, stationNumber, "bom", Pairs(bomDataFilter), bomDataResultKeys, out bomDataResultValues));
+        }
+
+        /// <summary>The product's part fields with each row of its BOM (the version given, or the newest for 0).</summary>
+        public int mdataGetProductInfo(IMSApiSessionContextStruct sessionContext, string stationNumber, string partNumber, int bomVersion, string bomIndex, int processVersion, int desolvingFlag, int onlyReleased, int onlyValid, string[] productInfoResultKeys, out string[] productInfoResultValues) {
+            productInfoResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row part = Find("part", "PART_NUMBER", partNumber);
+            if (part == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            IEnumerable<Row> bom = bomVersion == 0 ? LatestBom(partNumber, bomIndex)
+                : Select("bom", Pairs("PART_NUMBER", partNumber, "BOM_VERSION", Text(bomVersion))).Where(row => string.IsNullOrEmpty(bomIndex) || row.GetValueOrDefault("BOM_INDEX") == bomIndex);
+            productInfoResultValues = Values(bom.Select(row => {
+                Row merged = new Row(part);
+                foreach (KeyValuePair<string, string> field in row) merged[field.Key] = field.Value;
+                return merged;
+            }), productInfoResultKeys);
+            return End(OK);
+        }
+
+        /// <summary>The work plan rows of the station that match the filter, and the BOM rows of their parts.</summary>
+        public int mdataGetProductsForLineOrStation(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] productForLineOrStationFilter, string[] bomResultKeys, out string[] bomResultValues, string[] workplanResultKeys, out string[] workplanResultValues) {
+            bomResultValues = workplanResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> workplans = Select("workplan", Pairs("STATION_NUMBER", stationNumber).Concat(Pairs(productForLineOrStationFilter))).ToList();
+            HashSet<string> parts = new HashSet<string>(workplans.Select(row => row.GetValueOrDefault("PART_NUMBER")));
+            bomResultValues = Values(Table("bom").Where(row => parts.Contains(row.GetValueOrDefault("PART_NUMBER"))), bomResultKeys);
+            workplanResultValues = Values(workplans, workplanResultKeys);
+            return End(OK);
+        }
+
+        public int mdataGetOrderCluster(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] orderClusterFilter, string[] orderClusterHeadResultKeys, string[] orderClusterItemResultKeys, out string[] orderClusterHeadResultValues, out string[] orderClusterItemResultValues, out bool hasMore) {
+            orderClusterHeadResultValues = orderClusterItemResultValues = null;
+            hasMore = false;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> heads = PagedRows("orderCluster", orderClusterFilter, out hasMore);
+            orderClusterHeadResultValues = Values(heads, orderClusterHeadResultKeys);
+            orderClusterItemResultValues = Values(Joined(heads, "orderClusterItem"), orderClusterItemResultKeys);
+            return End(OK);
+        }
+
+        public int mdataDeleteOrderCluster(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] orderClusterDeleteFilter) {
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> heads = Select("orderCluster", Pairs(orderClusterDeleteFilter)).ToList();
+            if (heads.Count == 0) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            HashSet<string> names = new HashSet<string>(heads.Select(head => head["CLUSTER_NAME"]));
+            Table("orderCluster").RemoveAll(heads.Contains);
+            Table("orderClusterItem").RemoveAll(item => names.Contains(item.GetValueOrDefault("CLUSTER_NAME")));
+            return End(OK);
+        }
+
+        /// <summary>Creates a cluster from the pairs (CLUSTER_NAME required) with its items; one "0" for the head and one an item.</summary>
+        public int mdataCreateOrderCluster(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] createOrderClusterValues, string[] createOrderClusterItemUploadKeys, string[] createOrderClusterItemUploadValues, out string[] createOrderClusterResultValues, out string[] createOrderClusterItemResultValues) {
+            createOrderClusterResultValues = createOrderClusterItemResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row head = Scope(createOrderClusterValues);
+            if (!head.ContainsKey("CLUSTER_NAME")) return End(Code(IMSApiDotNetErrors.MISSING_KEY));
+            if (Find("orderCluster", "CLUSTER_NAME", head["CLUSTER_NAME"]) != null) return End(Code(IMSApiDotNetErrors.VALUE_EXISTS));
+            if (Rows(createOrderClusterItemUploadKeys, createOrderClusterItemUploadValues) == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
+            Table("orderCluster").Add(head);
+            Upload("orderClusterItem", createOrderClusterItemUploadKeys, createOrderClusterItemUploadValues, new Row { { "CLUSTER_NAME", head["CLUSTER_NAME"] } }, out createOrderClusterItemResultValues);
+            createOrderClusterResultValues = new[] { "0" };
+            return End(OK);
+        }
+
+        /// <summary>
+        /// Sets the pairs on the cluster, adds the created items, changes the items whose first update key's value matches and
+        /// removes the items that each delete row matches; one "0" or error code an item row.
+        /// </summary>
+        public int mdataUpdateOrderCluster(IMSApiSessionContextStruct sessionContext, string stationNumber, string clusterName, KeyValue[] updateOrderClusterValues, string[] createOrderClusterItemUploadKeys, string[] createOrderClusterItemUploadValues, string[] updateOrderClusterItemUploadKeys, string[] updateOrderClusterItemUploadValues, string[] deleteOrderClusterItemUploadKeys, string[] deleteOrderClusterItemUploadValues, out string[] createOrderClusterItemResultValues, out string[] updateOrderClusterItemResultValues, out string[] deleteOrderClusterItemResultValues) {
+            createOrderClusterItemResultValues = updateOrderClusterItemResultValues = deleteOrderClusterItemResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row head = Find("orderCluster", "CLUSTER_NAME", clusterName);
+            if (head == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            List<Row> creates = Rows(createOrderClusterItemUploadKeys, createOrderClusterItemUploadValues);
+            List<Row> updates = Rows(updateOrderClusterItemUploadKeys, updateOrderClusterItemUploadValues);
+            List<Row> deletes = Rows(deleteOrderClusterItemUploadKeys, deleteOrderClusterItemUploadValues);
+            if (creates == null || updates == null || deletes == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
+            foreach (KeyValuePair<string, string> field in Pairs(updateOrderClusterValues)) head[field.Key] = field.Value;
+            Row scope = new Row { { "CLUSTER_NAME", clusterName } };
+            foreach (Row row in creates) {
+                row["CLUSTER_NAME"] = clusterName;
+                Table("orderClusterItem").Add(row);
+            }
+            createOrderClusterItemResultValues = creates.Select(row => "0").ToArray();
+            updateOrderClusterItemResultValues = updates.Select(row => {
+                Row item = Select("orderClusterItem", scope.Concat(Pairs(updateOrderClusterItemUploadKeys[0], row[updateOrderClusterItemUploadKeys[0]]))).FirstOrDefault();
+                if (item == null) return Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND);
+                foreach (KeyValuePair<string, string> field in row) item[field.Key] = field.Value;
+                return OK;
+            }).Select(code => Text(code)).ToArray();
+            deleteOrderClusterItemResultValues = deletes.Select(row => Table("orderClusterItem").RemoveAll(item => Matches(item, scope) && Matches(item, row)) > 0 ? OK : Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND))
+                .Select(code => Text(code)).ToArray();
+            return End(OK);
+        }
+    }
+}
