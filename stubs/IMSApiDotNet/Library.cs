@@ -42,6 +42,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         NO_FREE_EXTERNAL_DATA = -19,
         EQUIPMENT_MISSING = -20,
         MISSING_KEY = -21,
+        INVALID_DATE_RANGE = -22,
     }
 }
 

@@ -39,6 +39,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.NO_FREE_EXTERNAL_DATA, "No external data is left to hand out." },
             { IMSApiDotNetErrors.EQUIPMENT_MISSING, "Required equipment is not set up." },
             { IMSApiDotNetErrors.MISSING_KEY, "A required key is missing." },
+            { IMSApiDotNetErrors.INVALID_DATE_RANGE, "The end date is before the start date." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
