@@ -68,4 +68,16 @@ namespace com.daltenor.mes.imsapi.domain.container {
         public string sinceVersion;
         public bool isRequired;
     }
+
+    public class MdcLog {
+        public long startDate;
+        public long endDate;
+        public string subject;
+        public string txt;
+    }
+
+    public class AttributeInfo {
+        public string attributeCode;
+        public string attributeValue;
+    }
 }
