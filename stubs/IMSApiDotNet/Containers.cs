@@ -80,4 +80,19 @@ namespace com.daltenor.mes.imsapi.domain.container {
         public string attributeCode;
         public string attributeValue;
     }
+
+    public class CheckSetupData {
+        public string partNumber;
+        public string parentPartNumber;
+        public string compName;
+        public string materialBinNumber;
+        public double materialBinQtyActual;
+        public string materialBinState;
+        public long expirationDate;
+        public string setupPosition;
+        public long setupStartDate;
+        public int setupPositionActive;
+        public string machineGroup;
+        public int returnCode;
+    }
 }

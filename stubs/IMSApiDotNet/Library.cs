@@ -43,6 +43,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         EQUIPMENT_MISSING = -20,
         MISSING_KEY = -21,
         INVALID_DATE_RANGE = -22,
+        NO_LICENSE = -23,
+        PART_NOT_SET_UP = -24,
     }
 }
 

@@ -40,6 +40,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.EQUIPMENT_MISSING, "Required equipment is not set up." },
             { IMSApiDotNetErrors.MISSING_KEY, "A required key is missing." },
             { IMSApiDotNetErrors.INVALID_DATE_RANGE, "The end date is before the start date." },
+            { IMSApiDotNetErrors.NO_LICENSE, "There is no licence for this function." },
+            { IMSApiDotNetErrors.PART_NOT_SET_UP, "A part that the product needs is not set up." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();

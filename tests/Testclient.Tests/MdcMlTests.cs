@@ -96,14 +96,14 @@ namespace Testclient.Tests {
                 + "attribAppendAttributeValues\n1000\n5\nMB000001\n\n0\n0\n2\nATTRIBUTE_CODE\nATTRIBUTE_VALUE\n2\nCOLOR\nred\n"
                 + "mlGetMaterialBinData\n1000\n0\n1\nCOLOR\nred\n4\nMATERIAL_BIN_NUMBER\nQUANTITY\nBIN_LOCATION\nCOLOR\n"
                 + "mlGetMaterialBinData\n1000\n0\n1\nCOLOR\nblue\n1\nMATERIAL_BIN_NUMBER\n"
-                + "mlGetStorage\n1000\n\nG1\n\n1\nSTORAGE_DESC\nquit\n");
+                + "mlGetStorage\n1000\n\nG1\n\n1\nSTORAGE_CELL_DESC\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("materialBinNumber: <MB000001>", output);
             Assert.Contains("materialBinNumber: <MB000002>", output);
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, "errorText: <The object does not exist.>").Count);
             Assert.Contains("materialBinResultValues[0]: <MB000001>\nmaterialBinResultValues[1]: <4000>\nmaterialBinResultValues[2]: <RACK-1>\nmaterialBinResultValues[3]: <red>\n\n", output);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "materialBinResultValues\\[0\\]: <MB000001>"));
-            Assert.Contains("storageResultValues[0]: <Rack 1 shelf 1>\nstorageResultValues[1]: <Rack 1 shelf 2>\n\n", output);
+            Assert.Contains("storageResultValues[0]: <Shelf 1>\nstorageResultValues[1]: <Shelf 2>\n\n", output);
         }
     }
 }
