@@ -6,17 +6,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet  {
 /// Console harness: each test_ method prompts for every argument of one ship* call in parameter
 /// order, makes the call once, and prints either the error text or the returned values.
 /// </summary>
-internal class Testclient : IMSApiDotNetTestclientBase  {
-	/// <summary>
-	/// Static and never assigned in this class, so every test_ method relies on it being set before
-	/// it runs; otherwise the call throws NullReferenceException.
-	/// </summary>
-	private static IIMSApiDotNet imsapi;
-	/// <summary>
-	/// Passed unchanged to every call; whatever session it holds must already be valid when a test
-	/// runs.
-	/// </summary>
-	private static IMSApiSessionContextStruct sessionContext;
+internal partial class Testclient : IMSApiDotNetTestclientBase  {
 
 
 	public static void  test_shipCheckSerialNumberAddToShippingLot(){

@@ -95,4 +95,52 @@ namespace com.daltenor.mes.imsapi.domain.container {
         public string machineGroup;
         public int returnCode;
     }
+
+    public class ResultData {
+        public string name;
+        public string value;
+        public int failCode;
+    }
+
+    public class StringStruct {
+        public string value;
+    }
+
+    public class SmtSerialNo {
+        public string serialNumber;
+        public int serialNumberPosition;
+        public int serialNumberState;
+        public int validationFlag;
+        public int processFlag;
+    }
+
+    public class SmtEvent {
+        public int eventId;
+        public long eventDate;
+        public int validationFlag;
+        public int processFlag;
+        public string position;
+        public string feederBank;
+        public string feederId;
+        public int placementId;
+        public int qtyRemain;
+        public int qtyPlaced;
+        public int qtyWasted;
+        public bool createMaterialBin;
+        public double quantity;
+        public string dateCode;
+        public string materialBinNumber;
+        public string partNumber;
+        public string supplier;
+        public string lotNumber;
+        public string parentPartNumber;
+    }
+
+    public class SmtPlacement {
+        public int placementId;
+        public string xPosition;
+        public string yPosition;
+        public string compName;
+        public int panelPosition;
+    }
 }

@@ -45,6 +45,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         INVALID_DATE_RANGE = -22,
         NO_LICENSE = -23,
         PART_NOT_SET_UP = -24,
+        LOT_NOT_ACTIVE = -25,
+        WRONG_LOT_STATE = -26,
+        QUANTITY_NOT_REACHED = -27,
     }
 }
 

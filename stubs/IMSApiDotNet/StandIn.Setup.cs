@@ -3,7 +3,7 @@
 // MATERIAL_BIN_NUMBER, PART_NUMBER, ...) and compPosition (COMP_NAME, SETUP_POSITION, ...) carrying its STATION_NUMBER,
 // PROCESS_LAYER and SETUP_NAME. A bin replaced for one serial number is a row of serialSetup. Pre-setups are rows of
 // presetup (PRESETUP_ID and its pairs) with rows of presetupConsumer, presetupSection, presetupPosition and
-// presetupComponent carrying the PRESETUP_ID.
+// presetupComponent carrying the PRESETUP_ID; alternatives to a part are rows of alternativePart in the data file.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -265,6 +265,65 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             presetupSectionResultValues = Values(Joined(heads, "presetupSection"), presetupSectionResultKeys);
             presetupPositionResultValues = Values(Joined(heads, "presetupPosition"), presetupPositionResultKeys);
             presetupPositionComponentResultValues = Values(Joined(heads, "presetupComponent"), presetupPositionComponentResultKeys);
+            return End(OK);
+        }
+
+        /// <summary>Attaches positions to the first pre-setup that the filter selects; the result is their values for the result keys.</summary>
+        public int setupAttachPreSetup(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] presetupHeadFilter, string[] presetupAttachPositionUploadKeys, string[] presetupAttachPositionUploadValues, string[] presetupAttachPositionResultKeys, out string[] presetupAttachPositionResultValues) {
+            presetupAttachPositionResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row head = Select("presetup", Pairs(presetupHeadFilter)).FirstOrDefault();
+            if (head == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            if (Rows(presetupAttachPositionUploadKeys, presetupAttachPositionUploadValues) == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
+            presetupAttachPositionResultValues = PresetupRows("presetupPosition", head, presetupAttachPositionUploadKeys, presetupAttachPositionUploadValues, presetupAttachPositionResultKeys);
+            return End(OK);
+        }
+
+        /// <summary>
+        /// The material that the pre-setup's product (its PRODUCT_NUMBER) needs: one row a row of its newest BOM (PRESETUP_ID,
+        /// PRODUCT_NUMBER, PART_NUMBER, COMP_NAME, QUANTITY), and the alternatives of those parts.
+        /// </summary>
+        public int setupGetRequiredMaterialForPreSetup(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] presetupHeadFilter, string[] presetupMaterialResultKeys, string[] presetupMaterialAlternativeResultKeys, out string[] presetupMaterialResultValues, out string[] presetupMaterialAlternativeResultValues) {
+            presetupMaterialResultValues = presetupMaterialAlternativeResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row head = Select("presetup", Pairs(presetupHeadFilter)).FirstOrDefault();
+            if (head == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            if (!head.ContainsKey("PRODUCT_NUMBER")) return End(Code(IMSApiDotNetErrors.MISSING_KEY));
+            List<Row> material = LatestBom(head["PRODUCT_NUMBER"], null).Select(component => new Row {
+                { "PRESETUP_ID", head["PRESETUP_ID"] },
+                { "PRODUCT_NUMBER", head["PRODUCT_NUMBER"] },
+                { "PART_NUMBER", component.GetValueOrDefault("COMP_PART_NUMBER", "") },
+                { "COMP_NAME", component.GetValueOrDefault("COMP_NAME", "") },
+                { "QUANTITY", component.GetValueOrDefault("QUANTITY", "") },
+            }).ToList();
+            presetupMaterialResultValues = Values(material, presetupMaterialResultKeys);
+            presetupMaterialAlternativeResultValues = Values(Joined(material, "alternativePart"), presetupMaterialAlternativeResultKeys);
+            return End(OK);
+        }
+
+        public int setupCheckPreSetup(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] presetupHeadFilter, string[] presetupHeadResultKeys, string[] presetupPositionResultKeys, string[] presetupPositionComponentResultKeys, out string[] presetupHeadResultValues, out string[] presetupPositionResultValues, out string[] presetupPositionComponentResultValues) {
+            presetupHeadResultValues = presetupPositionResultValues = presetupPositionComponentResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> heads = Select("presetup", Pairs(presetupHeadFilter)).ToList();
+            if (heads.Count == 0) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            presetupHeadResultValues = Values(heads, presetupHeadResultKeys);
+            presetupPositionResultValues = Values(Joined(heads, "presetupPosition"), presetupPositionResultKeys);
+            presetupPositionComponentResultValues = Values(Joined(heads, "presetupComponent"), presetupPositionComponentResultKeys);
+            return End(OK);
+        }
+
+        /// <summary>The positions set up for the serial number that the filter names (SERIAL_NUMBER), matching its other pairs.</summary>
+        public int setupGetSetupDataBySerialNumberRef(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] serialSetupFilter, string[] setupResultKeys, out string[] setupResultValues) {
+            setupResultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            Row filter = Scope(serialSetupFilter);
+            if (!filter.TryGetValue("SERIAL_NUMBER", out string serialNumber)) return End(Code(IMSApiDotNetErrors.MISSING_KEY));
+            filter.Remove("SERIAL_NUMBER");
+            setupResultValues = Values(SerialSetup(stationNumber, serialNumber).Where(position => Matches(position, filter)), setupResultKeys);
             return End(OK);
         }
     }

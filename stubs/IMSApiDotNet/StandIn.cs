@@ -42,6 +42,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.INVALID_DATE_RANGE, "The end date is before the start date." },
             { IMSApiDotNetErrors.NO_LICENSE, "There is no licence for this function." },
             { IMSApiDotNetErrors.PART_NOT_SET_UP, "A part that the product needs is not set up." },
+            { IMSApiDotNetErrors.LOT_NOT_ACTIVE, "The lot is not active at this station." },
+            { IMSApiDotNetErrors.WRONG_LOT_STATE, "The lot is not in the state that this needs." },
+            { IMSApiDotNetErrors.QUANTITY_NOT_REACHED, "The lot holds fewer than its quantity." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
