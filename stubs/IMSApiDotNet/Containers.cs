@@ -143,4 +143,24 @@ namespace com.daltenor.mes.imsapi.domain.container {
         public string compName;
         public int panelPosition;
     }
+
+    public class SerialNumberData {
+        public string serialNumber;
+        public string serialNumberPos;
+        public string serialNumberOld;
+    }
+
+    public class SwitchSerialNumberData {
+        public int index;
+        public string serialNumberNew;
+        public string serialNumberPos;
+        public string serialNumberAct;
+        public int returnCode;
+    }
+
+    public class SerialNumberStateData {
+        public string serialNumberSlave;
+        public string serialNumberSlavePos;
+        public int state;
+    }
 }

@@ -48,6 +48,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         LOT_NOT_ACTIVE = -25,
         WRONG_LOT_STATE = -26,
         QUANTITY_NOT_REACHED = -27,
+        PART_NOT_MERGED = -28,
     }
 }
 

@@ -45,6 +45,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.LOT_NOT_ACTIVE, "The lot is not active at this station." },
             { IMSApiDotNetErrors.WRONG_LOT_STATE, "The lot is not in the state that this needs." },
             { IMSApiDotNetErrors.QUANTITY_NOT_REACHED, "The lot holds fewer than its quantity." },
+            { IMSApiDotNetErrors.PART_NOT_MERGED, "A part that the product needs is not merged." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
