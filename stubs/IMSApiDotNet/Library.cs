@@ -49,6 +49,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         WRONG_LOT_STATE = -26,
         QUANTITY_NOT_REACHED = -27,
         PART_NOT_MERGED = -28,
+        TOO_FEW_VALUES = -29,
+        SKILL_MISSING = -30,
     }
 }
 

@@ -1,5 +1,5 @@
 // Stand-in for the MES server: the tr group, part two: merging serial numbers, booked quantities, station results and the
-// judging of results (see StandIn.Tr.cs for the tables).
+// judging of results (see StandIn.Tr.cs for the tables; each merge and its removal is also a row of mergeHistory).
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -32,6 +32,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 { "PROCESS_LAYER", Text(processLayer) },
                 { "STATION_NUMBER", stationNumber },
             });
+            Table("mergeHistory").Add(new Row(Table("merge").Last()) { ["ACTION"] = "MERGE" });
             return OK;
         }
 
@@ -43,7 +44,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         public int trRemoveMergeParts(IMSApiSessionContextStruct sessionContext, string stationNumber, int processLayer, string serialNumberSlave, string serialNumberSlavePos, string textInfo) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            if (Table("merge").RemoveAll(merge => merge["SERIAL_NUMBER_SLAVE"] == serialNumberSlave) == 0) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            List<Row> merges = Select("merge", Pairs("SERIAL_NUMBER_SLAVE", serialNumberSlave)).ToList();
+            if (merges.Count == 0) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            Table("merge").RemoveAll(merges.Contains);
+            Table("mergeHistory").AddRange(merges.Select(merge => new Row(merge) { ["ACTION"] = "REMOVE", ["TEXT_INFO"] = textInfo }));
             return End(OK);
         }
 

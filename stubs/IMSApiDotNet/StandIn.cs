@@ -46,6 +46,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.WRONG_LOT_STATE, "The lot is not in the state that this needs." },
             { IMSApiDotNetErrors.QUANTITY_NOT_REACHED, "The lot holds fewer than its quantity." },
             { IMSApiDotNetErrors.PART_NOT_MERGED, "A part that the product needs is not merged." },
+            { IMSApiDotNetErrors.TOO_FEW_VALUES, "There are too few values to compute this." },
+            { IMSApiDotNetErrors.SKILL_MISSING, "The user lacks a skill that the station needs." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
