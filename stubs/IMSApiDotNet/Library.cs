@@ -51,6 +51,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         PART_NOT_MERGED = -28,
         TOO_FEW_VALUES = -29,
         SKILL_MISSING = -30,
+        WRONG_STATE = -31,
     }
 }
 

@@ -129,10 +129,15 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
             if (Find("user", "USER_NAME", userId) == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            List<Row> needed = Joined(Select("workplan", Pairs("STATION_NUMBER", stationNumber)), "workstepSkill").Where(skill => Matches(skill, Pairs(checkUserSkillFilter))).ToList();
+            return End(CheckSkill(stationNumber, userId, checkUserSkillFilter));
+        }
+
+        /// <summary>0 when the user has every skill, at its level, that the work steps at the station need (those the filter selects), else the skill-missing code.</summary>
+        private int CheckSkill(string stationNumber, string userId, KeyValue[] skillFilter) {
+            List<Row> needed = Joined(Select("workplan", Pairs("STATION_NUMBER", stationNumber)), "workstepSkill").Where(skill => Matches(skill, Pairs(skillFilter))).ToList();
             bool skilled = needed.All(skill => Select("userSkill", Pairs("USER_NAME", userId, "SKILL", skill["SKILL"]))
                 .Any(own => int.Parse(own["SKILL_LEVEL"], CultureInfo.InvariantCulture) >= int.Parse(skill["SKILL_LEVEL"], CultureInfo.InvariantCulture)));
-            return End(skilled ? OK : Code(IMSApiDotNetErrors.SKILL_MISSING));
+            return skilled ? OK : Code(IMSApiDotNetErrors.SKILL_MISSING);
         }
 
         /// <summary>Books the state with the activity rows for the serial numbers; one "0" a row.</summary>

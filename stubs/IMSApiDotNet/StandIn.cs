@@ -48,6 +48,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             { IMSApiDotNetErrors.PART_NOT_MERGED, "A part that the product needs is not merged." },
             { IMSApiDotNetErrors.TOO_FEW_VALUES, "There are too few values to compute this." },
             { IMSApiDotNetErrors.SKILL_MISSING, "The user lacks a skill that the station needs." },
+            { IMSApiDotNetErrors.WRONG_STATE, "The object is not in the state that this needs." },
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
