@@ -1,4 +1,6 @@
-// Stand-in for the MES server: the clientapi group (JSON in, JSON out; rows are JSON objects).
+// Stand-in for the MES server: the clientapi group (JSON in, JSON out; rows are JSON objects). Tables: clientapiStation,
+// clientapiUser, clientapiBooking, clientapiCell, clientapiMachineGroup and clientapiSite (data file); sites created and
+// changed by the calls, each change a row of clientapiSiteHistory (id, siteId, changeComment, changedProperties).
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -78,6 +80,91 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
         public int clientapiGetUser(IMSApiSessionContextStruct sessionContext, string filterJson, ref string resultJson) {
             return End(JsonGet(sessionContext, "clientapiUser", filterJson, ref resultJson));
+        }
+
+        /// <summary>A JSON object's properties as a row (text as it is, other values as their JSON text); null for anything but an object.</summary>
+        private static Row JsonRow(string json) {
+            try {
+                using (JsonDocument document = JsonDocument.Parse(json ?? "")) {
+                    if (document.RootElement.ValueKind != JsonValueKind.Object) return null;
+                    Row row = new Row();
+                    foreach (JsonProperty property in document.RootElement.EnumerateObject()) {
+                        row[property.Name] = property.Value.ValueKind == JsonValueKind.String ? property.Value.GetString() : property.Value.GetRawText();
+                    }
+                    return row;
+                }
+            } catch (JsonException) {
+                return null;
+            }
+        }
+
+        public int clientapiGetSite(IMSApiSessionContextStruct sessionContext, string filterJson, ref string resultJson) {
+            return End(JsonGet(sessionContext, "clientapiSite", filterJson, ref resultJson));
+        }
+
+        public int clientapiGetSiteHistory(IMSApiSessionContextStruct sessionContext, string filterJson, ref string resultJson) {
+            return End(JsonGet(sessionContext, "clientapiSiteHistory", filterJson, ref resultJson));
+        }
+
+        public int clientapiFindSite(IMSApiSessionContextStruct sessionContext, long id, ref string resultJson) {
+            return End(JsonFind(sessionContext, "clientapiSite", id, ref resultJson));
+        }
+
+        /// <summary>Creates a site of the JSON object's properties with the next id, and gives it back.</summary>
+        public int clientapiCreateSite(IMSApiSessionContextStruct sessionContext, string site, ref string resultJson) {
+            int result = Begin(sessionContext);
+            if (result != OK) return End(result);
+            Row row = JsonRow(site);
+            if (row == null) return End(Code(IMSApiDotNetErrors.INVALID_JSON));
+            row["id"] = Text(NextId("clientapiSite", "id"));
+            Table("clientapiSite").Add(row);
+            resultJson = Json(new[] { row }, false);
+            return End(OK);
+        }
+
+        /// <summary>Changes the site that the JSON object's id names to its other properties, keeps the change comment in the history, and gives the site back.</summary>
+        public int clientapiUpdateSite(IMSApiSessionContextStruct sessionContext, string site, string changeComment, ref string resultJson) {
+            int result = Begin(sessionContext);
+            if (result != OK) return End(result);
+            Row changes = JsonRow(site);
+            if (changes == null) return End(Code(IMSApiDotNetErrors.INVALID_JSON));
+            Row stored = Find("clientapiSite", "id", changes.GetValueOrDefault("id"));
+            if (stored == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            changes.Remove("id");
+            foreach (KeyValuePair<string, string> field in changes) stored[field.Key] = field.Value;
+            Table("clientapiSiteHistory").Add(new Row {
+                { "id", Text(NextId("clientapiSiteHistory", "id")) },
+                { "siteId", stored["id"] },
+                { "changeComment", changeComment },
+                { "changedProperties", string.Join(",", changes.Keys) },
+            });
+            resultJson = Json(new[] { stored }, false);
+            return End(OK);
+        }
+
+        public int clientapiGetCell(IMSApiSessionContextStruct sessionContext, string filterJson, ref string resultJson) {
+            return End(JsonGet(sessionContext, "clientapiCell", filterJson, ref resultJson));
+        }
+
+        public int clientapiFindCell(IMSApiSessionContextStruct sessionContext, long id, ref string resultJson) {
+            return End(JsonFind(sessionContext, "clientapiCell", id, ref resultJson));
+        }
+
+        /// <summary>The machine groups of a cell of the data file.</summary>
+        public int clientapiGetMachineGroup(IMSApiSessionContextStruct sessionContext, long cellId, ref string resultJson) {
+            int result = Begin(sessionContext);
+            if (result != OK) return End(result);
+            if (Find("clientapiCell", "id", Text(cellId)) == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
+            resultJson = Json(Select("clientapiMachineGroup", Pairs("cellId", Text(cellId))), true);
+            return End(OK);
+        }
+
+        public int clientapiFindMachineGroup(IMSApiSessionContextStruct sessionContext, long id, ref string resultJson) {
+            return End(JsonFind(sessionContext, "clientapiMachineGroup", id, ref resultJson));
+        }
+
+        public int clientapiGetStation(IMSApiSessionContextStruct sessionContext, string filterJson, ref string resultJson) {
+            return End(JsonGet(sessionContext, "clientapiStation", filterJson, ref resultJson));
         }
     }
 }
