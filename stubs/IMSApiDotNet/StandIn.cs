@@ -8,7 +8,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.Text;
 using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
@@ -67,16 +66,6 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 tables[name] = rows;
             }
             return rows;
-        }
-
-        /// <summary>A scalar parameter's key: its name in upper snake case (workOrderNumber -> WORK_ORDER_NUMBER).</summary>
-        internal static string Key(string name) {
-            StringBuilder key = new StringBuilder();
-            for (int i = 0; i < name.Length; i++) {
-                if (i > 0 && char.IsUpper(name[i]) && !char.IsUpper(name[i - 1])) key.Append('_');
-                key.Append(char.ToUpperInvariant(name[i]));
-            }
-            return key.ToString();
         }
 
         /// <summary>A row matches when it holds every filter key with an equal value.</summary>
