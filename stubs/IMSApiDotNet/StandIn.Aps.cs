@@ -7,26 +7,13 @@ using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
     internal partial class StandIn {
-        /// <summary>A paged getter over rows; hasMore tells whether a MAX_ROWS filter cut them.</summary>
-        private int Planning(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, KeyValue[] filters, string[] resultKeys, ref string[] resultValues, ref bool hasMore) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result != OK) return result;
-            resultValues = Values(PagedRows(table, filters, out bool more), resultKeys);
-            hasMore = more;
-            return OK;
-        }
-
-        /// <summary>Each work order with each step of its part's work plan.</summary>
-        private List<Row> WorkOrderDetails() {
-            return Table("workOrder").SelectMany(workOrder => Select("workplan", Pairs("PART_NUMBER", workOrder.GetValueOrDefault("PART_NUMBER"))).Select(step => {
-                Row row = new Row(step);
-                foreach (KeyValuePair<string, string> field in workOrder) row[field.Key] = field.Value;
-                return row;
-            })).ToList();
+        /// <summary>Each work order with each step of its part's work plan (the steps that match the filters given).</summary>
+        private List<Row> WorkOrderDetails(params string[] stepFilters) {
+            return Table("workOrder").SelectMany(workOrder => Select("workplan", Pairs("PART_NUMBER", workOrder.GetValueOrDefault("PART_NUMBER")).Concat(Pairs(stepFilters))).Select(step => Merged(step, workOrder))).ToList();
         }
 
         public int apsGetWorkorders(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetWorkordersFilters, string[] apsGetWorkordersResultKeys, ref string[] apsGetWorkordersResultValues, ref bool hasMore) {
-            return End(Planning(sessionContext, stationNumber, "workOrder", apsGetWorkordersFilters, apsGetWorkordersResultKeys, ref apsGetWorkordersResultValues, ref hasMore));
+            return End(PagedData(sessionContext, stationNumber, "workOrder", apsGetWorkordersFilters, apsGetWorkordersResultKeys, out apsGetWorkordersResultValues, out hasMore));
         }
 
         public int apsGetWorkorderDetails(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetWorkorderDetailsFilters, string[] apsGetWorkorderDetailResultKeys, ref string[] apsGetWorkorderDetailResultValues, ref bool hasMore) {
@@ -50,19 +37,19 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int apsGetStations(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetStationcFilters, string[] apsGetStationsResultKeys, ref string[] apsGetStationsResultValues, ref bool hasMore) {
-            return End(Planning(sessionContext, stationNumber, "station", apsGetStationcFilters, apsGetStationsResultKeys, ref apsGetStationsResultValues, ref hasMore));
+            return End(PagedData(sessionContext, stationNumber, "station", apsGetStationcFilters, apsGetStationsResultKeys, out apsGetStationsResultValues, out hasMore));
         }
 
         public int apsGetWorkers(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetWorkersFilters, string[] apsGetWorkersResultKeys, ref string[] apsGetWorkersResultValues, ref bool hasMore) {
-            return End(Planning(sessionContext, stationNumber, "user", apsGetWorkersFilters, apsGetWorkersResultKeys, ref apsGetWorkersResultValues, ref hasMore));
+            return End(PagedData(sessionContext, stationNumber, "user", apsGetWorkersFilters, apsGetWorkersResultKeys, out apsGetWorkersResultValues, out hasMore));
         }
 
         public int apsGetWorkergroups(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetWorkergroupsFilters, string[] apsGetWorkergroupsResultKeys, ref string[] apsGetWorkergroupsResultValues, ref bool hasMore) {
-            return End(Planning(sessionContext, stationNumber, "userGroup", apsGetWorkergroupsFilters, apsGetWorkergroupsResultKeys, ref apsGetWorkergroupsResultValues, ref hasMore));
+            return End(PagedData(sessionContext, stationNumber, "userGroup", apsGetWorkergroupsFilters, apsGetWorkergroupsResultKeys, out apsGetWorkergroupsResultValues, out hasMore));
         }
 
         public int apsGetEquipments(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetEquipmentsFilters, string[] apsGetEquipmentsResultKeys, ref string[] apsGetEquipmentsResultValues, ref bool hasMore) {
-            return End(Planning(sessionContext, stationNumber, "equipment", apsGetEquipmentsFilters, apsGetEquipmentsResultKeys, ref apsGetEquipmentsResultValues, ref hasMore));
+            return End(PagedData(sessionContext, stationNumber, "equipment", apsGetEquipmentsFilters, apsGetEquipmentsResultKeys, out apsGetEquipmentsResultValues, out hasMore));
         }
     }
 }

@@ -62,7 +62,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 if (stored != null && allowOverWrite == 0 && !Matches(stored, row)) return End(Code(IMSApiDotNetErrors.VALUE_EXISTS));
             }
             foreach (Row row in rows) {
-                foreach (KeyValuePair<string, string> field in scope) row[field.Key] = field.Value;
+                Assign(row, scope);
                 row["BOOK_DATE"] = bookDate.ToString(CultureInfo.InvariantCulture);
                 Put("attributeValue", row, "OBJECT_TYPE", "OBJECT_NUMBER", "OBJECT_DETAIL", "ATTRIBUTE_CODE");
                 Table("attributeHistory").Add(new Row(row));
@@ -119,15 +119,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int attribCreateAttributeCondition(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] conditionKeys, string[] conditionValues, ref string[] resultValues) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("attributeCondition", conditionKeys, conditionValues, null, out resultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "attributeCondition", conditionKeys, conditionValues, null, out resultValues));
         }
 
         public int attribManageAttributeCondition(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeCodeFilter, string[] conditionKeys, string[] conditionValues, ref string[] resultValues) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("attributeCondition", conditionKeys, conditionValues, Scope(attributeCodeFilter), out resultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "attributeCondition", conditionKeys, conditionValues, Scope(attributeCodeFilter), out resultValues));
         }
 
         /// <summary>Each row of keys and values selects the class attributes that it matches and removes them.</summary>
@@ -145,47 +141,27 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         public int attribEditAttributeClassState(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeClassData) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            if (attributeClassData == null || attributeClassData.Length == 0) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            Row attributeClass = Find("attributeClass", attributeClassData[0].key, attributeClassData[0].value);
-            if (attributeClass == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            foreach (KeyValue field in attributeClassData.Skip(1)) attributeClass[field.key] = field.value;
-            return End(OK);
+            return End(ChangeNamedByFirstPair("attributeClass", attributeClassData) == null ? Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND) : OK);
         }
 
         public int attribCreateAttributeClass(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeClassCreateFilter, string[] classCreateKeys, string[] classCreateValues, string[] classCreateResultKeys, ref string[] classCreateResultValues) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result != OK) return End(result);
-            List<Row> written = new List<Row>();
-            result = Upload("attributeClass", classCreateKeys, classCreateValues, Scope(attributeClassCreateFilter), out _, written);
-            if (result == OK) classCreateResultValues = Values(written, classCreateResultKeys);
-            return End(result);
+            return End(UploadAndRead(sessionContext, stationNumber, "attributeClass", Scope(attributeClassCreateFilter), classCreateKeys, classCreateValues, classCreateResultKeys, out classCreateResultValues));
         }
 
         public int attribManageAttributeClassAttribute(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeClassManageAttributeFilter, string[] classAttributeKeys, string[] classAttributeValues, ref string[] classAttributeResultValues) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("attributeClassItem", classAttributeKeys, classAttributeValues, Scope(attributeClassManageAttributeFilter), out classAttributeResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "attributeClassItem", classAttributeKeys, classAttributeValues, Scope(attributeClassManageAttributeFilter), out classAttributeResultValues));
         }
 
         public int attribManageAttributeClassCondition(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeClassManageAttributeFilter, string[] classConditionKeys, string[] classConditionValues, out string[] classConditionResultValues) {
-            classConditionResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("attributeClassItemCondition", classConditionKeys, classConditionValues, Scope(attributeClassManageAttributeFilter), out classConditionResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "attributeClassItemCondition", classConditionKeys, classConditionValues, Scope(attributeClassManageAttributeFilter), out classConditionResultValues));
         }
 
         public int attribCreateAttributeCode(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] codeKeys, string[] codeValues, out string[] codeResultValues) {
-            codeResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("attribute", codeKeys, codeValues, null, out codeResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "attribute", codeKeys, codeValues, null, out codeResultValues));
         }
 
         public int attribUpdateAttributeCode(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] codeKeys, string[] codeValues, out string[] codeResultValues) {
-            codeResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("attribute", codeKeys, codeValues, null, out codeResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "attribute", codeKeys, codeValues, null, out codeResultValues));
         }
 
         public int attribGetAttributeCode(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] attributeCodeFilter, string[] codeResultKeys, out string[] codeResultValues, string[] conditionResultKeys, out string[] conditionResultValues) {

@@ -109,10 +109,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         public int batchUnregBatch(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] batchUploadKeyValues) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            if (batchUploadKeyValues == null || batchUploadKeyValues.Length == 0) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            Row batch = Find("batch", batchUploadKeyValues[0].key, batchUploadKeyValues[0].value, "STATION_NUMBER", stationNumber, "BATCH_STATE", "REGISTERED");
+            Row batch = ChangeNamedByFirstPair("batch", batchUploadKeyValues, "STATION_NUMBER", stationNumber, "BATCH_STATE", "REGISTERED");
             if (batch == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            foreach (KeyValue field in batchUploadKeyValues.Skip(1)) batch[field.key] = field.value;
             batch["BATCH_STATE"] = "UNREGISTERED";
             return End(OK);
         }

@@ -131,7 +131,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Row stored = Find("clientapiSite", "id", changes.GetValueOrDefault("id"));
             if (stored == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             changes.Remove("id");
-            foreach (KeyValuePair<string, string> field in changes) stored[field.Key] = field.Value;
+            Assign(stored, changes);
             Table("clientapiSiteHistory").Add(new Row {
                 { "id", Text(NextId("clientapiSiteHistory", "id")) },
                 { "siteId", stored["id"] },

@@ -7,17 +7,6 @@ using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
     internal partial class StandIn {
-        /// <summary>Uploads rows to a table and gives the stored rows' values for the result keys.</summary>
-        private int UploadAndRead(IMSApiSessionContextStruct sessionContext, string table, Row scope, string[] uploadKeys, string[] uploadValues, string[] resultKeys, out string[] resultValues) {
-            resultValues = null;
-            int result = Begin(sessionContext);
-            if (result != OK) return result;
-            List<Row> written = new List<Row>();
-            result = Upload(table, uploadKeys, uploadValues, scope, out _, written);
-            if (result == OK) resultValues = Values(written, resultKeys);
-            return result;
-        }
-
         /// <summary>Removes the rows that match the filters and gives their values for the result keys.</summary>
         private string[] Remove(string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys) {
             List<Row> removed = Select(table, filters).ToList();
@@ -26,11 +15,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int configCreateParameters(IMSApiSessionContextStruct sessionContext, KeyValue[] options, string[] parameterUploadKeys, string[] parameterUploadValues, string[] parameterResultKeys, out string[] parameterResultValues) {
-            return End(UploadAndRead(sessionContext, "configParameter", null, parameterUploadKeys, parameterUploadValues, parameterResultKeys, out parameterResultValues));
+            return End(UploadAndRead(sessionContext, null, "configParameter", null, parameterUploadKeys, parameterUploadValues, parameterResultKeys, out parameterResultValues));
         }
 
         public int configUpdateParameters(IMSApiSessionContextStruct sessionContext, KeyValue[] options, string[] parameterUploadKeys, string[] parameterUploadValues, string[] parameterResultKeys, out string[] parameterResultValues) {
-            return End(UploadAndRead(sessionContext, "configParameter", null, parameterUploadKeys, parameterUploadValues, parameterResultKeys, out parameterResultValues));
+            return End(UploadAndRead(sessionContext, null, "configParameter", null, parameterUploadKeys, parameterUploadValues, parameterResultKeys, out parameterResultValues));
         }
 
         public int configGetParameters(IMSApiSessionContextStruct sessionContext, KeyValue[] options, KeyValue[] parameterFilter, string[] parameterResultKeys, out string[] parameterResultValues) {
@@ -59,7 +48,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int configUpdateValues(IMSApiSessionContextStruct sessionContext, KeyValue[] options, KeyValue[] configContext, string[] uploadKeys, string[] uploadValues, string[] resultKeys, out string[] resultValues) {
-            int result = UploadAndRead(sessionContext, "configValue", Scope(configContext), uploadKeys, uploadValues, resultKeys, out resultValues);
+            int result = UploadAndRead(sessionContext, null, "configValue", Scope(configContext), uploadKeys, uploadValues, resultKeys, out resultValues);
             if (result == OK) Put("configContext", Scope(configContext), Scope(configContext).Keys.ToArray());
             return End(result);
         }

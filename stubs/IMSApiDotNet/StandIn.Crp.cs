@@ -72,7 +72,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (order == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             string[][] items = { productionOrderUploadKeys, productionOrderUploadValues, pickingItemUploadKeys, pickingItemUploadValues, commissionItemUploadKeys, commissionItemUploadValues };
             if (!WholeRows(items)) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
-            foreach (KeyValuePair<string, string> field in data) order[field.Key] = field.Value;
+            Assign(order, data);
             TransportOrderItems(order, items, out productionOrderUploadResult, out pickingItemUploadResult, out commissionItemUploadResult);
             return End(OK);
         }

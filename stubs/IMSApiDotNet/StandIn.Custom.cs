@@ -83,7 +83,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (inserts == null || updates == null || deletes == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
             if (new[] { dbColumnInsertKeys, dbColumnUpdateKeys, dbRowDeleteFilterKeys }.Any(keys => (keys ?? new string[0]).Any(key => !columns.Contains(key)))) return End(Code(IMSApiDotNetErrors.UNKNOWN_COLUMN));
             foreach (Row row in inserts) {
-                foreach (KeyValuePair<string, string> field in scope) row[field.Key] = field.Value;
+                Assign(row, scope);
                 Table("dbObject").Add(row);
             }
             dbColumnInsertResultValues = Values(inserts, dbColumnInsertResultKeys);
@@ -94,7 +94,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                     updateResults.Add(Text(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND)));
                     continue;
                 }
-                foreach (KeyValuePair<string, string> field in update) stored[field.Key] = field.Value;
+                Assign(stored, update);
                 updateResults.AddRange(Values(new[] { stored }, dbColumnUpdateResultKeys));
             }
             dbColumnUpdateResultValues = updateResults.ToArray();

@@ -58,7 +58,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             equipmentResultValues = rows.Select(row => {
                 Row equipment = Find("equipment", "EQUIPMENT_NUMBER", row.GetValueOrDefault("EQUIPMENT_NUMBER"));
                 if (equipment == null) return Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND);
-                foreach (KeyValuePair<string, string> field in scope) row[field.Key] = field.Value;
+                Assign(row, scope);
                 if (setupFlag == 0) Table("equipmentSetup").RemoveAll(stored => Matches(stored, scope) && stored["EQUIPMENT_NUMBER"] == row["EQUIPMENT_NUMBER"]);
                 else Put("equipmentSetup", row, scope.Keys.Append("EQUIPMENT_NUMBER").ToArray());
                 return OK;
@@ -114,10 +114,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int equUpdateEquipment(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] equipmentUpdateKeys, string[] equipmentUpdateValues, out string[] equipmentUpdateResultValues) {
-            equipmentUpdateResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("equipment", equipmentUpdateKeys, equipmentUpdateValues, null, out equipmentUpdateResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "equipment", equipmentUpdateKeys, equipmentUpdateValues, null, out equipmentUpdateResultValues));
         }
 
         /// <summary>Each row names equipment (EQUIPMENT_NUMBER) and a QUANTITY that is added to its USED_QUANTITY; "0" or an error code a row.</summary>
@@ -138,10 +135,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int equCreateEquipment(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] equipmentUploadKeys, string[] equipmentUploadValues, out string[] equipmentUploadResultValues) {
-            equipmentUploadResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("equipment", equipmentUploadKeys, equipmentUploadValues, null, out equipmentUploadResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "equipment", equipmentUploadKeys, equipmentUploadValues, null, out equipmentUploadResultValues));
         }
     }
 }

@@ -101,7 +101,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
             Row document = Scope(attributeValues);
-            foreach (KeyValuePair<string, string> field in Pairs(mdaValues)) document[field.Key] = field.Value;
+            Assign(document, Pairs(mdaValues));
             document["DOCUMENT_ID"] = Text(NextId("document", "DOCUMENT_ID"));
             document["TARGET_TYPE"] = Text(targetType);
             document["CONTENT_SIZE"] = Text((content ?? new byte[0]).Length);
@@ -125,11 +125,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             recipeHeaderResultValues = null;
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            IEnumerable<Row> rows = Table("recipeVersion").Select(version => {
-                Row row = new Row(Find("recipe", "RECIPE_ID", version["RECIPE_ID"]));
-                foreach (KeyValuePair<string, string> field in version) row[field.Key] = field.Value;
-                return row;
-            });
+            IEnumerable<Row> rows = Table("recipeVersion").Select(version => Merged(Find("recipe", "RECIPE_ID", version["RECIPE_ID"]), version));
             recipeHeaderResultValues = Values(rows.Where(row => Matches(row, Pairs("OBJECT_TYPE", Text(objectType)).Concat(Pairs(recipeHeaderFilter)))), recipeHeaderResultKeys);
             return End(OK);
         }

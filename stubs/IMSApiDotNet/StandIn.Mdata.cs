@@ -14,23 +14,6 @@ using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
     internal partial class StandIn {
-        /// <summary>A getter over a data-file table with a key/value filter.</summary>
-        private int MasterData(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys, out string[] resultValues) {
-            resultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) resultValues = Get(table, filters, resultKeys);
-            return result;
-        }
-
-        /// <summary>A getter over a table with a key/value filter that may hold MAX_ROWS.</summary>
-        private int PagedData(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, KeyValue[] filter, string[] resultKeys, out string[] resultValues, out bool hasMore) {
-            resultValues = null;
-            hasMore = false;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) resultValues = Values(PagedRows(table, filter, out hasMore), resultKeys);
-            return result;
-        }
-
         public int mdataGetPartData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] partFilter, string[] partDataResultKeys, out string[] partDataResultValues) {
             return End(MasterData(sessionContext, stationNumber, "part", Pairs(partFilter), partDataResultKeys, out partDataResultValues));
         }
@@ -123,10 +106,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         public int mdataChangeWorkorderData(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] workorderChangeData) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            Row workOrder = workorderChangeData == null || workorderChangeData.Length == 0 ? null : Find("workOrder", workorderChangeData[0].key, workorderChangeData[0].value);
-            if (workOrder == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            foreach (KeyValue field in workorderChangeData.Skip(1)) workOrder[field.key] = field.value;
-            return End(OK);
+            return End(ChangeNamedByFirstPair("workOrder", workorderChangeData) == null ? Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND) : OK);
         }
 
         /// <summary>Uploads rows of the work order's own BOM (bom rows carrying its WORK_ORDER_NUMBER).</summary>
@@ -208,11 +188,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (part == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             IEnumerable<Row> bom = bomVersion == 0 ? LatestBom(partNumber, bomIndex)
                 : Select("bom", Pairs("PART_NUMBER", partNumber, "BOM_VERSION", Text(bomVersion))).Where(row => string.IsNullOrEmpty(bomIndex) || row.GetValueOrDefault("BOM_INDEX") == bomIndex);
-            productInfoResultValues = Values(bom.Select(row => {
-                Row merged = new Row(part);
-                foreach (KeyValuePair<string, string> field in row) merged[field.Key] = field.Value;
-                return merged;
-            }), productInfoResultKeys);
+            productInfoResultValues = Values(bom.Select(row => Merged(part, row)), productInfoResultKeys);
             return End(OK);
         }
 
@@ -279,7 +255,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             List<Row> updates = Rows(updateOrderClusterItemUploadKeys, updateOrderClusterItemUploadValues);
             List<Row> deletes = Rows(deleteOrderClusterItemUploadKeys, deleteOrderClusterItemUploadValues);
             if (creates == null || updates == null || deletes == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
-            foreach (KeyValuePair<string, string> field in Pairs(updateOrderClusterValues)) head[field.Key] = field.Value;
+            Assign(head, Pairs(updateOrderClusterValues));
             Row scope = new Row { { "CLUSTER_NAME", clusterName } };
             foreach (Row row in creates) {
                 row["CLUSTER_NAME"] = clusterName;
@@ -289,7 +265,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             updateOrderClusterItemResultValues = updates.Select(row => {
                 Row item = Select("orderClusterItem", scope.Concat(Pairs(updateOrderClusterItemUploadKeys[0], row[updateOrderClusterItemUploadKeys[0]]))).FirstOrDefault();
                 if (item == null) return Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND);
-                foreach (KeyValuePair<string, string> field in row) item[field.Key] = field.Value;
+                Assign(item, row);
                 return OK;
             }).Select(code => Text(code)).ToArray();
             deleteOrderClusterItemResultValues = deletes.Select(row => Table("orderClusterItem").RemoveAll(item => Matches(item, scope) && Matches(item, row)) > 0 ? OK : Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND))
@@ -328,7 +304,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row point = Find("detectionPoint", "DETECTION_POINT_NAME", detectionPointName);
             if (point == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            foreach (KeyValuePair<string, string> field in Pairs(detectionPointKeyValues)) point[field.Key] = field.Value;
+            Assign(point, Pairs(detectionPointKeyValues));
             return End(OK);
         }
 

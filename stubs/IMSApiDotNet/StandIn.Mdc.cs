@@ -11,19 +11,10 @@ using com.daltenor.mes.imsapi.domain.container;
 namespace com.daltenor.mes.imsapi.client.dotnet {
     internal partial class StandIn {
         public int mdcUploadStationCondition(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] stationConditionUploadKeys, string[] stationConditionUploadValues, out string[] stationConditionResultValues) {
-            stationConditionResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result != OK) return End(result);
             List<Row> written = new List<Row>();
-            result = Upload("stationCondition", stationConditionUploadKeys, stationConditionUploadValues, new Row { { "STATION_NUMBER", stationNumber } }, out stationConditionResultValues, written);
+            int result = StationUpload(sessionContext, stationNumber, "stationCondition", stationConditionUploadKeys, stationConditionUploadValues, new Row { { "STATION_NUMBER", stationNumber } }, out stationConditionResultValues, written);
             foreach (Row row in written.Where(row => !row.ContainsKey("CONDITION_ID"))) row["CONDITION_ID"] = Text(NextId("stationCondition", "CONDITION_ID"));
             return End(result);
-        }
-
-        /// <summary>A date within from and to (a bound of 0 is open); a row without a number under the key is outside a bound.</summary>
-        private static bool InRange(Row row, string key, long from, long to) {
-            bool dated = long.TryParse(row.GetValueOrDefault(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out long date);
-            return (from == 0 || (dated && date >= from)) && (to == 0 || (dated && date <= to));
         }
 
         /// <summary>The station's conditions in the date range (CONDITION_DATE), of the type where one is given and of the object type where it is above 0.</summary>
@@ -36,11 +27,6 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (objectType > 0) filters["OBJECT_TYPE"] = Text(objectType);
             conditionResultValues = Values(Select("stationCondition", filters).Where(row => InRange(row, "CONDITION_DATE", fromDate, toDate)), conditionResultKeys);
             return End(OK);
-        }
-
-        /// <summary>Rows whose value under the key is one of the given ones; no given ones select every row.</summary>
-        private static bool OneOf(Row row, string key, string[] values) {
-            return values == null || values.Length == 0 || values.Contains(row.GetValueOrDefault(key));
         }
 
         /// <summary>The station (or a line-wide entry's line) of a log entry: the station's LINE_NUMBER when forLine is 1.</summary>
@@ -67,7 +53,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row condition = Find("stationCondition", "STATION_NUMBER", stationNumber, "CONDITION_ID", Text(conditionId));
             if (condition == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            foreach (KeyValuePair<string, string> field in Pairs(stationConditionUpdateKeys)) condition[field.Key] = field.Value;
+            Assign(condition, Pairs(stationConditionUpdateKeys));
             stationConditionResultValues = new[] { "0" };
             return End(OK);
         }
@@ -91,9 +77,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int mdcGetMessageType(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] messageTypeFilter, string[] messageTypeResultKeys, ref string[] messageTypeResultValues) {
-            int result = MasterData(sessionContext, stationNumber, "messageType", Pairs(messageTypeFilter), messageTypeResultKeys, out string[] values);
-            if (result == OK) messageTypeResultValues = values;
-            return End(result);
+            return End(MasterData(sessionContext, stationNumber, "messageType", Pairs(messageTypeFilter), messageTypeResultKeys, out messageTypeResultValues));
         }
 
         public int mdcCreateConditionCode(IMSApiSessionContextStruct sessionContext, string stationNumber, string conditionClass, string conditionGroup, string conditionCode, string conditionName, string conditionDesc, string conditionCause, string conditionType, string colorRGB, string[] stationNumbers, string[] lineNumbers) {
@@ -116,17 +100,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int mdcManageConditionCode(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] manageConditionCodeUploadKeys, string[] manageConditionCodeUploadValues, ref string[] manageConditionCodeResultValues) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result != OK) return End(result);
-            result = Upload("conditionCode", manageConditionCodeUploadKeys, manageConditionCodeUploadValues, null, out string[] results);
-            if (result == OK) manageConditionCodeResultValues = results;
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "conditionCode", manageConditionCodeUploadKeys, manageConditionCodeUploadValues, null, out manageConditionCodeResultValues));
         }
 
         public int mdcGetConditionCodes(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] conditionCodeFilter, string[] conditionCodeResultKeys, ref string[] conditionCodeResultValues) {
-            int result = MasterData(sessionContext, stationNumber, "conditionCode", Pairs(conditionCodeFilter), conditionCodeResultKeys, out string[] values);
-            if (result == OK) conditionCodeResultValues = values;
-            return End(result);
+            return End(MasterData(sessionContext, stationNumber, "conditionCode", Pairs(conditionCodeFilter), conditionCodeResultKeys, out conditionCodeResultValues));
         }
 
         public int mdcCreateLog(IMSApiSessionContextStruct sessionContext, string stationNumber, long startDate, long endDate, string subject, string text, int forLine) {
@@ -161,18 +139,13 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row scope = LogScope(stationNumber, forLine);
             scope["SUBJECT"] = subject;
-            result = Upload("stationLogData", stationLogKeys, stationLogValues, scope, out string[] results);
-            if (result == OK) stationLogResultValues = results;
+            result = Upload("stationLogData", stationLogKeys, stationLogValues, scope, out stationLogResultValues);
             return End(result);
         }
 
         /// <summary>Records the uploaded values (with their DETECTION_POINT) as log data of the station.</summary>
         public int mdcUploadDetectionPoint(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] detectionPointKeys, string[] detectionPointValues, ref string[] detectionPointResultValues) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result != OK) return End(result);
-            result = Upload("stationLogData", detectionPointKeys, detectionPointValues, new Row { { "STATION_NUMBER", stationNumber } }, out string[] results);
-            if (result == OK) detectionPointResultValues = results;
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "stationLogData", detectionPointKeys, detectionPointValues, new Row { { "STATION_NUMBER", stationNumber } }, out detectionPointResultValues));
         }
 
         /// <summary>The log data of the given stations (the station's own for none), subjects and detection points that match the filter.</summary>
@@ -203,10 +176,6 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             int result = Begin(sessionContext, stationNumber);
             if (result == OK) mdcGetRegisteredUserValues = Get("lineUser", LogScope(stationNumber, 1).Concat(Pairs(mdcGetRegisteredUserFilter)), mdcGetRegisteredUserKeys);
             return End(result);
-        }
-
-        private static double Sum(IEnumerable<Row> rows, string key) {
-            return rows.Sum(row => double.TryParse(row.GetValueOrDefault(key), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : 0);
         }
 
         /// <summary>

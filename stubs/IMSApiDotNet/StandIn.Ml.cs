@@ -27,11 +27,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int mlCreateNewMaterialBin(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] materialBinUploadKeys, string[] materialBinUploadValues, ref string[] materialBinResultValues) {
-            int result = Begin(sessionContext, stationNumber);
-            if (result != OK) return End(result);
-            result = Upload("materialBin", materialBinUploadKeys, materialBinUploadValues, null, out string[] results);
-            if (result == OK) materialBinResultValues = results;
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "materialBin", materialBinUploadKeys, materialBinUploadValues, null, out materialBinResultValues));
         }
 
         public int mlSetMaterialBinLocation(IMSApiSessionContextStruct sessionContext, string stationNumber, string materialBinNumber, long bookDate, string binLocation, string binLocationBarcode, int transactionType) {
@@ -51,7 +47,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row bin = Find("materialBin", "MATERIAL_BIN_NUMBER", materialBinNumber);
             if (bin == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            foreach (KeyValuePair<string, string> field in Pairs(materialBinDataUploadValues)) bin[field.Key] = field.Value;
+            Assign(bin, Pairs(materialBinDataUploadValues));
             return End(OK);
         }
 
@@ -80,11 +76,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             foreach (KeyValuePair<string, string> filter in Pairs("STORAGE_CELL_NUMBER", storageCellNumber, "STORAGE_GROUP_NUMBER", storageGroupNumber, "STORAGE_NUMBER", storageNumber)) {
                 if (!string.IsNullOrEmpty(filter.Value)) filters[filter.Key] = filter.Value;
             }
-            IEnumerable<Row> cells = Table("storageCell").Select(cell => {
-                Row row = new Row(Find("storage", "STORAGE_NUMBER", cell.GetValueOrDefault("STORAGE_NUMBER")) ?? new Row());
-                foreach (KeyValuePair<string, string> field in cell) row[field.Key] = field.Value;
-                return row;
-            });
+            IEnumerable<Row> cells = Table("storageCell").Select(cell => Merged(Find("storage", "STORAGE_NUMBER", cell.GetValueOrDefault("STORAGE_NUMBER")) ?? new Row(), cell));
             storageResultValues = Values(cells.Where(cell => Matches(cell, filters)), storageResultKeys);
             return End(OK);
         }
@@ -131,8 +123,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             double remaining = Quantity(bin) - rows.Sum(Quantity);
             if (remaining < 0) return End(Code(IMSApiDotNetErrors.QUANTITY_EXCEEDED));
             List<Row> split = rows.Select(row => {
-                Row newBin = new Row(bin);
-                foreach (KeyValuePair<string, string> field in row) newBin[field.Key] = field.Value;
+                Row newBin = Merged(bin, row);
                 if (!row.ContainsKey("MATERIAL_BIN_NUMBER")) newBin["MATERIAL_BIN_NUMBER"] = NextMaterialBinNumber(bin.GetValueOrDefault("PART_NUMBER", ""));
                 newBin["SPLIT_FROM"] = bin["MATERIAL_BIN_NUMBER"];
                 Table("materialBin").Add(newBin);
@@ -159,17 +150,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int mlUpdateStorageCell(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] storageUpdateKeys, string[] storageUpdateValues, out string[] storageUpdateResultValues) {
-            storageUpdateResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("storageCell", storageUpdateKeys, storageUpdateValues, null, out storageUpdateResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "storageCell", storageUpdateKeys, storageUpdateValues, null, out storageUpdateResultValues));
         }
 
         public int mlUpdateStorageGroup(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] storageGroupUpdateKeys, string[] storageGroupUpdateValues, out string[] storageGroupUpdateResultValues) {
-            storageGroupUpdateResultValues = null;
-            int result = Begin(sessionContext, stationNumber);
-            if (result == OK) result = Upload("storageGroup", storageGroupUpdateKeys, storageGroupUpdateValues, null, out storageGroupUpdateResultValues);
-            return End(result);
+            return End(StationUpload(sessionContext, stationNumber, "storageGroup", storageGroupUpdateKeys, storageGroupUpdateValues, null, out storageGroupUpdateResultValues));
         }
 
         public int mlUpdateStorage(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] storageUpdateKeys, string[] storageUpdateValues, string[] storagePartAssignmentUpdateKeys, string[] storagePartAssignmentUpdateValues, out string[] storageUpdateResultValues, out string[] storagePartAssignmentUpdateResultValues) {

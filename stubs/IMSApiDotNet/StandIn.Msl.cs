@@ -52,14 +52,12 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 if (mslObject.GetValueOrDefault("MSL_STATE") == "RUNNING") return;
                 mslObject["MSL_STATE"] = "RUNNING";
                 mslObject["RUN_START"] = Text(date);
-            }, out string[] results);
-            if (result == OK) mslResultValues = results;
+            }, out mslResultValues);
             return End(result);
         }
 
         public int mslStopObjectExpiration(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] mslEventParams, string[] mslObjectKeys, string[] mslObjectValues, ref string[] mslResultValues) {
-            int result = MslEvent(sessionContext, stationNumber, mslEventParams, mslObjectKeys, mslObjectValues, new[] { "RUNNING" }, StopClock, out string[] results);
-            if (result == OK) mslResultValues = results;
+            int result = MslEvent(sessionContext, stationNumber, mslEventParams, mslObjectKeys, mslObjectValues, new[] { "RUNNING" }, StopClock, out mslResultValues);
             return End(result);
         }
 
@@ -68,8 +66,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 StopClock(mslObject, date);
                 mslObject["MSL_STATE"] = "DRYING";
                 mslObject["DRY_START"] = Text(date);
-            }, out string[] results);
-            if (result == OK) mslResultValues = results;
+            }, out mslResultValues);
             return End(result);
         }
 
@@ -79,8 +76,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 mslObject["DRY_TIME"] = Text(dryTime);
                 if (dryTime >= Number(mslObject, "EXPOSED_TIME")) mslObject["EXPOSED_TIME"] = "0";
                 mslObject["MSL_STATE"] = "STOPPED";
-            }, out string[] results);
-            if (result == OK) mslResultValues = results;
+            }, out mslResultValues);
             return End(result);
         }
 

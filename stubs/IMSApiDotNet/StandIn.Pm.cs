@@ -39,7 +39,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Row booking = Find("pmBooking", "BOOKING_ID", data.GetValueOrDefault("BOOKING_ID"));
             if (booking == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             if (AddRows("pmBookingFailure", new Row { { "BOOKING_ID", booking["BOOKING_ID"] } }, pmBookingFailureKeys, pmBookingFailureValues) == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
-            foreach (KeyValuePair<string, string> field in data) booking[field.Key] = field.Value;
+            Assign(booking, data);
             return End(OK);
         }
 
@@ -77,11 +77,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             failureDataResultValues = null;
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            failureDataResultValues = Values(Table("pmBookingFailure").Select(failure => {
-                Row row = new Row(Find("pmBooking", "BOOKING_ID", failure["BOOKING_ID"]));
-                foreach (KeyValuePair<string, string> field in failure) row[field.Key] = field.Value;
-                return row;
-            }).Where(row => Matches(row, Pairs(failureDataFilters))), failureDataResultKeys);
+            failureDataResultValues = Values(Table("pmBookingFailure").Select(failure => Merged(Find("pmBooking", "BOOKING_ID", failure["BOOKING_ID"]), failure)).Where(row => Matches(row, Pairs(failureDataFilters))), failureDataResultKeys);
             return End(OK);
         }
 

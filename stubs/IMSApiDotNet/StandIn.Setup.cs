@@ -17,11 +17,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
         /// <summary>The setup positions of setups, each with its setup's fields.</summary>
         private List<Row> SetupPositions(IEnumerable<Row> setups) {
-            return setups.SelectMany(setup => Select("setupPosition", SetupKey(setup)).Select(position => {
-                Row row = new Row(setup);
-                foreach (KeyValuePair<string, string> field in position) row[field.Key] = field.Value;
-                return row;
-            })).ToList();
+            return setups.SelectMany(setup => Select("setupPosition", SetupKey(setup)).Select(position => Merged(setup, position))).ToList();
         }
 
         /// <summary>The positions set up for a serial number: the station's active setups with the bins replaced for it.</summary>
@@ -190,8 +186,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                     string serialNumber = serial.GetValueOrDefault("SERIAL_NUMBER", "");
                     Row position = SerialSetup(stationNumber, serialNumber).FirstOrDefault(p => p.GetValueOrDefault("PART_NUMBER") == part.GetValueOrDefault("PART_NUMBER"));
                     int code = ReplaceForSerialNumber(stationNumber, serialNumber, serial.GetValueOrDefault("SERIAL_NUMBER_POS", ""), position, part.GetValueOrDefault("MATERIAL_BIN_NUMBER"), part);
-                    Row row = new Row(serial);
-                    foreach (KeyValuePair<string, string> field in part) row[field.Key] = field.Value;
+                    Row row = Merged(serial, part);
                     row["RESULT_CODE"] = Text(code);
                     results.Add(row);
                 }
@@ -228,7 +223,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Row head = Select("presetup", Pairs(presetupHeadFilter)).FirstOrDefault();
             if (head == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             if (Rows(presetupConsumerUploadKeys, presetupConsumerUploadValues) == null || Rows(presetupSectionUploadKeys, presetupSectionUploadValues) == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
-            foreach (KeyValuePair<string, string> field in Pairs(presetupHeadUploadKeys)) head[field.Key] = field.Value;
+            Assign(head, Pairs(presetupHeadUploadKeys));
             presetupConsumerResultValues = PresetupRows("presetupConsumer", head, presetupConsumerUploadKeys, presetupConsumerUploadValues, null);
             presetupSectionResultValues = PresetupRows("presetupSection", head, presetupSectionUploadKeys, presetupSectionUploadValues, null);
             return End(OK);

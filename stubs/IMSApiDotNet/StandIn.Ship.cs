@@ -89,11 +89,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             lotResultValues = null;
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            lotResultValues = Values(Select("shippingLotSerialNumber", Pairs("SERIAL_NUMBER", serialNumber, "SERIAL_NUMBER_POS", serialNumberPos)).Select(entry => {
-                Row row = new Row(Lot(entry["LOT_NUMBER"]));
-                foreach (KeyValuePair<string, string> field in entry) row[field.Key] = field.Value;
-                return row;
-            }), lotResultKeys);
+            lotResultValues = Values(Select("shippingLotSerialNumber", Pairs("SERIAL_NUMBER", serialNumber, "SERIAL_NUMBER_POS", serialNumberPos)).Select(entry => Merged(Lot(entry["LOT_NUMBER"]), entry)), lotResultKeys);
             return End(OK);
         }
 
@@ -117,7 +113,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Row lot = Lot(lotNumber);
             if (lot == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             if (lot["LOT_STATE"] != "COMPLETED") return End(Code(IMSApiDotNetErrors.WRONG_LOT_STATE));
-            foreach (KeyValuePair<string, string> field in Pairs(shippingLotSendValues)) lot[field.Key] = field.Value;
+            Assign(lot, Pairs(shippingLotSendValues));
             lot["LOT_STATE"] = "SENT";
             lot["SEND_DATE"] = Text(bookDate);
             return End(OK);
@@ -199,7 +195,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             IEnumerable<Row> prefs = Select("shippingPrefs", Pairs("OBJECT_TYPE", Text(objectType), "OBJECT_NUMBER", objectNumber)).Select(pref => {
                 Row row = new Row(pref);
                 Row rule = withPackagingRule == 1 ? Find("packagingRule", "PACKAGING_RULE", pref.GetValueOrDefault("PACKAGING_RULE")) : null;
-                foreach (KeyValuePair<string, string> field in rule ?? new Row()) row[field.Key] = field.Value;
+                Assign(row, rule ?? new Row());
                 return row;
             });
             shippingPrefsResultValues = Values(prefs, shippingPrefsResultKeys);

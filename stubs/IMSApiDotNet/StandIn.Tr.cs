@@ -30,10 +30,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
         /// <summary>A serial number with the fields of its work order and part.</summary>
         private Row SerialInfo(Row serial) {
-            Row row = new Row(Find("part", "PART_NUMBER", serial.GetValueOrDefault("PART_NUMBER")) ?? new Row());
-            foreach (KeyValuePair<string, string> field in Find("workOrder", "WORK_ORDER_NUMBER", serial.GetValueOrDefault("WORK_ORDER_NUMBER")) ?? new Row()) row[field.Key] = field.Value;
-            foreach (KeyValuePair<string, string> field in serial) row[field.Key] = field.Value;
-            return row;
+            Row part = Find("part", "PART_NUMBER", serial.GetValueOrDefault("PART_NUMBER")) ?? new Row();
+            return Assign(Merged(part, Find("workOrder", "WORK_ORDER_NUMBER", serial.GetValueOrDefault("WORK_ORDER_NUMBER")) ?? new Row()), serial);
         }
 
         private static Row BookingScope(Row serial, string stationNumber, long bookDate) {
@@ -51,17 +49,6 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Table("booking").Add(booking);
             serial["SERIAL_NUMBER_STATE"] = Text(serialNumberState);
             serial["LAST_STATION_NUMBER"] = stationNumber;
-        }
-
-        /// <summary>Adds rows for a serial number to a table (each with its scope); null where the count of values does not fit.</summary>
-        private string[] AddRows(string table, Row scope, string[] keys, string[] values) {
-            List<Row> rows = Rows(keys, values);
-            if (rows == null) return null;
-            foreach (Row row in rows) {
-                foreach (KeyValuePair<string, string> field in scope) row[field.Key] = field.Value;
-                Table(table).Add(row);
-            }
-            return rows.Select(row => "0").ToArray();
         }
 
         /// <summary>Flag 1 makes the work order the active one of the station and layer; flag 0 ends that.</summary>
@@ -203,11 +190,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             string line = Find("station", "STATION_NUMBER", stationNumber).GetValueOrDefault("LINE_NUMBER");
             HashSet<string> stations = new HashSet<string>(lineFlag == 1 ? Select("station", Pairs("LINE_NUMBER", line)).Select(s => s["STATION_NUMBER"]) : new[] { stationNumber });
-            workorderResultValues = Values(Table("stationWorkOrder").Where(row => stations.Contains(row["STATION_NUMBER"])).Select(active => {
-                Row row = new Row(Find("workOrder", "WORK_ORDER_NUMBER", active["WORK_ORDER_NUMBER"]));
-                foreach (KeyValuePair<string, string> field in active) row[field.Key] = field.Value;
-                return row;
-            }), workorderResultKeys);
+            workorderResultValues = Values(Table("stationWorkOrder").Where(row => stations.Contains(row["STATION_NUMBER"])).Select(active => Merged(Find("workOrder", "WORK_ORDER_NUMBER", active["WORK_ORDER_NUMBER"]), active)), workorderResultKeys);
             return End(OK);
         }
 
@@ -709,8 +692,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
             if (Pool(serialNumberPoolName) == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            result = Upload("poolSerialNumber", poolSerialNumberKeys, poolSerialNumberValues, new Row { { "SERIAL_NUMBER_POOL_NAME", serialNumberPoolName } }, out string[] results);
-            if (result == OK) poolSerialNumberResults = results;
+            result = Upload("poolSerialNumber", poolSerialNumberKeys, poolSerialNumberValues, new Row { { "SERIAL_NUMBER_POOL_NAME", serialNumberPoolName } }, out poolSerialNumberResults);
             return End(result);
         }
 
@@ -719,7 +701,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row pool = Pool(serialNumberPoolName);
             if (pool == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            foreach (KeyValuePair<string, string> field in Pairs(serialNumberPoolData)) pool[field.Key] = field.Value;
+            Assign(pool, Pairs(serialNumberPoolData));
             return End(OK);
         }
 
@@ -792,12 +774,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             workorderResultValues = null;
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            List<Row> steps = Select("workplan", Pairs("STATION_NUMBER", stationNumber)).ToList();
-            workorderResultValues = Values(Table("workOrder").SelectMany(workOrder => steps.Where(step => step["PART_NUMBER"] == workOrder.GetValueOrDefault("PART_NUMBER")).Select(step => {
-                Row row = new Row(step);
-                foreach (KeyValuePair<string, string> field in workOrder) row[field.Key] = field.Value;
-                return row;
-            })).Where(row => Matches(row, Pairs(workorderFilter))), workorderResultKeys);
+            workorderResultValues = Values(WorkOrderDetails("STATION_NUMBER", stationNumber).Where(row => Matches(row, Pairs(workorderFilter))), workorderResultKeys);
             return End(OK);
         }
 

@@ -129,6 +129,24 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return Table(table).Select(row => long.TryParse(row.GetValueOrDefault(key), out long id) ? id : 0).DefaultIfEmpty(0).Max() + 1;
         }
 
+        /// <summary>Sets the fields on the row, over any it holds under the same keys, and gives it back.</summary>
+        private static Row Assign(Row row, IEnumerable<KeyValuePair<string, string>> fields) {
+            foreach (KeyValuePair<string, string> field in fields) row[field.Key] = field.Value;
+            return row;
+        }
+
+        /// <summary>A copy of the row with the fields set over it.</summary>
+        private static Row Merged(Row row, IEnumerable<KeyValuePair<string, string>> fields) {
+            return Assign(new Row(row), fields);
+        }
+
+        /// <summary>The row that the first pair names (matching the further filters too), with the other pairs set on it; null where there is none.</summary>
+        private Row ChangeNamedByFirstPair(string table, KeyValue[] pairs, params string[] keysAndValues) {
+            if (pairs == null || pairs.Length == 0) return null;
+            Row row = Select(table, Pairs(pairs[0].key, pairs[0].value).Concat(Pairs(keysAndValues))).FirstOrDefault();
+            return row == null ? null : Assign(row, Pairs(pairs.Skip(1).ToArray()));
+        }
+
         /// <summary>Filters as a row.</summary>
         private static Row Scope(KeyValue[] filters) {
             Row scope = new Row();
@@ -148,7 +166,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 stored = new Row();
                 Table(table).Add(stored);
             }
-            foreach (KeyValuePair<string, string> field in row) stored[field.Key] = field.Value;
+            Assign(stored, row);
             return stored;
         }
 
@@ -175,7 +193,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             List<Row> rows = Rows(keys, values);
             if (rows == null) return Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH);
             foreach (Row row in rows) {
-                foreach (KeyValuePair<string, string> field in scope ?? new Row()) row[field.Key] = field.Value;
+                Assign(row, scope ?? new Row());
                 Row stored = Put(table, row, (scope ?? new Row()).Keys.Append(keys[0]).ToArray());
                 written?.Add(stored);
             }
@@ -209,6 +227,65 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 error = e.Message;
                 return null;
             }
+        }
+
+        /// <summary>The checks for the session and station, then the upload.</summary>
+        private int StationUpload(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, string[] keys, string[] values, Row scope, out string[] results, List<Row> written = null) {
+            results = null;
+            int result = Begin(sessionContext, stationNumber);
+            return result == OK ? Upload(table, keys, values, scope, out results, written) : result;
+        }
+
+        /// <summary>The checks for the session and station, then the upload; gives the stored rows' values for the result keys.</summary>
+        private int UploadAndRead(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, Row scope, string[] uploadKeys, string[] uploadValues, string[] resultKeys, out string[] resultValues) {
+            List<Row> written = new List<Row>();
+            int result = StationUpload(sessionContext, stationNumber, table, uploadKeys, uploadValues, scope, out _, written);
+            resultValues = result == OK ? Values(written, resultKeys) : null;
+            return result;
+        }
+
+        /// <summary>A getter over a data-file table with a key/value filter.</summary>
+        private int MasterData(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys, out string[] resultValues) {
+            resultValues = null;
+            int result = Begin(sessionContext, stationNumber);
+            if (result == OK) resultValues = Get(table, filters, resultKeys);
+            return result;
+        }
+
+        /// <summary>A getter over a table with a key/value filter that may hold MAX_ROWS.</summary>
+        private int PagedData(IMSApiSessionContextStruct sessionContext, string stationNumber, string table, KeyValue[] filter, string[] resultKeys, out string[] resultValues, out bool hasMore) {
+            resultValues = null;
+            hasMore = false;
+            int result = Begin(sessionContext, stationNumber);
+            if (result == OK) resultValues = Values(PagedRows(table, filter, out hasMore), resultKeys);
+            return result;
+        }
+
+        /// <summary>Rows whose value under the key is one of the given ones; no given ones select every row.</summary>
+        private static bool OneOf(Row row, string key, string[] values) {
+            return values == null || values.Length == 0 || values.Contains(row.GetValueOrDefault(key));
+        }
+
+        /// <summary>A date within from and to (a bound of 0 is open); a row without a number under the key is outside a bound.</summary>
+        private static bool InRange(Row row, string key, long from, long to) {
+            bool dated = long.TryParse(row.GetValueOrDefault(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out long date);
+            return (from == 0 || (dated && date >= from)) && (to == 0 || (dated && date <= to));
+        }
+
+        /// <summary>The sum of the numbers under the key (a row without one counts 0).</summary>
+        private static double Sum(IEnumerable<Row> rows, string key) {
+            return rows.Sum(row => double.TryParse(row.GetValueOrDefault(key), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : 0);
+        }
+
+        /// <summary>Adds the rows of keys and values to a table, each with the scope's fields; one "0" a row, null where the count of values does not fit.</summary>
+        private string[] AddRows(string table, Row scope, string[] keys, string[] values) {
+            List<Row> rows = Rows(keys, values);
+            if (rows == null) return null;
+            foreach (Row row in rows) {
+                Assign(row, scope);
+                Table(table).Add(row);
+            }
+            return rows.Select(row => "0").ToArray();
         }
 
         /// <summary>Reads the data file beside this library into the tables.</summary>
