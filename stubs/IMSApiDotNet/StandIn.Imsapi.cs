@@ -34,13 +34,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return End(OK);
         }
 
-        private static string Version {
-            get { return typeof(StandIn).Assembly.GetName().Version.ToString(); }
-        }
+        private static readonly string Version = typeof(StandIn).Assembly.GetName().Version.ToString();
 
-        private static MethodInfo[] Functions {
-            get { return typeof(IIMSApiDotNet).GetMethods().OrderBy(m => m.Name, StringComparer.Ordinal).ToArray(); }
-        }
+        /// <summary>The functions of IIMSApiDotNet by name, read once.</summary>
+        private static readonly MethodInfo[] Functions = typeof(IIMSApiDotNet).GetMethods().OrderBy(m => m.Name, StringComparer.Ordinal).ToArray();
 
         /// <summary>A function's group: the lower-case prefix of its name.</summary>
         private static string Group(MethodInfo function) {
