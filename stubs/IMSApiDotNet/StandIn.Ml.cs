@@ -26,8 +26,15 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return materialBinNumber;
         }
 
+        /// <summary>Stores each row as the bin that its MATERIAL_BIN_NUMBER names (updating a stored one); one "0" a row.</summary>
         public int mlCreateNewMaterialBin(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] materialBinUploadKeys, string[] materialBinUploadValues, ref string[] materialBinResultValues) {
-            return End(StationUpload(sessionContext, stationNumber, "materialBin", materialBinUploadKeys, materialBinUploadValues, null, out materialBinResultValues));
+            int result = Begin(sessionContext, stationNumber);
+            if (result != OK) return End(result);
+            List<Row> rows = Rows(materialBinUploadKeys, materialBinUploadValues);
+            if (rows == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
+            rows.ForEach(row => Put("materialBin", row, "MATERIAL_BIN_NUMBER"));
+            materialBinResultValues = rows.Select(row => "0").ToArray();
+            return End(OK);
         }
 
         public int mlSetMaterialBinLocation(IMSApiSessionContextStruct sessionContext, string stationNumber, string materialBinNumber, long bookDate, string binLocation, string binLocationBarcode, int transactionType) {

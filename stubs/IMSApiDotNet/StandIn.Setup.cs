@@ -20,11 +20,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return setups.SelectMany(setup => Select("setupPosition", SetupKey(setup)).Select(position => Merged(setup, position))).ToList();
         }
 
-        /// <summary>The positions set up for a serial number: the station's active setups with the bins replaced for it.</summary>
-        private List<Row> SerialSetup(string stationNumber, string serialNumber) {
-            List<Row> positions = SetupPositions(Select("setup", Pairs("STATION_NUMBER", stationNumber, "SETUP_ACTIVE", "1")));
+        /// <summary>The positions set up for a serial number: the station's active setups (or the setups given) with the bins replaced for it at their positions.</summary>
+        private List<Row> SerialSetup(string stationNumber, string serialNumber, IEnumerable<Row> setups = null) {
+            List<Row> positions = SetupPositions(setups ?? Select("setup", Pairs("STATION_NUMBER", stationNumber, "SETUP_ACTIVE", "1")));
             foreach (Row replaced in Select("serialSetup", Pairs("STATION_NUMBER", stationNumber, "SERIAL_NUMBER", serialNumber))) {
-                foreach (Row position in positions.Where(p => p.GetValueOrDefault("MATERIAL_BIN_NUMBER") == replaced["REPLACED_MATERIAL_BIN_NUMBER"])) {
+                foreach (Row position in positions.Where(p => p.GetValueOrDefault("SETUP_POSITION", "") == replaced["SETUP_POSITION"] && p.GetValueOrDefault("MATERIAL_BIN_NUMBER", "") == replaced["REPLACED_MATERIAL_BIN_NUMBER"])) {
                     position["MATERIAL_BIN_NUMBER"] = replaced["MATERIAL_BIN_NUMBER"];
                     position["SERIAL_NUMBER"] = serialNumber;
                 }
@@ -108,8 +108,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         /// <summary>
-        /// Compares the work order's setup at the station and layer with the newest BOM of its product: one CheckSetupData a
-        /// BOM row, with the bin set up for its part, or the part-not-set-up code (result mode 1: only those).
+        /// Compares the work order's setup at the station and layer (with the bins replaced for serialNumberRef, where one is
+        /// given) with the newest BOM of its product: one CheckSetupData a BOM row, with the bin set up for its part, or the
+        /// part-not-set-up code (result mode 1: only those).
         /// </summary>
         public int setupCheck(IMSApiSessionContextStruct sessionContext, string stationNumber, string serialNumberRef, string serialNumberRefPos, string workOrderNumber, int processLayer, int checkMode, int resultMode, ref string workorderNumber, ref string productNumber, ref string placementName, ref int setupActive, ref CheckSetupData[] checkSetupDataArray) {
             int result = Begin(sessionContext, stationNumber);
@@ -117,7 +118,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Row setup = Find("setup", "STATION_NUMBER", stationNumber, "PROCESS_LAYER", Text(processLayer), "WORK_ORDER_NUMBER", workOrderNumber);
             if (setup == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             string product = Find("workOrder", "WORK_ORDER_NUMBER", workOrderNumber)?.GetValueOrDefault("PART_NUMBER") ?? setup["PRODUCT_NUMBER"];
-            List<Row> positions = SetupPositions(new[] { setup });
+            List<Row> positions = string.IsNullOrEmpty(serialNumberRef) ? SetupPositions(new[] { setup }) : SerialSetup(stationNumber, serialNumberRef, new[] { setup });
             string machineGroup = Find("station", "STATION_NUMBER", stationNumber).GetValueOrDefault("STATION_GROUP", "");
             IEnumerable<CheckSetupData> checks = LatestBom(product, null).Select(component => {
                 Row position = positions.FirstOrDefault(p => p.GetValueOrDefault("PART_NUMBER") == component.GetValueOrDefault("COMP_PART_NUMBER"));
@@ -154,7 +155,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 ["SERIAL_NUMBER"] = serialNumber,
                 ["SERIAL_NUMBER_POS"] = serialNumberPos,
                 ["SETUP_POSITION"] = position.GetValueOrDefault("SETUP_POSITION", ""),
-                ["REPLACED_MATERIAL_BIN_NUMBER"] = position["MATERIAL_BIN_NUMBER"],
+                ["REPLACED_MATERIAL_BIN_NUMBER"] = position.GetValueOrDefault("MATERIAL_BIN_NUMBER", ""),
                 ["MATERIAL_BIN_NUMBER"] = materialBinNumberNew,
             };
             Table("serialSetup").Add(replaced);

@@ -1,6 +1,7 @@
 // Stand-in for the MES server: the smt group. A setup of a placement line is a row of smtSetup (SETUP_NAME, STATION_NUMBER,
-// ...); its serial numbers, events (bins at feeder positions) and placements are rows of smtSerialNumber, smtEvent and
-// smtPlacement carrying the SETUP_NAME. Consumption takes what was placed and wasted off the QUANTITY of the bins.
+// ...); its serial numbers are rows of the serialNumber table that tracking reads (those that a setup assigns carry its
+// SETUP_NAME, work order and part), its events (bins at feeder positions) and placements rows of smtEvent and smtPlacement
+// carrying the SETUP_NAME. Consumption takes what was placed and wasted off the QUANTITY of the bins.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -39,15 +40,16 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (activateSetup) setup["SETUP_ACTIVE"] = "1";
             Row scope = new Row { { "SETUP_NAME", setupName } };
             foreach (SmtSerialNo serial in serialNumbers ?? new SmtSerialNo[0]) {
-                Row stored = Find("smtSerialNumber", "SETUP_NAME", setupName, "SERIAL_NUMBER", serial.serialNumber);
+                Row stored = Find("serialNumber", "SERIAL_NUMBER", serial.serialNumber);
                 if (stored == null && assignSerialNumbers) {
-                    stored = new Row(scope) { ["SERIAL_NUMBER"] = serial.serialNumber, ["SERIAL_NUMBER_POS"] = Text(serial.serialNumberPosition), ["SERIAL_NUMBER_STATE"] = Text(serial.serialNumberState) };
-                    Table("smtSerialNumber").Add(stored);
+                    stored = new Row(scope) { ["SERIAL_NUMBER"] = serial.serialNumber, ["SERIAL_NUMBER_POS"] = Text(serial.serialNumberPosition), ["SERIAL_NUMBER_STATE"] = Text(serial.serialNumberState),
+                        ["SERIAL_NUMBER_REF"] = serialNumbers[0].serialNumber, ["WORK_ORDER_NUMBER"] = workOrderNumber, ["PART_NUMBER"] = productName };
+                    Table("serialNumber").Add(stored);
                 }
                 if (stored != null && bookSerialNumbers) stored["SERIAL_NUMBER_STATE"] = "1";
                 serial.validationFlag = stored == null ? Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND) : OK;
                 serial.processFlag = stored == null ? 0 : 1;
-                if (stored != null) serial.serialNumberState = int.Parse(stored["SERIAL_NUMBER_STATE"], CultureInfo.InvariantCulture);
+                if (stored != null) serial.serialNumberState = int.Parse(stored.GetValueOrDefault("SERIAL_NUMBER_STATE", "0"), CultureInfo.InvariantCulture);
             }
             foreach (SmtEvent smtEvent in booking == SmtBooking.SerialNumbers ? new SmtEvent[0] : events ?? new SmtEvent[0]) {
                 smtEvent.validationFlag = booking == SmtBooking.Events ? SetupEvent(scope, smtEvent, ignoreContainerProblems) : ConsumeEvent(scope, smtEvent);
@@ -125,12 +127,17 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (heads.Count != 1 || !heads[0].ContainsKey("SETUP_NAME")) return End(Code(IMSApiDotNetErrors.MISSING_KEY));
             Row scope = new Row { { "SETUP_NAME", heads[0]["SETUP_NAME"] } };
             if (functionMode == 1) {
-                foreach (string table in new[] { "smtSetup", "smtSerialNumber", "smtEvent", "smtPlacement" }) Table(table).RemoveAll(row => Matches(row, scope));
+                foreach (string table in new[] { "smtSetup", "serialNumber", "smtEvent", "smtPlacement" }) Table(table).RemoveAll(row => Matches(row, scope));
             }
             heads[0]["STATION_NUMBER"] = stationNumber;
             Put("smtSetup", heads[0], "SETUP_NAME");
             smtSetupHeaderResultValues = new[] { "0" };
-            Upload("smtSerialNumber", smtSerialNumberKeys, smtSerialNumberValues, scope, out smtSerialNumberResultValues);
+            List<Row> serials = new List<Row>();
+            Upload("serialNumber", smtSerialNumberKeys, smtSerialNumberValues, scope, out smtSerialNumberResultValues, serials);
+            foreach (Row serial in serials) {
+                serial.TryAdd("SERIAL_NUMBER_POS", "");
+                serial.TryAdd("SERIAL_NUMBER_REF", serials[0].GetValueOrDefault("SERIAL_NUMBER", ""));
+            }
             Upload("smtEvent", smtEventKeys, smtEventValues, scope, out smtEventResultValues);
             Upload("smtPlacement", smtPlacementKeys, smtPlacementValues, scope, out _);
             return End(OK);

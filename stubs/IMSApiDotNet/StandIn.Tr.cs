@@ -692,7 +692,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
             if (Pool(serialNumberPoolName) == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            result = Upload("poolSerialNumber", poolSerialNumberKeys, poolSerialNumberValues, new Row { { "SERIAL_NUMBER_POOL_NAME", serialNumberPoolName } }, out poolSerialNumberResults);
+            List<Row> written = new List<Row>();
+            result = Upload("poolSerialNumber", poolSerialNumberKeys, poolSerialNumberValues, new Row { { "SERIAL_NUMBER_POOL_NAME", serialNumberPoolName } }, out poolSerialNumberResults, written);
+            written.ForEach(row => row.TryAdd("IDENTIFIED", "0"));
             return End(result);
         }
 

@@ -3,7 +3,7 @@ using static Testclient.Tests.ProgramRunner;
 
 namespace Testclient.Tests {
     public class MlRegSetupTests {
-        private const string BINS = "mlCreateNewMaterialBin\n1000\n3\nMATERIAL_BIN_NUMBER\nPART_NUMBER\nQUANTITY\n9\nMB1\nC-100\n100\nMB2\nC-200\n50\nMB3\nC-100\n70\n";
+        private const string BINS = "mlCreateNewMaterialBin\n1000\n3\nPART_NUMBER\nMATERIAL_BIN_NUMBER\nQUANTITY\n9\nC-100\nMB1\n100\nC-200\nMB2\n50\nC-100\nMB3\n70\n";
 
         [Fact]
         public void MaterialIsBookedSplitAndReadWithPurchaseOrdersGoodsReceiptsAndStorages() {
@@ -66,8 +66,10 @@ namespace Testclient.Tests {
                 + "setupCheck\n1000\n\n\nWO-100\n0\n0\n1\n"
                 + "setupReplaceSetupForSerialNumber\n1000\n0\nSN-1\n1\nC-100\nR1\nMB1\nMB3\n100\n"
                 + "setupGetSetupDataBySerialNumber\n1000\nSN-1\n\n\n0\n2\nSETUP_POSITION\nMATERIAL_BIN_NUMBER\n"
-                + "setupChangeSetupForSerialNumber\n1000\n1\nSERIAL_NUMBER\n1\nSN-2\n2\nPART_NUMBER\nMATERIAL_BIN_NUMBER\n4\nC-100\nMB3\nC-200\nMB2\n2\nPART_NUMBER\nRESULT_CODE\n"
-                + "setupGetSetupDataBySerialNumber\n1000\nSN-2\nC-100\n\n0\n1\nMATERIAL_BIN_NUMBER\n"
+                + "setupCheck\n1000\nSN-1\n\nWO-100\n0\n0\n0\n"
+                + "setupUpdateMaterialSetup\n1000\n0\nWO-100\nP-100\nSETUP-A\n2\nSETUP_POSITION\nPART_NUMBER\n2\nF2\nC-200\n0\n0\n"
+                + "setupChangeSetupForSerialNumber\n1000\n1\nSERIAL_NUMBER\n1\nSN-2\n2\nPART_NUMBER\nMATERIAL_BIN_NUMBER\n6\nC-100\nMB3\nC-200\nMB2\nC-999\nMB2\n2\nPART_NUMBER\nRESULT_CODE\n"
+                + "setupGetSetupDataBySerialNumber\n1000\nSN-2\n\n\n0\n1\nMATERIAL_BIN_NUMBER\n"
                 + "setupGetSetupDataBySerialNumber\n1000\nSN-3\n\n\n0\n1\nMATERIAL_BIN_NUMBER\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("setupName: <SETUP-A>", output);
@@ -77,10 +79,13 @@ namespace Testclient.Tests {
             Assert.Contains("workorderNumber: <WO-100>\nproductNumber: <P-100>\nplacementName: <SETUP-A>\nsetupActive: <1>\ncheckSetupDataArray[0].partNumber: <C-200>\n", output);
             Assert.Contains("checkSetupDataArray[0].returnCode: <-24>\n\n", output);
             Assert.Contains("setupResultValues[0]: <F1>\nsetupResultValues[1]: <MB3>\n\n", output);
-            Assert.Contains("setupChangeResultValues[0]: <C-100>\nsetupChangeResultValues[1]: <0>\nsetupChangeResultValues[2]: <C-200>\nsetupChangeResultValues[3]: <-9>\n", output);
+            Assert.Contains("checkSetupDataArray[0].partNumber: <C-100>\ncheckSetupDataArray[0].parentPartNumber: <P-100>\ncheckSetupDataArray[0].compName: <R1>\ncheckSetupDataArray[0].materialBinNumber: <MB3>\n"
+                + "checkSetupDataArray[0].materialBinQtyActual: <70>\n", output);
+            Assert.Contains("setupChangeResultValues[0]: <C-100>\nsetupChangeResultValues[1]: <0>\nsetupChangeResultValues[2]: <C-200>\nsetupChangeResultValues[3]: <0>\n"
+                + "setupChangeResultValues[4]: <C-999>\nsetupChangeResultValues[5]: <-9>\n", output);
             Assert.Contains("Call function: setupGetSetupDataBySerialNumber\nstationNumber (String): serialNumber (String): partNumber (String): location (String): level (int): "
-                + "Enter size for setupResultKeys: setupResultKeys[0] (String): \nresult value: <0>\nsetupResultValues[0]: <MB3>\n", output);
-            Assert.EndsWith("setupResultValues[0]: <MB1>\n\n-----\nEnter function name for session <1> (or \"quit\" or \"session\" or \"locale\"):\n\n-----\ncalling imsapiShutdown()\n\nresult value: <0>\n", output);
+                + "Enter size for setupResultKeys: setupResultKeys[0] (String): \nresult value: <0>\nsetupResultValues[0]: <MB3>\nsetupResultValues[1]: <MB2>\n\n", output);
+            Assert.EndsWith("setupResultValues[0]: <MB1>\nsetupResultValues[1]: <>\n\n-----\nEnter function name for session <1> (or \"quit\" or \"session\" or \"locale\"):\n\n-----\ncalling imsapiShutdown()\n\nresult value: <0>\n", output);
         }
 
         [Fact]

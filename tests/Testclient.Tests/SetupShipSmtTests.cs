@@ -103,6 +103,8 @@ namespace Testclient.Tests {
                 + "smtSetupData\n1000\n0\n2\nSETUP_NAME\nLINE_NAME\n2\nSMT-A\nL1\n1\nSERIAL_NUMBER\n1\nSN-0\n1\nPOSITION\n1\nF0\n0\n0\n"
                 + Smt("smtEventSetup", "0\n", "3\n" + Event("F1", "MB1", 0, 0, false, "", 0) + Event("F2", "NEW-1", 0, 0, true, "C-200", 500) + Event("F3", "MB9", 0, 0, false, "", 0), "0\n", "WO-500")
                 + Smt("smtSerialNumberSetup", "2\nSN-1\n1\n0\n0\n0\nSN-2\n2\n0\n0\n0\n", "0\n", "0\n", "WO-500")
+                + "smtSerialNumberSetup\n1000\n0\nL1\nSMT-A\nP-100\n1\nRECIPE-1\nfalse\nfalse\nfalse\n1\nSN-0\n1\n0\n0\n0\n0\n0\nfalse\nfalse\nfalse\n\n0\n"
+                + "smtSerialNumberCheckIn\n1000\n1\nSERIAL_NUMBER\n1\nSN-2\n0\n0\n2\nWORK_ORDER_NUMBER\nSERIAL_NUMBER_STATE\n0\n"
                 + Smt("smtConsumption", "0\n", "2\n" + Event("F1", "", 10, 2, false, "", 0) + Event("F2", "", 5, 0, false, "", 0), "1\n7\nR1\n10\n20\n1\n", "WO-500")
                 + Smt("smtConsumption", "0\n", "1\n" + Event("F1", "", 100, 0, false, "", 0), "0\n", "WO-500")
                 + "mlGetMaterialBinData\n1000\n0\n0\n2\nMATERIAL_BIN_NUMBER\nQUANTITY\n"
@@ -113,6 +115,8 @@ namespace Testclient.Tests {
             Assert.Contains("events[0].validationFlag: <0>\nevents[0].processFlag: <1>\n", output);
             Assert.Contains("events[2].validationFlag: <-9>\nevents[2].processFlag: <0>\n", output);
             Assert.Contains("serialNumbers[1].serialNumber: <SN-2>\nserialNumbers[1].serialNumberPosition: <2>\nserialNumbers[1].serialNumberState: <1>\nserialNumbers[1].validationFlag: <0>\nserialNumbers[1].processFlag: <1>\n", output);
+            Assert.Contains("serialNumbers[0].serialNumber: <SN-0>\nserialNumbers[0].serialNumberPosition: <1>\nserialNumbers[0].serialNumberState: <0>\nserialNumbers[0].validationFlag: <0>\n", output);
+            Assert.Contains("serialNoCheckResultValues[0]: <0>\nserialNumberStateResultValues[0]: <WO-500>\nserialNumberStateResultValues[1]: <1>\n\n", output);
             Assert.Contains("events[0].qtyRemain: <88>\n", output);
             Assert.Contains("events[0].validationFlag: <-15>\n", output);
             Assert.Contains("materialBinResultValues[0]: <MB1>\nmaterialBinResultValues[1]: <88>\nmaterialBinResultValues[2]: <MB2>\nmaterialBinResultValues[3]: <50>\n"

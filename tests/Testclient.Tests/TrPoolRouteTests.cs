@@ -41,12 +41,13 @@ namespace Testclient.Tests {
                 + "trAddSerialNumberToPool\n1000\nPOOL-1\n2\nSERIAL_NUMBER\nSERIAL_NUMBER_POS\n4\nEXT-1\n1\nEXT-2\n1\n"
                 + "trIdentifyPoolSerialNumber\n1000\nEXT-1\n1\nPOOL-1\n"
                 + "trChangeSerialNumberPool\n1000\nPOOL-1\n1\nPART_NUMBER\nP-100\n"
-                + "trChangePoolSerialNumber\n1000\nPOOL-1\n2\nSERIAL_NUMBER\nLABEL\n2\nEXT-2\nprinted\n"
+                + "trChangePoolSerialNumber\n1000\nPOOL-1\n2\nSERIAL_NUMBER\nLABEL\n4\nEXT-2\nprinted\nEXT-3\nnew\n"
                 + "trRemoveSerialNumberFromSerialNumberPool\n1000\nSN-1\n1\nPOOL-1\n"
+                + "trIdentifyPoolSerialNumber\n1000\nEXT-3\n1\nPOOL-1\n"
                 + "trGetPools\n1000\n\nCO-1\n-1\n1\nSERIAL_NUMBER_POOL_NAME\n"
                 + "trGetSerialNumberPoolInfo\n1000\nPOOL-1\n0\n1\nSERIAL_NUMBER_POOL_DESC\n"
                 + "trGetPoolSerialNumber\n1000\n\nEXT-2\n\n0\n0\n-1\n0\n2\nSERIAL_NUMBER\nLABEL\n"
-                + "trGetPoolSerialNumber\n1000\nPOOL-1\n\n\n0\n1\n-1\n0\n1\nSERIAL_NUMBER\n"
+                + "trGetPoolSerialNumber\n1000\nPOOL-1\n\n\n0\n1\n1\n0\n1\nSERIAL_NUMBER\n"
                 + "trDeleteSerialNumberPool\n1000\nPOOL-1\n"
                 + "trGetSerialNumberPoolInfo\n1000\nPOOL-1\n0\n0\nquit\n");
             string output = run.Output.Replace("\r", "");
@@ -55,7 +56,7 @@ namespace Testclient.Tests {
             Assert.Contains("serialNumberPoolResults[0]: <0>\nserialNumberPoolResults[1]: <0>\n", output);
             Assert.Contains("serialNumberPoolResultValues[0]: <POOL-1>\n\n", output);
             Assert.Contains("poolInfoResultValues[0]: <First pool>\nchangeOrder: <CO-1>\npartNumber: <P-100>\nerpBomIndex: <>\ninfoTxtChangeOrder: <>\ninfoTxtSnrPool: <info>\n"
-                + "qtyAssignedSerialNumbers: <2>\nqtyIdentifiedSerialNumbers: <1>\nqtyCOAssignedSerialNumbers: <2>\nsnrPoolState: <0>\nsnrPoolDescription: <First pool>\n", output);
+                + "qtyAssignedSerialNumbers: <3>\nqtyIdentifiedSerialNumbers: <2>\nqtyCOAssignedSerialNumbers: <3>\nsnrPoolState: <0>\nsnrPoolDescription: <First pool>\n", output);
             Assert.Contains("poolSerialNumberResultValues[0]: <EXT-2>\npoolSerialNumberResultValues[1]: <printed>\nhasMore: <False>\noutSerialNumberPoolName: <POOL-1>\n", output);
             Assert.Contains("poolSerialNumberResultValues[0]: <EXT-1>\nhasMore: <True>\n", output);
             Assert.Contains("errorText: <The object does not exist.>", output);
