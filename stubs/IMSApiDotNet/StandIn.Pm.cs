@@ -50,7 +50,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             List<Row> bookings = PagedRows("pmBooking", pmBookingFilters, out hasMore);
             pmBookingResultValues = Values(bookings, pmBookingResultKeys);
-            pmBookingFailureValues = Values(Joined(bookings, "pmBookingFailure"), pmBookingFailureKeys);
+            pmBookingFailureValues = Values(Joined(bookings.Select(booking => new Row { { "BOOKING_ID", booking["BOOKING_ID"] } }), "pmBookingFailure"), pmBookingFailureKeys);
             return End(OK);
         }
 
@@ -92,7 +92,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         /// <summary>
-        /// The quantities booked (function mode 0: at the station only) with a BOOK_DATE in the range (0: open), matching the
+        /// The quantities booked (function mode 0: at the station and layer only) with a BOOK_DATE in the range (0: open), matching the
         /// filters and the one row of filter keys and values, summed by WORK_ORDER_NUMBER: QUANTITY, PASS_QTY, FAIL_QTY, SCRAP_QTY.
         /// </summary>
         public int pmGetProductQuantity(IMSApiSessionContextStruct sessionContext, string stationNumber, int processLayer, long dateFrom, long dateTo, int functionMode, KeyValue[] productQuantityFilters, string[] filterDataKeys, string[] filterDataValues, string[] productQuantityResultKeys, out string[] productQuantityResultValues) {
@@ -102,7 +102,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             List<Row> extra = Rows(filterDataKeys, filterDataValues);
             if (extra == null || extra.Count > 1) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
             IEnumerable<KeyValuePair<string, string>> filters = Pairs(productQuantityFilters).Concat(extra.SelectMany(row => row));
-            if (functionMode == 0) filters = filters.Concat(Pairs("STATION_NUMBER", stationNumber));
+            if (functionMode == 0) filters = filters.Concat(Pairs("STATION_NUMBER", stationNumber, "PROCESS_LAYER", Text(processLayer)));
             productQuantityResultValues = Values(Select("pmBooking", filters).Where(row => InRange(row, "BOOK_DATE", dateFrom, dateTo)).GroupBy(row => row.GetValueOrDefault("WORK_ORDER_NUMBER", ""))
                 .Select(group => new Row {
                     { "WORK_ORDER_NUMBER", group.Key },

@@ -8,7 +8,7 @@
 // booked quantities rows of pmQuantity; station results rows of stationResult. Pools are rows of serialNumberPool
 // (SERIAL_NUMBER_POOL_NAME, SERIAL_NUMBER_POOL_DESC, CHANGE_ORDER, INFO_TXT, SERIAL_NUMBER_POOL_TYPE, SNR_POOL_STATE and the
 // pairs it is given), their serial numbers rows of poolSerialNumber (SERIAL_NUMBER_POOL_NAME, SERIAL_NUMBER,
-// SERIAL_NUMBER_POS, IDENTIFIED); serial numbers of order clusters rows of orderClusterSerialNumber. Data file: the limits
+// SERIAL_NUMBER_POS, IDENTIFIED); a serial number assigned to an order cluster carries its CLUSTER_NAME. Data file: the limits
 // that trTestPaa and trTestSpa judge by (paaModel: MODEL, MEASUREMENT_NAME, LOWER_LIMIT, UPPER_LIMIT), test plans (testplan,
 // testplanVariable, testplanVariableFailCode, testplanAttribute, testplanAttributeValue, testplanAttributeFailCode) and
 // stations with their sub-stations (a station's PARENT_STATION_NUMBER).
@@ -20,12 +20,15 @@ using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
     internal partial class StandIn {
-        /// <summary>The serial number itself, or else the serial numbers of the panel it is the reference of (of one position unless that is "" or -1).</summary>
+        /// <summary>
+        /// The serial numbers of the panel that the reference names (all of them where the position is "" or -1, else the one at
+        /// that position), or else, where no board of that panel sits there, the serial number itself.
+        /// </summary>
         private List<Row> Serials(string serialNumberRef, string serialNumberRefPos) {
-            Row serial = Find("serialNumber", "SERIAL_NUMBER", serialNumberRef);
-            if (serial != null) return new List<Row> { serial };
-            return Select("serialNumber", Pairs("SERIAL_NUMBER_REF", serialNumberRef))
+            List<Row> boards = Select("serialNumber", Pairs("SERIAL_NUMBER_REF", serialNumberRef))
                 .Where(row => string.IsNullOrEmpty(serialNumberRefPos) || serialNumberRefPos == "-1" || row["SERIAL_NUMBER_POS"] == serialNumberRefPos).ToList();
+            Row serial = Find("serialNumber", "SERIAL_NUMBER", serialNumberRef);
+            return boards.Count > 0 || serial == null ? boards : new List<Row> { serial };
         }
 
         /// <summary>A serial number with the fields of its work order and part.</summary>
@@ -39,7 +42,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         /// <summary>Books a state for a serial number at the station and layer, and keeps it as the serial number's state.</summary>
-        private void BookState(Row serial, string stationNumber, int processLayer, int serialNumberState, long bookDate, double cycleTime, string bookingType) {
+        private void BookState(Row serial, string stationNumber, int processLayer, int serialNumberState, long bookDate, float cycleTime, string bookingType) {
             Row booking = BookingScope(serial, stationNumber, bookDate);
             booking["PROCESS_LAYER"] = Text(processLayer);
             booking["SERIAL_NUMBER_STATE"] = Text(serialNumberState);
@@ -426,7 +429,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
         /// <summary>
         /// One row a row of the BOM of the serial number's product (COMP_NAME, COMP_PART_NUMBER, SERIAL_NUMBER_SLAVE merged for
-        /// it, ERROR_CODE 0 or the not-merged code), and with allMergedPartsVisible 1 the merged parts that no BOM row needs.
+        /// it, ERROR_CODE 0 or the not-merged code), and with allMergedPartsVisible 1 the merged parts that no BOM row needs;
+        /// with checkMultipleBoard 1 such rows for each board of its panel, the serial number's own first.
         /// </summary>
         public int trCheckMergedPartsForSerialNumberComplete(IMSApiSessionContextStruct sessionContext, string stationNumber, string serialNumber, int serialNumberPos, int allMergedPartsVisible, int checkMultipleBoard, string[] mergePartsResultKeys, out string[] mergePartsResultValues) {
             mergePartsResultValues = null;
@@ -434,20 +438,23 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row serial = Find("serialNumber", "SERIAL_NUMBER", serialNumber);
             if (serial == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            List<Row> merges = Select("merge", Pairs("SERIAL_NUMBER_MASTER", serialNumber)).Select(CheckedMerge).ToList();
-            List<Row> rows = LatestBom(serial.GetValueOrDefault("PART_NUMBER"), null).Select(component => {
-                Row merged = merges.FirstOrDefault(merge => merge["SLAVE_PART_NUMBER"] == component.GetValueOrDefault("COMP_PART_NUMBER"));
-                merges.Remove(merged);
-                return new Row {
-                    { "SERIAL_NUMBER", serialNumber },
-                    { "COMP_NAME", component.GetValueOrDefault("COMP_NAME", "") },
-                    { "COMP_PART_NUMBER", component.GetValueOrDefault("COMP_PART_NUMBER", "") },
-                    { "SERIAL_NUMBER_SLAVE", merged?["SERIAL_NUMBER_SLAVE"] ?? "" },
-                    { "ERROR_CODE", Text(merged == null ? Code(IMSApiDotNetErrors.PART_NOT_MERGED) : OK) },
-                };
-            }).ToList();
-            if (allMergedPartsVisible == 1) rows.AddRange(merges.Select(merge => new Row { { "SERIAL_NUMBER", serialNumber }, { "COMP_NAME", "" }, { "COMP_PART_NUMBER", merge["SLAVE_PART_NUMBER"] }, { "SERIAL_NUMBER_SLAVE", merge["SERIAL_NUMBER_SLAVE"] }, { "ERROR_CODE", merge["ERROR_CODE"] } }));
-            mergePartsResultValues = Values(rows, mergePartsResultKeys);
+            IEnumerable<Row> boards = checkMultipleBoard == 1 ? Select("serialNumber", Pairs("SERIAL_NUMBER_REF", serial["SERIAL_NUMBER_REF"])).Where(board => board != serial).Prepend(serial) : new[] { serial };
+            mergePartsResultValues = Values(boards.SelectMany(board => {
+                List<Row> merges = Select("merge", Pairs("SERIAL_NUMBER_MASTER", board["SERIAL_NUMBER"])).Select(CheckedMerge).ToList();
+                List<Row> rows = LatestBom(board.GetValueOrDefault("PART_NUMBER"), null).Select(component => {
+                    Row merged = merges.FirstOrDefault(merge => merge["SLAVE_PART_NUMBER"] == component.GetValueOrDefault("COMP_PART_NUMBER"));
+                    merges.Remove(merged);
+                    return new Row {
+                        { "SERIAL_NUMBER", board["SERIAL_NUMBER"] },
+                        { "COMP_NAME", component.GetValueOrDefault("COMP_NAME", "") },
+                        { "COMP_PART_NUMBER", component.GetValueOrDefault("COMP_PART_NUMBER", "") },
+                        { "SERIAL_NUMBER_SLAVE", merged?["SERIAL_NUMBER_SLAVE"] ?? "" },
+                        { "ERROR_CODE", Text(merged == null ? Code(IMSApiDotNetErrors.PART_NOT_MERGED) : OK) },
+                    };
+                }).ToList();
+                if (allMergedPartsVisible == 1) rows.AddRange(merges.Select(merge => new Row { { "SERIAL_NUMBER", board["SERIAL_NUMBER"] }, { "COMP_NAME", "" }, { "COMP_PART_NUMBER", merge["SLAVE_PART_NUMBER"] }, { "SERIAL_NUMBER_SLAVE", merge["SERIAL_NUMBER_SLAVE"] }, { "ERROR_CODE", merge["ERROR_CODE"] } }));
+                return rows;
+            }), mergePartsResultKeys);
             return End(OK);
         }
 
@@ -762,12 +769,13 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return End(OK);
         }
 
-        /// <summary>The station's results of the work order and part given (empty: any), booked in the date range (0: open), of the MEASUREMENT_NAMEs given (none: all).</summary>
+        /// <summary>The station's results of the work order, part, BOM version and index given (empty or 0: any), booked in the date range (0: open), of the MEASUREMENT_NAMEs given (none: all).</summary>
         public int trGetStationResult(IMSApiSessionContextStruct sessionContext, string stationNumber, string workorderNumber, string partNumber, int bomVersion, string bomIndex, string bomVersionErp, long fromDate, long toDate, string[] measurementNames, int functionMode, string[] stationResultKeys, ref string[] stationResultValues) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
             stationResultValues = Values(Select("stationResult", Pairs("STATION_NUMBER", stationNumber)).Where(row => (string.IsNullOrEmpty(workorderNumber) || row["WORK_ORDER_NUMBER"] == workorderNumber)
-                && (string.IsNullOrEmpty(partNumber) || row["PART_NUMBER"] == partNumber) && InRange(row, "BOOK_DATE", fromDate, toDate) && OneOf(row, "MEASUREMENT_NAME", measurementNames)), stationResultKeys);
+                && (string.IsNullOrEmpty(partNumber) || row["PART_NUMBER"] == partNumber) && (bomVersion == 0 || row["BOM_VERSION"] == Text(bomVersion))
+                && (string.IsNullOrEmpty(bomIndex) || row["BOM_INDEX"] == bomIndex) && InRange(row, "BOOK_DATE", fromDate, toDate) && OneOf(row, "MEASUREMENT_NAME", measurementNames)), stationResultKeys);
             return End(OK);
         }
 
@@ -977,7 +985,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 Row serial = Find("serialNumber", "SERIAL_NUMBER", row.GetValueOrDefault("SERIAL_NUMBER"));
                 if (serial == null) return Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND);
                 if (Find("orderClusterItem", "CLUSTER_NAME", cluster["CLUSTER_NAME"], "WORK_ORDER_NUMBER", serial.GetValueOrDefault("WORK_ORDER_NUMBER")) == null) return Code(IMSApiDotNetErrors.VALUE_MISMATCH);
-                Table("orderClusterSerialNumber").Add(new Row(row) { ["CLUSTER_NAME"] = cluster["CLUSTER_NAME"] });
+                serial["CLUSTER_NAME"] = cluster["CLUSTER_NAME"];
                 return OK;
             }).Select(code => Text(code)).ToArray();
             return End(OK);

@@ -53,12 +53,12 @@ namespace Testclient.Tests {
         [Fact]
         public void ProductionBookingsWithFailuresAndTallyCardsAreStoredReadAndSummed() {
             Result run = Run(LOGIN
-                + "pmUploadBooking\n1000\n4\nWORK_ORDER_NUMBER\nWO-100\nBOOK_DATE\n100\nPASS_QTY\n8\nFAIL_QTY\n2\n1\nFAILURE_CODE\n2\nF10-1\nF20-1\n"
+                + "pmUploadBooking\n1000\n6\nWORK_ORDER_NUMBER\nWO-100\nBOOK_DATE\n100\nPASS_QTY\n8\nFAIL_QTY\n2\nQUANTITY\n10\nPROCESS_LAYER\n0\n2\nFAILURE_CODE\nQUANTITY\n4\nF10-1\n2\nF20-1\n10\n"
                 + "pmUploadBooking\n1000\n1\nWORK_ORDER_NUMBER\nWO-999\n0\n0\n"
                 + "pmUpdateBooking\n1000\n2\nBOOKING_ID\n1\nPASS_QTY\n9\n1\nFAILURE_CODE\n1\nF30\n"
                 + "pmUpdateBooking\n1000\n1\nBOOKING_ID\n7\n0\n0\n"
                 + "pmGetBooking\n1000\n1\nBOOKING_ID\n1\n2\nPASS_QTY\nFAIL_QTY\n1\nFAILURE_CODE\n"
-                + "pmUploadQuantityAndFailureData\n1000\n3\nWORK_ORDER_NUMBER\nWO-200\nBOOK_DATE\n200\nSCRAP_QTY\n1\n1\nFAILURE_CODE\n1\nF40\n"
+                + "pmUploadQuantityAndFailureData\n1000\n4\nWORK_ORDER_NUMBER\nWO-200\nBOOK_DATE\n200\nSCRAP_QTY\n1\nPROCESS_LAYER\n1\n1\nFAILURE_CODE\n1\nF40\n"
                 + "pmGetFailureData\n1000\n1\nWORK_ORDER_NUMBER\nWO-200\n2\nFAILURE_CODE\nSCRAP_QTY\n"
                 + "pmUploadQuantityFailureTallyCardAndFailureData\n1000\n3\nWORK_ORDER_NUMBER\nWO-100\nBOOK_DATE\n300\nPASS_QTY\n5\n1\nCARD_NAME\nTC-A\n1\nFAILURE_CODE\n2\nF50\nF51\n"
                 + "pmGetFailureTallyCard\n1000\n1\nCARD_NAME\nTC-A\n2\nTALLY_CARD_ID\nBOOKING_ID\n1\nFAILURE_CODE\n"
@@ -70,8 +70,7 @@ namespace Testclient.Tests {
             Assert.Contains("pmBookingResultValues[0]: <9>\npmBookingResultValues[1]: <2>\npmBookingFailureValues[0]: <F10-1>\npmBookingFailureValues[1]: <F20-1>\npmBookingFailureValues[2]: <F30>\nhasMore: <False>", output);
             Assert.Contains("failureDataResultValues[0]: <F40>\nfailureDataResultValues[1]: <1>\n\n", output);
             Assert.Contains("failureTallyCardResultValues[0]: <1>\nfailureTallyCardResultValues[1]: <3>\nfailureTallyCardFailureResultValues[0]: <F50>\nfailureTallyCardFailureResultValues[1]: <F51>\n\n", output);
-            Assert.Contains("productQuantityResultValues[0]: <WO-100>\nproductQuantityResultValues[1]: <9>\nproductQuantityResultValues[2]: <0>\n"
-                + "productQuantityResultValues[3]: <WO-200>\nproductQuantityResultValues[4]: <0>\nproductQuantityResultValues[5]: <1>\n\n", output);
+            Assert.Contains("productQuantityResultValues[0]: <WO-100>\nproductQuantityResultValues[1]: <9>\nproductQuantityResultValues[2]: <0>\n\n", output);
             Assert.Contains("productQuantityResultValues[0]: <14>\n\n", output);
         }
     }

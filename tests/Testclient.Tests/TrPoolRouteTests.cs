@@ -23,7 +23,9 @@ namespace Testclient.Tests {
                 + "trGetResultDataForSerialNumber\n1000\n0\nSN-1\n1\n\nCURRENT\n0\n0\n0\n1\nMEASURE_VALUE\n"
                 + "trUploadStationResult\n1000\nP-100\n1\nA\n\nWO-100\n100\n0\n2\nMEASUREMENT_NAME\nRESULT_VALUE\n4\nYIELD\n98\nSCRAP\n2\n"
                 + "trUploadStationResult\n1000\nP-100\n1\nA\n\nWO-100\n500\n0\n2\nMEASUREMENT_NAME\nRESULT_VALUE\n2\nYIELD\n97\n"
-                + "trGetStationResult\n1000\nWO-100\n\n0\n\n\n50\n400\n1\nYIELD\n0\n2\nBOOK_DATE\nRESULT_VALUE\nquit\n");
+                + "trUploadStationResult\n1000\nP-100\n2\nA\n\nWO-100\n200\n0\n2\nMEASUREMENT_NAME\nRESULT_VALUE\n2\nYIELD\n96\n"
+                + "trUploadStationResult\n1000\nP-100\n1\nB\n\nWO-100\n250\n0\n2\nMEASUREMENT_NAME\nRESULT_VALUE\n2\nYIELD\n95\n"
+                + "trGetStationResult\n1000\nWO-100\n\n1\nA\n\n50\n400\n1\nYIELD\n0\n2\nBOOK_DATE\nRESULT_VALUE\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("errorText: <There are too few values to compute this.>", output);
             Assert.Contains("resultCp: <1>\nresultCpk: <1>\ninfoText: <VOLTAGE: Cp=4.17 Cpk=4.17, CURRENT: Cp=3.31 Cpk=2.96>", output);
@@ -125,6 +127,7 @@ namespace Testclient.Tests {
                 + "trGetSerialNumberInfo\n1000\nEXT-1\n1\n2\nWORK_ORDER_NUMBER\nSERIAL_NUMBER_STATE\n"
                 + "mdataCreateOrderCluster\n1000\n1\nCLUSTER_NAME\nK1\n1\nWORK_ORDER_NUMBER\n1\nWO-100\n"
                 + "trAssignSerialnumberToOrderCluster\n1000\n1\nCLUSTER_NAME\nK1\n1\nSERIAL_NUMBER\n3\nSN-1\nEXT-1\nSN-9\n"
+                + "trGetSerialNumberInfo\n1000\nSN-1\n1\n1\nCLUSTER_NAME\n"
                 + "trActivateOrderCluster\n1000\n1\nCLUSTER_NAME\nK1\n"
                 + "trActivateOrderCluster\n1000\n1\nCLUSTER_NAME\nK9\n"
                 + "mdataGetOrderCluster\n1000\n1\nCLUSTER_NAME\nK1\n2\nCLUSTER_STATE\nACTIVE_STATION_NUMBER\n0\nquit\n");
@@ -134,6 +137,7 @@ namespace Testclient.Tests {
             Assert.Contains("workOrderResultValues[0]: <WO-EXT>\nworkOrderResultValues[1]: <P-200>\nserialNumberResultValues[0]: <0>\n", output);
             Assert.Contains("serialNumberResultValues[0]: <WO-EXT>\nserialNumberResultValues[1]: <0>\n\n", output);
             Assert.Contains("orderClusterSerialnumberAssignResultValues[0]: <0>\norderClusterSerialnumberAssignResultValues[1]: <-13>\norderClusterSerialnumberAssignResultValues[2]: <-9>\n", output);
+            Assert.Contains("serialNumberResultValues[0]: <K1>\n\n", output);
             Assert.Contains("orderClusterHeadResultValues[0]: <ACTIVE>\norderClusterHeadResultValues[1]: <1000>\n", output);
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, "errorText: <The object does not exist.>").Count);
         }

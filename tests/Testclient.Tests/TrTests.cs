@@ -25,9 +25,12 @@ namespace Testclient.Tests {
                 + "trGetSerialNumberBySerialNumberRef\n1000\nPANEL-1\n\n"
                 + "trGetSerialNumberInfo\n1000\nNEW-1\n1\n3\nWORK_ORDER_NUMBER\nPART_DESC\nSERIAL_NUMBER_OLD\n"
                 + "trGetSerialNumberInfo\n1000\nSN00000001\n1\n0\n"
-                + "trUploadState\n1000\n0\nNEW-1\n1\n0\n0\n100\n1.5\n0\n0\n"
+                + "trUploadState\n1000\n0\nNEW-1\n1\n0\n0\n100\n0.1\n0\n0\n"
                 + "trCheckSerialNumberState\n1000\n0\n1\nNEW-1\n1\n3\nSERIAL_NUMBER\nSERIAL_NUMBER_STATE\nLAST_STATION_NUMBER\n"
-                + "trGetSerialNumberUploadInfo\n1000\n0\nNEW-1\n1\n1\n2\nSTATION_NUMBER\nSERIAL_NUMBER_STATE\n"
+                + "trGetSerialNumberUploadInfo\n1000\n0\nNEW-1\n1\n1\n3\nSTATION_NUMBER\nSERIAL_NUMBER_STATE\nCYCLE_TIME\n"
+                + "trAssignSerialNumberForProductOrWorkOrder\n1000\nWO-100\n\n\n\n\n0\n2\nSN-A\n1\n\nSN-B\n2\n\n0\n"
+                + "trUploadState\n1000\n0\nSN-A\n-1\n0\n0\n200\n1\n2\nSERIAL_NUMBER_POS\nSERIAL_NUMBER_STATE\n4\n1\n0\n2\n1\n"
+                + "trCheckSerialNumberState\n1000\n0\n1\nSN-A\n1\n1\nSERIAL_NUMBER_STATE\n"
                 + "trChangeWorkOrder\n1001\n1\n2\nSTATION_NUMBER\nWORK_ORDER_NUMBER\n"
                 + "trGetStationSetting\n1000\n2\nWORK_ORDER_NUMBER\nPART_NUMBER\nquit\n");
             string output = run.Output.Replace("\r", "");
@@ -40,7 +43,8 @@ namespace Testclient.Tests {
             Assert.Contains("serialNumberResultValues[0]: <WO-100>\nserialNumberResultValues[1]: <Control board>\nserialNumberResultValues[2]: <SN00000001>\n\n", output);
             Assert.Contains("serialNumberStateResultValues[0]: <NEW-1>\nserialNumberStateResultValues[1]: <0>\nserialNumberStateResultValues[2]: <1000>\n"
                 + "serialNumberStateResultValues[3]: <SN00000002>\nserialNumberStateResultValues[4]: <>\nserialNumberStateResultValues[5]: <>\n\n", output);
-            Assert.Contains("uploadInfoResultValues[0]: <1000>\nuploadInfoResultValues[1]: <0>\n\n", output);
+            Assert.Contains("uploadInfoResultValues[0]: <1000>\nuploadInfoResultValues[1]: <0>\nuploadInfoResultValues[2]: <0.1>\n\n", output);
+            Assert.Contains("serialNumberStateResultValues[0]: <0>\nserialNumberStateResultValues[1]: <1>\n\n", output);
             Assert.Contains("workorderResultValues[0]: <1000>\nworkorderResultValues[1]: <WO-100>\n\n", output);
             Assert.Contains("stationSettingResultValues[0]: <WO-100>\nstationSettingResultValues[1]: <P-100>\n\n", output);
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, "errorText: <The object does not exist.>").Count);
@@ -73,7 +77,8 @@ namespace Testclient.Tests {
 
         [Fact]
         public void PartsAreMergedResolvedCheckedAgainstTheBomAndUnmerged() {
-            Result run = Run(LOGIN + Assign("WO-100", "", "SN-1") + Assign("", "C-100", "SUB-1") + Assign("", "C-100", "SUB-2") + Assign("", "P-200", "SUB-3")
+            Result run = Run(LOGIN + "trAssignSerialNumberForProductOrWorkOrder\n1000\nWO-100\n\n\n\n\n0\n2\nSN-1\n1\n\nSN-5\n2\n\n0\n"
+                + Assign("", "C-100", "SUB-1") + Assign("", "C-100", "SUB-2") + Assign("", "P-200", "SUB-3")
                 + "trVerifyMerge\n1000\nSUB-1\n1\nSN-1\n1\n0\n"
                 + "trVerifyMerge\n1000\nSUB-3\n1\nSN-1\n1\n0\n"
                 + "trVerifyMergeProduct\n1000\nP-100\n0\n\nSUB-1\n0\n"
@@ -81,7 +86,7 @@ namespace Testclient.Tests {
                 + "trMergeParts\n1000\n0\n0\nSN-1\n1\nSUB-1\n1\n"
                 + "trMergeParts\n1000\n0\n0\nSN-1\n1\nSUB-1\n1\n"
                 + "trGetMergeParts\n1000\nSUB-1\n1\n1\n0\n2\nSERIAL_NUMBER_MASTER\nLEVEL\n"
-                + "trCheckMergedPartsForSerialNumberComplete\n1000\nSN-1\n1\n0\n0\n3\nCOMP_NAME\nSERIAL_NUMBER_SLAVE\nERROR_CODE\n"
+                + "trCheckMergedPartsForSerialNumberComplete\n1000\nSN-1\n1\n0\n1\n4\nSERIAL_NUMBER\nCOMP_NAME\nSERIAL_NUMBER_SLAVE\nERROR_CODE\n"
                 + "trCheckMergedPartsForSerialNumber\n1000\n1\nSERIAL_NUMBER_MASTER\nSN-1\n2\nSERIAL_NUMBER_SLAVE\nCOMP_NAME\n"
                 + "trActivateWorkOrder\n1000\nWO-100\n\n\n0\n1\n"
                 + "trAssignSerialNumberMergeAndUploadState\n1000\n0\nSN-2\n1\n1\nSN-2\n1\n\nSUB-2\n1\n0\n0\n"
@@ -96,8 +101,10 @@ namespace Testclient.Tests {
             Assert.Contains("errorText: <The value differs from the stored one.>", output);
             Assert.Contains("errorText: <The value exists and may not be overwritten.>", output);
             Assert.Contains("mergePartsResultValues[0]: <SN-1>\nmergePartsResultValues[1]: <1>\n\n", output);
-            Assert.Contains("mergePartsResultValues[0]: <R1>\nmergePartsResultValues[1]: <SUB-1>\nmergePartsResultValues[2]: <0>\n"
-                + "mergePartsResultValues[3]: <C1>\nmergePartsResultValues[4]: <>\nmergePartsResultValues[5]: <-28>\n\n", output);
+            Assert.Contains("mergePartsResultValues[0]: <SN-1>\nmergePartsResultValues[1]: <R1>\nmergePartsResultValues[2]: <SUB-1>\nmergePartsResultValues[3]: <0>\n"
+                + "mergePartsResultValues[4]: <SN-1>\nmergePartsResultValues[5]: <C1>\nmergePartsResultValues[6]: <>\nmergePartsResultValues[7]: <-28>\n"
+                + "mergePartsResultValues[8]: <SN-5>\nmergePartsResultValues[9]: <R1>\nmergePartsResultValues[10]: <>\nmergePartsResultValues[11]: <-28>\n"
+                + "mergePartsResultValues[12]: <SN-5>\nmergePartsResultValues[13]: <C1>\nmergePartsResultValues[14]: <>\nmergePartsResultValues[15]: <-28>\n\n", output);
             Assert.Contains("mergePartsResultValues[0]: <SUB-1>\nmergePartsResultValues[1]: <R1>\n\n", output);
             Assert.Contains("mergePartsResultValues[0]: <SUB-2>\n\n", output);
             Assert.Contains("serialNumberStateResultValues[0]: <0>\n\n", output);
