@@ -19,20 +19,18 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         public int apsGetWorkorderDetails(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetWorkorderDetailsFilters, string[] apsGetWorkorderDetailResultKeys, ref string[] apsGetWorkorderDetailResultValues, ref bool hasMore) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            apsGetWorkorderDetailResultValues = Values(WorkOrderDetails().Where(row => Matches(row, Pairs(apsGetWorkorderDetailsFilters))), apsGetWorkorderDetailResultKeys);
-            hasMore = false;
+            apsGetWorkorderDetailResultValues = Values(PagedRows(WorkOrderDetails(), apsGetWorkorderDetailsFilters, out hasMore), apsGetWorkorderDetailResultKeys);
             return End(OK);
         }
 
-        /// <summary>The work order details that match the filters, and the optimisation groups of their parts that match the optimisation filters.</summary>
+        /// <summary>The work order details that match the filters (MAX_ROWS limits them), and the optimisation groups of their parts that match the optimisation filters.</summary>
         public int apsGetWorkorderDetailsOptGroup(IMSApiSessionContextStruct sessionContext, string stationNumber, KeyValue[] apsGetWorkorderDetailsOptGroupFilters, string[] apsGetWorkorderDetailsOptGroupResultKeys, ref string[] apsGetWorkorderDetailsOptGroupResultValues, KeyValue[] apsWorkorderOptimizationFilters, string[] apsWorkorderOptimizationResultDataKeys, ref string[] apsWorkorderOptimizationResultDataValues, ref bool hasMore) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            List<Row> details = WorkOrderDetails().Where(row => Matches(row, Pairs(apsGetWorkorderDetailsOptGroupFilters))).ToList();
+            List<Row> details = PagedRows(WorkOrderDetails(), apsGetWorkorderDetailsOptGroupFilters, out hasMore);
             apsGetWorkorderDetailsOptGroupResultValues = Values(details, apsGetWorkorderDetailsOptGroupResultKeys);
             HashSet<string> parts = new HashSet<string>(details.Select(row => row.GetValueOrDefault("PART_NUMBER")));
             apsWorkorderOptimizationResultDataValues = Values(Select("apsOptimization", Pairs(apsWorkorderOptimizationFilters)).Where(row => parts.Contains(row.GetValueOrDefault("PART_NUMBER"))), apsWorkorderOptimizationResultDataKeys);
-            hasMore = false;
             return End(OK);
         }
 

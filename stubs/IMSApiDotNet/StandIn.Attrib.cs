@@ -17,9 +17,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             };
         }
 
-        /// <summary>The stored value row of the object for an uploaded row, matched on its attribute code.</summary>
+        /// <summary>The stored value row of the object for an uploaded row, matched on its attribute code and value key (none: "").</summary>
         private Row StoredAttributeValue(Row scope, Row row) {
-            return Select("attributeValue", scope.Append(new KeyValuePair<string, string>("ATTRIBUTE_CODE", row.GetValueOrDefault("ATTRIBUTE_CODE")))).FirstOrDefault();
+            return Select("attributeValue", scope.Append(new KeyValuePair<string, string>("ATTRIBUTE_CODE", row.GetValueOrDefault("ATTRIBUTE_CODE"))))
+                .FirstOrDefault(stored => stored.GetValueOrDefault("ATTRIBUTE_VALUE_KEY", "") == row.GetValueOrDefault("ATTRIBUTE_VALUE_KEY", ""));
         }
 
         public int attribCreateAttribute(IMSApiSessionContextStruct sessionContext, string stationNumber, int objectType, string attributeCode, string attributeDesc, string uniquenessType) {
@@ -64,7 +65,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             foreach (Row row in rows) {
                 Assign(row, scope);
                 row["BOOK_DATE"] = bookDate.ToString(CultureInfo.InvariantCulture);
-                Put("attributeValue", row, "OBJECT_TYPE", "OBJECT_NUMBER", "OBJECT_DETAIL", "ATTRIBUTE_CODE");
+                Row stored = StoredAttributeValue(scope, row);
+                if (stored == null) Table("attributeValue").Add(stored = new Row());
+                Assign(stored, row);
                 Table("attributeHistory").Add(new Row(row));
             }
             attributeResultValuesArray = rows.Select(row => "0").ToArray();

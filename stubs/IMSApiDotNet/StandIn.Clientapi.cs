@@ -1,6 +1,7 @@
 // Stand-in for the MES server: the clientapi group (JSON in, JSON out; rows are JSON objects). Tables: clientapiStation,
 // clientapiUser, clientapiBooking, clientapiCell, clientapiMachineGroup and clientapiSite (data file); sites created and
-// changed by the calls, each change a row of clientapiSiteHistory (id, siteId, changeComment, changedProperties).
+// changed by the calls, each change a row of clientapiSiteHistory (id, siteId, changeComment, changedProperties). A value
+// that a call wrote keeps its JSON kind.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -11,17 +12,25 @@ using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
     internal partial class StandIn {
-        /// <summary>A row as a JSON object; a value that is a whole number is written as a number.</summary>
-        private static void WriteJson(Utf8JsonWriter writer, Row row) {
+        /// <summary>The JSON kind of each value that a call wrote, per row.</summary>
+        private readonly Dictionary<Row, Dictionary<string, JsonValueKind>> jsonKinds = new Dictionary<Row, Dictionary<string, JsonValueKind>>();
+
+        /// <summary>A row as a JSON object; a value that a call wrote is written as its JSON kind, any other that is a whole number as a number.</summary>
+        private void WriteJson(Utf8JsonWriter writer, Row row) {
+            Dictionary<string, JsonValueKind> kinds = jsonKinds.GetValueOrDefault(row) ?? new Dictionary<string, JsonValueKind>();
             writer.WriteStartObject();
             foreach (KeyValuePair<string, string> field in row) {
-                if (long.TryParse(field.Value, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out long number)) writer.WriteNumber(field.Key, number);
+                if (kinds.TryGetValue(field.Key, out JsonValueKind kind)) {
+                    writer.WritePropertyName(field.Key);
+                    if (kind == JsonValueKind.String) writer.WriteStringValue(field.Value);
+                    else writer.WriteRawValue(field.Value);
+                } else if (long.TryParse(field.Value, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out long number)) writer.WriteNumber(field.Key, number);
                 else writer.WriteString(field.Key, field.Value);
             }
             writer.WriteEndObject();
         }
 
-        private static string Json(IEnumerable<Row> rows, bool array) {
+        private string Json(IEnumerable<Row> rows, bool array) {
             using (MemoryStream stream = new MemoryStream()) {
                 using (Utf8JsonWriter writer = new Utf8JsonWriter(stream)) {
                     if (array) writer.WriteStartArray();
@@ -82,14 +91,16 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return End(JsonGet(sessionContext, "clientapiUser", filterJson, ref resultJson));
         }
 
-        /// <summary>A JSON object's properties as a row (text as it is, other values as their JSON text); null for anything but an object.</summary>
-        private static Row JsonRow(string json) {
+        /// <summary>A JSON object's properties as a row (text as it is, other values as their JSON text, each value's kind kept); null for anything but an object.</summary>
+        private Row JsonRow(string json) {
             try {
                 using (JsonDocument document = JsonDocument.Parse(json ?? "")) {
                     if (document.RootElement.ValueKind != JsonValueKind.Object) return null;
                     Row row = new Row();
+                    jsonKinds[row] = new Dictionary<string, JsonValueKind>();
                     foreach (JsonProperty property in document.RootElement.EnumerateObject()) {
                         row[property.Name] = property.Value.ValueKind == JsonValueKind.String ? property.Value.GetString() : property.Value.GetRawText();
+                        jsonKinds[row][property.Name] = property.Value.ValueKind;
                     }
                     return row;
                 }
@@ -132,6 +143,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (stored == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             changes.Remove("id");
             Assign(stored, changes);
+            if (!jsonKinds.ContainsKey(stored)) jsonKinds[stored] = new Dictionary<string, JsonValueKind>();
+            foreach (KeyValuePair<string, JsonValueKind> kind in jsonKinds[changes].Where(kind => kind.Key != "id")) jsonKinds[stored][kind.Key] = kind.Value;
             Table("clientapiSiteHistory").Add(new Row {
                 { "id", Text(NextId("clientapiSiteHistory", "id")) },
                 { "siteId", stored["id"] },

@@ -7,9 +7,9 @@ using com.daltenor.mes.imsapi.domain.container;
 
 namespace com.daltenor.mes.imsapi.client.dotnet {
     internal partial class StandIn {
-        /// <summary>Removes the rows that match the filters and gives their values for the result keys.</summary>
-        private string[] Remove(string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys) {
-            List<Row> removed = Select(table, filters).ToList();
+        /// <summary>Removes the rows that match the filters (and were stored in exactly the scope, where one is given) and gives their values for the result keys.</summary>
+        private string[] Remove(string table, IEnumerable<KeyValuePair<string, string>> filters, string[] resultKeys, Row scope = null) {
+            List<Row> removed = Select(table, filters).Where(row => scope == null || InScope(row, scope)).ToList();
             Table(table).RemoveAll(removed.Contains);
             return Values(removed, resultKeys);
         }
@@ -48,27 +48,28 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         }
 
         public int configUpdateValues(IMSApiSessionContextStruct sessionContext, KeyValue[] options, KeyValue[] configContext, string[] uploadKeys, string[] uploadValues, string[] resultKeys, out string[] resultValues) {
-            int result = UploadAndRead(sessionContext, null, "configValue", Scope(configContext), uploadKeys, uploadValues, resultKeys, out resultValues);
-            if (result == OK) Put("configContext", Scope(configContext), Scope(configContext).Keys.ToArray());
+            Row context = Scope(configContext);
+            int result = UploadAndRead(sessionContext, null, "configValue", context, uploadKeys, uploadValues, resultKeys, out resultValues);
+            if (result == OK && !Select("configContext", context).Any(stored => stored.Count == context.Count)) Table("configContext").Add(context);
             return End(result);
         }
 
-        /// <summary>Each row of keys and values, within the context, selects the values to remove.</summary>
+        /// <summary>Each row of keys and values selects the values of exactly the context to remove.</summary>
         public int configDeleteValues(IMSApiSessionContextStruct sessionContext, KeyValue[] options, KeyValue[] configContext, string[] uploadKeys, string[] uploadValues, string[] resultKeys, out string[] resultValues) {
             resultValues = null;
             int result = Begin(sessionContext);
             if (result != OK) return End(result);
             List<Row> rows = Rows(uploadKeys, uploadValues);
             if (rows == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
-            resultValues = rows.SelectMany(row => Remove("configValue", Pairs(configContext).Concat(row), resultKeys)).ToArray();
+            resultValues = rows.SelectMany(row => Remove("configValue", row, resultKeys, Scope(configContext))).ToArray();
             return End(OK);
         }
 
-        /// <summary>The contexts that hold values and match the filter, each as its keys and values.</summary>
+        /// <summary>The contexts that hold values of their own and match the filter, each as its keys and values.</summary>
         public int configGetDimensionValues(IMSApiSessionContextStruct sessionContext, KeyValue[] options, KeyValue[] dimensionFilter, out string[] resultValues) {
             resultValues = null;
             int result = Begin(sessionContext);
-            if (result == OK) resultValues = Select("configContext", Pairs(dimensionFilter)).Where(context => Table("configValue").Any(value => Matches(value, context)))
+            if (result == OK) resultValues = Select("configContext", Pairs(dimensionFilter)).Where(context => Table("configValue").Any(value => InScope(value, context)))
                 .SelectMany(row => row.SelectMany(field => new[] { field.Key, field.Value })).ToArray();
             return End(result);
         }

@@ -13,7 +13,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         private readonly Dictionary<string, byte[]> documentContents = new Dictionary<string, byte[]>();
 
         /// <summary>
-        /// Creates a version of the recipe that the filters name (the recipe too where it is new) with the uploaded rows;
+        /// Creates a version of the recipe of the object type whose filter pairs are the given ones (the recipe too where it is new) with the uploaded rows;
         /// the result is the recipe id and the new version id.
         /// </summary>
         public int mdaCreateRecipe(IMSApiSessionContextStruct sessionContext, string stationNumber, string versionName, string versionDesc, int majorVersionChange, bool activate, long creationDate, int objectType, KeyValue[] recipeFilters, string[] recipeUploadKeys, string[] recipeUploadValues, out string[] recipeResultValues) {
@@ -22,7 +22,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             List<Row> rows = Rows(recipeUploadKeys, recipeUploadValues);
             if (rows == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
-            Row recipe = Select("recipe", Pairs(recipeFilters)).FirstOrDefault();
+            Row recipe = Select("recipe", Pairs(recipeFilters).Concat(Pairs("OBJECT_TYPE", Text(objectType)))).FirstOrDefault(r => r.Count == Scope(recipeFilters).Count + 2);
             if (recipe == null) {
                 recipe = Scope(recipeFilters);
                 recipe["RECIPE_ID"] = Text(NextId("recipe", "RECIPE_ID"));

@@ -121,7 +121,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         public int mdataSetProductionCycleTime(IMSApiSessionContextStruct sessionContext, string stationNumber, string serialNumber, string serialNumberPos, string workOrderNumber, int processLayer, double setupCycleTime, double prodCycleTime, string processType, int cycleTimeForMultipleBoard) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            Row workOrder = Find("workOrder", "WORK_ORDER_NUMBER", workOrderNumber);
+            string number = string.IsNullOrEmpty(workOrderNumber) ? Find("serialNumber", "SERIAL_NUMBER", serialNumber)?.GetValueOrDefault("WORK_ORDER_NUMBER") : workOrderNumber;
+            Row workOrder = Find("workOrder", "WORK_ORDER_NUMBER", number);
             if (workOrder == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             workOrder["SETUP_CYCLE_TIME"] = Text(setupCycleTime);
             workOrder["PROD_CYCLE_TIME"] = Text(prodCycleTime);
@@ -166,6 +167,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                     row["BOM_VERSION"] = version;
                     row["BOM_INDEX"] = bomIndex;
                     row["BOM_INFO"] = bomInfo;
+                    row["BOM_VALID_FROM"] = Text(bomValidFrom);
                     row["BOM_VERSION_ERP"] = bomVersionERP;
                     row["BARE_BOARD_NUMBER"] = bareBoardNumber;
                     row["PROCESS_LAYER"] = Text(processLayer);
@@ -209,7 +211,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             hasMore = false;
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            List<Row> heads = PagedRows("orderCluster", orderClusterFilter, out hasMore);
+            List<Row> heads = PagedRows(Table("orderCluster"), orderClusterFilter, out hasMore);
             orderClusterHeadResultValues = Values(heads, orderClusterHeadResultKeys);
             orderClusterItemResultValues = Values(Joined(heads, "orderClusterItem"), orderClusterItemResultKeys);
             return End(OK);

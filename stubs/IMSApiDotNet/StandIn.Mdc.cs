@@ -148,12 +148,13 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return End(StationUpload(sessionContext, stationNumber, "stationLogData", detectionPointKeys, detectionPointValues, new Row { { "STATION_NUMBER", stationNumber } }, out detectionPointResultValues));
         }
 
-        /// <summary>The log data of the given stations (the station's own for none), subjects and detection points that match the filter.</summary>
+        /// <summary>The log data of the given stations (the station's own for none) and of their lines, of the subjects and detection points, that match the filter.</summary>
         public int mdcGetLogData(IMSApiSessionContextStruct sessionContext, string stationNumber, string[] stationNumbers, string[] subjects, string[] detectionPoints, KeyValue[] stationLogFilter, string[] stationLogResultKeys, ref string[] stationLogResultValues) {
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
             string[] stations = stationNumbers != null && stationNumbers.Length > 0 ? stationNumbers : new[] { stationNumber };
-            stationLogResultValues = Values(Select("stationLogData", Pairs(stationLogFilter)).Where(row => OneOf(row, "STATION_NUMBER", stations)
+            string[] lines = Table("station").Where(station => stations.Contains(station["STATION_NUMBER"])).Select(station => station.GetValueOrDefault("LINE_NUMBER", "")).ToArray();
+            stationLogResultValues = Values(Select("stationLogData", Pairs(stationLogFilter)).Where(row => (OneOf(row, "STATION_NUMBER", stations) || lines.Contains(row.GetValueOrDefault("LINE_NUMBER")))
                 && OneOf(row, "SUBJECT", subjects) && OneOf(row, "DETECTION_POINT", detectionPoints)), stationLogResultKeys);
             return End(OK);
         }

@@ -150,7 +150,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             hasMore = false;
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            List<Row> heads = PagedRows("incomingGoods", incomingGoodsFilters, out hasMore);
+            List<Row> heads = PagedRows(Table("incomingGoods"), incomingGoodsFilters, out hasMore);
             incomingGoodsHeadResultValues = Values(heads, incomingGoodsHeadResultKeys);
             incomingGoodsItemResultValues = Values(Joined(heads, "incomingGoodsItem"), incomingGoodsItemResultKeys);
             return End(OK);

@@ -48,7 +48,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             hasMore = false;
             int result = Begin(sessionContext, stationNumber);
             if (result != OK) return End(result);
-            List<Row> bookings = PagedRows("pmBooking", pmBookingFilters, out hasMore);
+            List<Row> bookings = PagedRows(Table("pmBooking"), pmBookingFilters, out hasMore);
             pmBookingResultValues = Values(bookings, pmBookingResultKeys);
             pmBookingFailureValues = Values(Joined(bookings.Select(booking => new Row { { "BOOKING_ID", booking["BOOKING_ID"] } }), "pmBookingFailure"), pmBookingFailureKeys);
             return End(OK);

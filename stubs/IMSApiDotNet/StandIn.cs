@@ -51,6 +51,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         };
 
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
+        /// <summary>The keys of the scope that Upload stored each of its rows in; a row that it did not store fits any scope.</summary>
+        private readonly Dictionary<Row, HashSet<string>> scopeKeys = new Dictionary<Row, HashSet<string>>();
         private readonly HashSet<long> sessions = new HashSet<long>();
         private long lastSessionId;
         private bool initialized;
@@ -103,12 +105,17 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             return Values(Select(table, filters), resultKeys);
         }
 
+        /// <summary>A row that matches the scope and was stored in no narrower one: the row of exactly that scope.</summary>
+        private bool InScope(Row row, Row scope) {
+            return Matches(row, scope) && (!scopeKeys.TryGetValue(row, out HashSet<string> keys) || keys.IsSubsetOf(scope.Keys));
+        }
+
         /// <summary>
         /// The matching rows; a filter MAX_ROWS is no match but the most rows to give, and hasMore tells whether more rows
         /// matched.
         /// </summary>
-        private List<Row> PagedRows(string table, KeyValue[] filters, out bool hasMore) {
-            List<Row> rows = Select(table, Pairs(filters).Where(f => f.Key != "MAX_ROWS")).ToList();
+        private static List<Row> PagedRows(IEnumerable<Row> source, KeyValue[] filters, out bool hasMore) {
+            List<Row> rows = source.Where(row => Matches(row, Pairs(filters).Where(f => f.Key != "MAX_ROWS"))).ToList();
             KeyValue maxRows = (filters ?? new KeyValue[0]).FirstOrDefault(f => f.key == "MAX_ROWS");
             int max = maxRows != null && int.TryParse(maxRows.value, out int parsed) && parsed > 0 ? parsed : rows.Count;
             hasMore = rows.Count > max;
@@ -186,15 +193,21 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
         /// <summary>
         /// Writes the uploaded rows, each with the scope fields added; a row whose first key's value matches a
-        /// stored row of the same scope updates it, else it is added. One "0" per row written; the stored rows go to written.
+        /// stored row of exactly the same scope updates it, else it is added. One "0" per row written; the stored rows go to written.
         /// </summary>
         private int Upload(string table, string[] keys, string[] values, Row scope, out string[] results, List<Row> written = null) {
             results = null;
             List<Row> rows = Rows(keys, values);
             if (rows == null) return Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH);
+            scope = scope ?? new Row();
             foreach (Row row in rows) {
-                Assign(row, scope ?? new Row());
-                Row stored = Put(table, row, (scope ?? new Row()).Keys.Append(keys[0]).ToArray());
+                Assign(row, scope);
+                Row stored = Table(table).FirstOrDefault(r => InScope(r, scope) && r.TryGetValue(keys[0], out string v) && v == row[keys[0]]);
+                if (stored == null) {
+                    Table(table).Add(stored = new Row());
+                    scopeKeys[stored] = new HashSet<string>(scope.Keys);
+                }
+                Assign(stored, row);
                 written?.Add(stored);
             }
             results = rows.Select(r => "0").ToArray();
@@ -257,7 +270,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             resultValues = null;
             hasMore = false;
             int result = Begin(sessionContext, stationNumber);
-            if (result == OK) resultValues = Values(PagedRows(table, filter, out hasMore), resultKeys);
+            if (result == OK) resultValues = Values(PagedRows(Table(table), filter, out hasMore), resultKeys);
             return result;
         }
 

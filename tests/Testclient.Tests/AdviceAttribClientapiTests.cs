@@ -28,12 +28,14 @@ namespace Testclient.Tests {
                 + "attribGetAttributeValues\n" + obj + "0\n0\n2\nATTRIBUTE_CODE\nATTRIBUTE_VALUE\n"
                 + "attribCheckAttributeValues\n" + obj + "0\n0\n2\nATTRIBUTE_CODE\nATTRIBUTE_VALUE\n4\nCOLOR\nred\nSIZE\nS\n"
                 + "attribRemoveAttributeValue\n" + obj + "COLOR\n\n"
+                + "attribAppendAttributeValues\n" + obj + "0\n0\n3\nATTRIBUTE_CODE\nATTRIBUTE_VALUE_KEY\nATTRIBUTE_VALUE\n6\nCOLOR\nK1\ngreen\nCOLOR\nK2\nred\n"
+                + "attribRemoveAttributeValue\n" + obj + "COLOR\nK2\n"
                 + "attribGetAttributeValues\n" + obj + "0\n0\n2\nATTRIBUTE_CODE\nATTRIBUTE_VALUE\n"
                 + "attribAppendAttributeValues\n" + obj + "0\n0\n2\nATTRIBUTE_CODE\nATTRIBUTE_VALUE\n3\nCOLOR\nred\nSIZE\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("attributeResultValues[0]: <COLOR>\nattributeResultValues[1]: <red>\nattributeResultValues[2]: <SIZE>\nattributeResultValues[3]: <XL>", output);
             Assert.Contains("attributeResultValues[0]: <0>\nattributeResultValues[1]: <-13>", output);
-            Assert.Contains("attributeResultValues[0]: <SIZE>\nattributeResultValues[1]: <XL>\n\n", output);
+            Assert.Contains("attributeResultValues[0]: <SIZE>\nattributeResultValues[1]: <XL>\nattributeResultValues[2]: <COLOR>\nattributeResultValues[3]: <green>\n\n", output);
             Assert.Contains("errorText: <The number of values does not fit the number of keys.>", output);
         }
 

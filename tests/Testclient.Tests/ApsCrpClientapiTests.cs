@@ -10,8 +10,8 @@ namespace Testclient.Tests {
                 + "equCreateEquipment\n1000\n2\nEQUIPMENT_NUMBER\nEQUIPMENT_TYPE\n2\nE1\nSTENCIL\n"
                 + "apsGetWorkorders\n1000\n1\nMAX_ROWS\n2\n1\nWORK_ORDER_NUMBER\n"
                 + "apsGetWorkorders\n1000\n1\nPART_NUMBER\nP-200\n1\nWORK_ORDER_NUMBER\n"
-                + "apsGetWorkorderDetails\n1000\n1\nWORK_ORDER_NUMBER\nWO-300\n2\nWORKSTEP\nSTATION_NUMBER\n"
-                + "apsGetWorkorderDetailsOptGroup\n1000\n1\nWORKSTEP\n20\n1\nWORK_ORDER_NUMBER\n0\n1\nOPT_GROUP\n"
+                + "apsGetWorkorderDetails\n1000\n2\nSTATION_NUMBER\n1001\nMAX_ROWS\n1\n2\nWORK_ORDER_NUMBER\nWORKSTEP\n"
+                + "apsGetWorkorderDetailsOptGroup\n1000\n2\nWORKSTEP\n20\nMAX_ROWS\n1\n1\nWORK_ORDER_NUMBER\n0\n1\nOPT_GROUP\n"
                 + "apsGetStations\n1000\n1\nSTATION_GROUP\nTEST\n1\nSTATION_NUMBER\n"
                 + "apsGetWorkers\n1000\n1\nUSER_GROUP\nQUALITY\n1\nUSER_NAME\n"
                 + "apsGetWorkergroups\n1000\n0\n1\nUSER_GROUP\n"
@@ -20,7 +20,7 @@ namespace Testclient.Tests {
             string output = run.Output.Replace("\r", "");
             Assert.Contains("apsGetWorkordersResultValues[0]: <WO-100>\napsGetWorkordersResultValues[1]: <WO-200>\nhasMore: <True>", output);
             Assert.Contains("apsGetWorkordersResultValues[0]: <WO-200>\napsGetWorkordersResultValues[1]: <WO-300>\nhasMore: <False>", output);
-            Assert.Contains("apsGetWorkorderDetailResultValues[0]: <10>\napsGetWorkorderDetailResultValues[1]: <1001>\nhasMore: <False>", output);
+            Assert.Contains("apsGetWorkorderDetailResultValues[0]: <WO-200>\napsGetWorkorderDetailResultValues[1]: <10>\nhasMore: <True>", output);
             Assert.Contains("apsGetWorkorderDetailsOptGroupResultValues[0]: <WO-100>\napsWorkorderOptimizationResultDataValues[0]: <SMT-A>\nhasMore: <False>", output);
             Assert.Contains("apsGetStationsResultValues[0]: <2000>\nhasMore: <False>", output);
             Assert.Contains("apsGetWorkersResultValues[0]: <supervisor>\nhasMore: <False>", output);
@@ -63,7 +63,7 @@ namespace Testclient.Tests {
             Result run = Run(LOGIN
                 + "clientapiCreateSite\n{\"name\":\"Plant South\",\"description\":\"New\"}\n"
                 + "clientapiCreateSite\n[1,2]\n"
-                + "clientapiUpdateSite\n{\"id\":2,\"description\":\"Second plant\"}\nmoved\n"
+                + "clientapiUpdateSite\n{\"id\":2,\"description\":\"Second plant\",\"code\":\"007\",\"open\":true}\nmoved\n"
                 + "clientapiUpdateSite\n{\"id\":9,\"description\":\"x\"}\nnone\n"
                 + "clientapiFindSite\n2\n"
                 + "clientapiGetSite\n{\"name\":\"Plant South\"}\n"
@@ -78,9 +78,9 @@ namespace Testclient.Tests {
             string output = run.Output.Replace("\r", "");
             Assert.Contains("resultJson: <{\"name\":\"Plant South\",\"description\":\"New\",\"id\":2}>", output);
             Assert.Contains("errorText: <The JSON text is invalid.>", output);
-            Assert.Contains("resultJson: <{\"name\":\"Plant South\",\"description\":\"Second plant\",\"id\":2}>", output);
-            Assert.Contains("resultJson: <[{\"name\":\"Plant South\",\"description\":\"Second plant\",\"id\":2}]>", output);
-            Assert.Contains("resultJson: <[{\"id\":1,\"siteId\":2,\"changeComment\":\"moved\",\"changedProperties\":\"description\"}]>", output);
+            Assert.Contains("resultJson: <{\"name\":\"Plant South\",\"description\":\"Second plant\",\"id\":2,\"code\":\"007\",\"open\":true}>", output);
+            Assert.Contains("resultJson: <[{\"name\":\"Plant South\",\"description\":\"Second plant\",\"id\":2,\"code\":\"007\",\"open\":true}]>", output);
+            Assert.Contains("resultJson: <[{\"id\":1,\"siteId\":2,\"changeComment\":\"moved\",\"changedProperties\":\"description,code,open\"}]>", output);
             Assert.Contains("resultJson: <{\"id\":1,\"name\":\"SMT cell\",\"siteId\":1}>", output);
             Assert.Contains("resultJson: <[{\"id\":2,\"name\":\"Test cell\",\"siteId\":1}]>", output);
             Assert.Contains("resultJson: <[{\"id\":2,\"name\":\"Testers\",\"cellId\":2}]>", output);

@@ -31,6 +31,7 @@ namespace Testclient.Tests {
                 + "configCreateParameters\n0\n2\nPARAMETER_NAME\nPARAMETER_DESC\n4\nMAX_TEMP\nMax temperature\nMIN_TEMP\nMin temperature\n1\nPARAMETER_NAME\n"
                 + "configUpdateParameters\n0\n2\nPARAMETER_NAME\nPARAMETER_DESC\n2\nMAX_TEMP\nMaximum temperature\n1\nPARAMETER_DESC\n"
                 + "configGetParameters\n0\n1\nPARAMETER_NAME\nMAX_TEMP\n1\nPARAMETER_DESC\n"
+                + "configUpdateValues\n0\n2\nSTATION_NUMBER\n1000\nPART_NUMBER\nP-100\n2\nPARAMETER_NAME\nPARAMETER_VALUE\n2\nMAX_TEMP\n300\n0\n"
                 + "configUpdateValues\n0\n1\nSTATION_NUMBER\n1000\n2\nPARAMETER_NAME\nPARAMETER_VALUE\n4\nMAX_TEMP\n260\nMIN_TEMP\n180\n0\n"
                 + "configGetValues\n0\n1\nSTATION_NUMBER\n1000\n1\nPARAMETER_NAME\nMAX_TEMP\n1\nPARAMETER_DESC\n2\nSTATION_NUMBER\nPARAMETER_VALUE\n"
                 + "configGetDimensionValues\n0\n0\n"
@@ -40,10 +41,11 @@ namespace Testclient.Tests {
                 + "configGetParameters\n0\n0\n1\nPARAMETER_NAME\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("parameterResultValues[0]: <Maximum temperature>\n\n", output);
-            Assert.Contains("parameterResultValues[0]: <Maximum temperature>\nresultValues[0]: <1000>\nresultValues[1]: <260>\n\n", output);
-            Assert.Contains("resultValues[0]: <STATION_NUMBER>\nresultValues[1]: <1000>\n\n", output);
+            Assert.Contains("parameterResultValues[0]: <Maximum temperature>\nresultValues[0]: <1000>\nresultValues[1]: <300>\nresultValues[2]: <1000>\nresultValues[3]: <260>\n\n", output);
+            Assert.Contains("resultValues[0]: <STATION_NUMBER>\nresultValues[1]: <1000>\nresultValues[2]: <PART_NUMBER>\nresultValues[3]: <P-100>\nresultValues[4]: <STATION_NUMBER>\nresultValues[5]: <1000>\n\n", output);
             Assert.Contains("resultValues[0]: <260>\nresultValues[1]: <180>\n\n", output);
-            Assert.Contains("Call function: configGetDimensionValues\nEnter size for options: Enter size for dimensionFilter: \nresult value: <0>\n\n", output);
+            Assert.Contains("Call function: configGetDimensionValues\nEnter size for options: Enter size for dimensionFilter: \nresult value: <0>\n"
+                + "resultValues[0]: <STATION_NUMBER>\nresultValues[1]: <1000>\nresultValues[2]: <PART_NUMBER>\nresultValues[3]: <P-100>\n\n", output);
             Assert.Contains("parameterResultValues[0]: <MIN_TEMP>\n\n", output);
             Assert.EndsWith("parameterResultValues[0]: <MAX_TEMP>\n\n-----\nEnter function name for session <1> (or \"quit\" or \"session\" or \"locale\"):\n\n-----\ncalling imsapiShutdown()\n\nresult value: <0>\n", output);
         }

@@ -8,6 +8,7 @@ namespace Testclient.Tests {
             Result run = Run(LOGIN
                 + "mdaCreateRecipe\n1000\nV1\nfirst\n0\ntrue\n100\n0\n1\nPART_NUMBER\nP-100\n1\nFUNCTION\n1\nPRINT\n"
                 + "mdaCreateRecipe\n1000\nV2\nsecond\n1\nfalse\n200\n0\n1\nPART_NUMBER\nP-100\n0\n0\n"
+                + "mdaCreateRecipe\n1000\nV3\nother type\n0\nfalse\n300\n2\n1\nPART_NUMBER\nP-100\n0\n0\n"
                 + "mdaGetRecipeHeaderAndVersion\n1000\n0\n1\nPART_NUMBER\nP-100\n4\nRECIPE_VERSION_ID\nVERSION_NAME\nMAJOR_VERSION\nACTIVE\n"
                 + "mdaUploadDocument\n1000\n0\n1\nPART_NUMBER\nP-100\n0\n1\n65\n"
                 + "mdaActivateDocument\n1000\n1\nDOCUMENT_ID\n2\n1\n9\n"
@@ -34,7 +35,8 @@ namespace Testclient.Tests {
                 + "mdataChangeWorkorderData\n1000\n2\nWORK_ORDER_NUMBER\nWO-300\nQUANTITY\n30\n"
                 + "mdataChangeWorkorderBomData\n1000\nWO-300\n2\nCOMP_NAME\nCOMP_PART_NUMBER\n2\nC9\nC-100\n"
                 + "mdataChangeWorkorderBomData\n1000\nWO-999\n0\n0\n"
-                + "mdataSetProductionCycleTime\n1000\n\n\nWO-300\n0\n5\n12.5\nSMT\n0\n"
+                + "trAssignSerialNumberForProductOrWorkOrder\n1000\nWO-300\n\n\n\n\n0\n1\nSN-300\n1\n\n0\n"
+                + "mdataSetProductionCycleTime\n1000\nSN-300\n1\n\n0\n5\n12.5\nSMT\n0\n"
                 + "mdataGetWorkorders\n1000\n1\nWORK_ORDER_NUMBER\nWO-300\n3\nQUANTITY\nPROD_CYCLE_TIME\nSETUP_CYCLE_TIME\n"
                 + "mdataGetBomData\n1000\n1\nWORK_ORDER_NUMBER\nWO-300\n2\nCOMP_NAME\nCOMP_PART_NUMBER\nquit\n");
             string output = run.Output.Replace("\r", "");
@@ -49,19 +51,19 @@ namespace Testclient.Tests {
 
         [Fact]
         public void BomIsVerifiedRowByRowRenewedAndReadWithProductsAndWorkPlans() {
-            const string verify = "mdataBomVerify\n1000\n0\n\nP-100\n\nA\nnew\n0\n\n";
+            const string verify = "mdataBomVerify\n1000\n0\n\nP-100\n\nA\nnew\n20270101\n\n";
             Result run = Run(LOGIN
                 + verify + "1\n1\n2\nCOMP_NAME\nCOMP_PART_NUMBER\n6\nR1\nC-100\nC1\nC-100\nR2\nC-100\n"
                 + verify + "1\n0\n2\nCOMP_NAME\nCOMP_PART_NUMBER\n4\nR1\nC-100\nC1\nC-100\n"
-                + "mdataGetProductInfo\n1000\nP-100\n0\n\n0\n0\n0\n0\n3\nPART_DESC\nBOM_VERSION\nCOMP_NAME\n"
+                + "mdataGetProductInfo\n1000\nP-100\n0\n\n0\n0\n0\n0\n4\nPART_DESC\nBOM_VERSION\nCOMP_NAME\nBOM_VALID_FROM\n"
                 + "mdataGetProductInfo\n1000\nP-999\n0\n\n0\n0\n0\n0\n0\n"
                 + "mdataGetProductsForLineOrStation\n1000\n0\n2\nPART_NUMBER\nCOMP_NAME\n2\nPART_NUMBER\nWORKSTEP\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("bomResultValues[0]: <0>\nbomResultValues[1]: <-13>\nbomResultValues[2]: <-9>\n\n", output);
             Assert.Contains("bomResultValues[0]: <0>\nbomResultValues[1]: <0>\n\n", output);
-            Assert.Contains("productInfoResultValues[0]: <Control board>\nproductInfoResultValues[1]: <2>\nproductInfoResultValues[2]: <R1>\n"
-                + "productInfoResultValues[3]: <Control board>\nproductInfoResultValues[4]: <2>\nproductInfoResultValues[5]: <C1>\n"
-                + "productInfoResultValues[6]: <Control board>\nproductInfoResultValues[7]: <2>\nproductInfoResultValues[8]: <R2>\n\n", output);
+            Assert.Contains("productInfoResultValues[0]: <Control board>\nproductInfoResultValues[1]: <2>\nproductInfoResultValues[2]: <R1>\nproductInfoResultValues[3]: <20270101>\n"
+                + "productInfoResultValues[4]: <Control board>\nproductInfoResultValues[5]: <2>\nproductInfoResultValues[6]: <C1>\nproductInfoResultValues[7]: <20270101>\n"
+                + "productInfoResultValues[8]: <Control board>\nproductInfoResultValues[9]: <2>\nproductInfoResultValues[10]: <R2>\nproductInfoResultValues[11]: <20270101>\n\n", output);
             Assert.Contains("errorText: <The object does not exist.>", output);
             Assert.Contains("bomResultValues[0]: <P-100>\nbomResultValues[1]: <R1>\n", output);
             Assert.Contains("workplanResultValues[0]: <P-100>\nworkplanResultValues[1]: <10>\n\n", output);

@@ -45,13 +45,14 @@ namespace Testclient.Tests {
                 + "mdcGetLog\n1001\n0\n1000\n"
                 + "mdcGetLog\n1000\n0\n250\n"
                 + "mdcCreateLogData\n1000\nTEMP\n0\n2\nSENSOR\nVALUE\n2\nT1\n240\n"
+                + "mdcCreateLogData\n1001\nTEMP\n1\n2\nSENSOR\nVALUE\n2\nT9\n77.5\n"
                 + "mdcUploadDetectionPoint\n1000\n2\nDETECTION_POINT\nVALUE\n4\nDP-1\n7\nDP-2\n9\n"
                 + "mdcGetLogData\n1000\n0\n1\nTEMP\n0\n0\n2\nSENSOR\nVALUE\n"
                 + "mdcGetLogData\n1000\n0\n0\n1\nDP-2\n0\n1\nVALUE\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("result value: <0>\nlogArray[0].startDate: <300>\nlogArray[0].endDate: <400>\nlogArray[0].subject: <Line>\nlogArray[0].txt: <Line stop>\n\n", output);
             Assert.Contains("result value: <0>\nlogArray[0].startDate: <100>\nlogArray[0].endDate: <200>\nlogArray[0].subject: <Shift>\nlogArray[0].txt: <All fine>\n\n", output);
-            Assert.Contains("stationLogResultValues[0]: <T1>\nstationLogResultValues[1]: <240>\n\n", output);
+            Assert.Contains("stationLogResultValues[0]: <T1>\nstationLogResultValues[1]: <240>\nstationLogResultValues[2]: <T9>\nstationLogResultValues[3]: <77.5>\n\n", output);
             Assert.Contains("stationLogResultValues[0]: <9>\n\n", output);
         }
 
