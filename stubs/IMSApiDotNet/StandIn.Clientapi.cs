@@ -97,10 +97,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                 using (JsonDocument document = JsonDocument.Parse(json ?? "")) {
                     if (document.RootElement.ValueKind != JsonValueKind.Object) return null;
                     Row row = new Row();
-                    jsonKinds[row] = new Dictionary<string, JsonValueKind>();
+                    Dictionary<string, JsonValueKind> kinds = jsonKinds[row] = new Dictionary<string, JsonValueKind>();
                     foreach (JsonProperty property in document.RootElement.EnumerateObject()) {
                         row[property.Name] = property.Value.ValueKind == JsonValueKind.String ? property.Value.GetString() : property.Value.GetRawText();
-                        jsonKinds[row][property.Name] = property.Value.ValueKind;
+                        kinds[property.Name] = property.Value.ValueKind;
                     }
                     return row;
                 }
@@ -143,7 +143,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (stored == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
             changes.Remove("id");
             Assign(stored, changes);
-            if (!jsonKinds.ContainsKey(stored)) jsonKinds[stored] = new Dictionary<string, JsonValueKind>();
+            jsonKinds.TryAdd(stored, new Dictionary<string, JsonValueKind>());
             foreach (KeyValuePair<string, JsonValueKind> kind in jsonKinds[changes].Where(kind => kind.Key != "id")) jsonKinds[stored][kind.Key] = kind.Value;
             Table("clientapiSiteHistory").Add(new Row {
                 { "id", Text(NextId("clientapiSiteHistory", "id")) },

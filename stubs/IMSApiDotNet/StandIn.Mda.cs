@@ -22,7 +22,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             List<Row> rows = Rows(recipeUploadKeys, recipeUploadValues);
             if (rows == null) return End(Code(IMSApiDotNetErrors.KEY_VALUE_COUNT_MISMATCH));
-            Row recipe = Select("recipe", Pairs(recipeFilters).Concat(Pairs("OBJECT_TYPE", Text(objectType)))).FirstOrDefault(r => r.Count == Scope(recipeFilters).Count + 2);
+            int filterCount = Scope(recipeFilters).Count;
+            Row recipe = Select("recipe", Pairs(recipeFilters).Concat(Pairs("OBJECT_TYPE", Text(objectType)))).FirstOrDefault(r => r.Count == filterCount + 2);
             if (recipe == null) {
                 recipe = Scope(recipeFilters);
                 recipe["RECIPE_ID"] = Text(NextId("recipe", "RECIPE_ID"));

@@ -27,8 +27,14 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
         private List<Row> Serials(string serialNumberRef, string serialNumberRefPos) {
             List<Row> boards = Select("serialNumber", Pairs("SERIAL_NUMBER_REF", serialNumberRef))
                 .Where(row => string.IsNullOrEmpty(serialNumberRefPos) || serialNumberRefPos == "-1" || row["SERIAL_NUMBER_POS"] == serialNumberRefPos).ToList();
+            if (boards.Count > 0) return boards;
             Row serial = Find("serialNumber", "SERIAL_NUMBER", serialNumberRef);
-            return boards.Count > 0 || serial == null ? boards : new List<Row> { serial };
+            return serial == null ? boards : new List<Row> { serial };
+        }
+
+        /// <summary>The serial number, or with checkMultiBoard 1 every board of its panel.</summary>
+        private IEnumerable<Row> Boards(Row serial, int checkMultiBoard) {
+            return checkMultiBoard == 1 ? Select("serialNumber", Pairs("SERIAL_NUMBER_REF", serial["SERIAL_NUMBER_REF"])) : new[] { serial };
         }
 
         /// <summary>A serial number with the fields of its work order and part.</summary>
@@ -169,8 +175,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row serial = Find("serialNumber", "SERIAL_NUMBER", serialNumber);
             if (serial == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            IEnumerable<Row> serials = checkMultiBoard == 1 ? Select("serialNumber", Pairs("SERIAL_NUMBER_REF", serial["SERIAL_NUMBER_REF"])) : new[] { serial };
-            serialNumberStateResultValues = Values(serials, serialNumberStateResultKeys);
+            serialNumberStateResultValues = Values(Boards(serial, checkMultiBoard), serialNumberStateResultKeys);
             return End(OK);
         }
 
@@ -438,8 +443,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             if (result != OK) return End(result);
             Row serial = Find("serialNumber", "SERIAL_NUMBER", serialNumber);
             if (serial == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            IEnumerable<Row> boards = checkMultipleBoard == 1 ? Select("serialNumber", Pairs("SERIAL_NUMBER_REF", serial["SERIAL_NUMBER_REF"])).Where(board => board != serial).Prepend(serial) : new[] { serial };
-            mergePartsResultValues = Values(boards.SelectMany(board => {
+            mergePartsResultValues = Values(Boards(serial, checkMultipleBoard).Where(board => board != serial).Prepend(serial).SelectMany(board => {
                 List<Row> merges = Select("merge", Pairs("SERIAL_NUMBER_MASTER", board["SERIAL_NUMBER"])).Select(CheckedMerge).ToList();
                 List<Row> rows = LatestBom(board.GetValueOrDefault("PART_NUMBER"), null).Select(component => {
                     Row merged = merges.FirstOrDefault(merge => merge["SLAVE_PART_NUMBER"] == component.GetValueOrDefault("COMP_PART_NUMBER"));
@@ -466,9 +470,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Row master = Find("serialNumber", "SERIAL_NUMBER", serialNumberMaster);
             Row slave = Find("serialNumber", "SERIAL_NUMBER", serialNumberSlave);
             if (master == null || slave == null) return End(Code(IMSApiDotNetErrors.OBJECT_NOT_FOUND));
-            IEnumerable<Row> slaves = checkMultiBoard == 1 ? Select("serialNumber", Pairs("SERIAL_NUMBER_REF", slave["SERIAL_NUMBER_REF"])) : new[] { slave };
             List<Row> bom = LatestBom(master.GetValueOrDefault("PART_NUMBER"), null);
-            serialNumberStateDataArray = slaves.Select(row => new SerialNumberStateData {
+            serialNumberStateDataArray = Boards(slave, checkMultiBoard).Select(row => new SerialNumberStateData {
                 serialNumberSlave = row["SERIAL_NUMBER"],
                 serialNumberSlavePos = row["SERIAL_NUMBER_POS"],
                 state = Find("merge", "SERIAL_NUMBER_SLAVE", row["SERIAL_NUMBER"]) != null ? Code(IMSApiDotNetErrors.VALUE_EXISTS)
