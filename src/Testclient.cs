@@ -47,7 +47,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 				}
 				string input = getInput();
 				// The keywords quit, session and locale are matched after trimming and ignoring
-				// case. Any other text goes to dectectMethod exactly as it was typed.
+				// case; locale only while a session is active. Any other text goes to dectectMethod
+				// exactly as it was typed.
 				if(input.Trim().ToLower().Equals("quit")){
 					Console.WriteLine();
 					Console.WriteLine("-----");
@@ -73,8 +74,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 					while(allSessions.Count > 0){
 						input = getInput();
 						try{
-							// Text that is not a number raises FormatException, which is caught
-							// and treated as a wrong id, so the operator is prompted again.
+							// Text that is not a number raises FormatException, and a number too
+							// large OverflowException; both are caught and treated as a wrong id,
+							// so the operator is prompted again.
 							if(allSessions.ContainsKey(Int64.Parse(input))){
 								sessionContext = allSessions[Int64.Parse(input)];
 								Console.WriteLine("session activated");
@@ -82,10 +84,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 								Console.WriteLine(fillWithSpace("locale: ") + "<" + sessionContext.locale + ">");
 								break;
 							}
-						} catch(FormatException){}
+						} catch(FormatException){} catch(OverflowException){}
 						Console.WriteLine("Wrong sessionId. try again");
 					}
-				} else if(input.Trim().ToLower().Equals("locale")){
+				} else if(input.Trim().ToLower().Equals("locale") && sessionContext != null){
 					Console.WriteLine();
 					Console.WriteLine("-----");
 					Console.WriteLine("Enter locale for active session. Actual locale is: " + sessionContext.locale);
@@ -103,7 +105,13 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 						// Substring(5) drops the five-character "test_" prefix, so "test_regLogin"
 						// is shown as "regLogin".
 						Console.WriteLine("Call function: " + method.Name.Substring(5));
-						method.Invoke(null, new Object[]{});
+						// A mistyped number or boolean ends only this call, and the loop goes on.
+						try{
+							method.Invoke(null, new Object[]{});
+						} catch(TargetInvocationException e) when (e.InnerException is FormatException || e.InnerException is OverflowException){
+							Console.WriteLine();
+							Console.WriteLine("Invalid input: " + e.InnerException.Message);
+						}
 					}
 				}				
 			}

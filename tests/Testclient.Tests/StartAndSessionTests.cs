@@ -42,28 +42,32 @@ namespace Testclient.Tests {
         public void SessionsSwitchChangeLocaleAndEndWithLogout() {
             Result run = Run(LOGIN
                 + "regLogin\n2000\n\nsupervisor\nboss\n\nU\n\n"
-                + "session\n7\nx\n1\n"
+                + "session\n7\nx\n99999999999999999999\n1\n"
                 + "locale\nfr_FR\n"
                 + "session\n1\n"
                 + "regLogout\n"
                 + "regLogout\n"
-                + "regLogout\nquit\n");
+                + "regLogout\nlocale\nquit\n");
             string output = run.Output.Replace("\r", "");
             Assert.Contains("sessionId: <2>\nlocale: <de_DE>", output);
             Assert.Contains("1 en_US\n2 de_DE", output);
-            Assert.Contains("Wrong sessionId. try again\nWrong sessionId. try again\nsession activated\nsessionId: <1>", output);
+            Assert.Contains("Wrong sessionId. try again\nWrong sessionId. try again\nWrong sessionId. try again\nsession activated\nsessionId: <1>", output);
             Assert.Contains("1 fr_FR\n2 de_DE", output);
             Assert.Contains("another session now active.\nsessionId: <2>", output);
             Assert.Contains("no session active now!", output);
             Assert.Contains("errorText: <The session is invalid or has ended.>", output);
+            Assert.Contains("(No active session!):\nInvalid method.", output);
             Assert.Contains("imsapiShutdown returned 0", run.Log);
         }
 
         [Fact]
         public void UnknownFunctionIsAnInvalidMethod() {
-            Result run = Run(LOGIN + "noSuchFunction\n  ADVICEGETADVICE \n1000\nfalse\nfalse\nfalse\n0\nquit\n");
+            Result run = Run(LOGIN + "noSuchFunction\nadviceGetAdvice\n1000\nyes\nadviceGetAdvice\n1000\nfalse\nfalse\nfalse\n-1\n  ADVICEGETADVICE \n1000\nfalse\nfalse\nfalse\n0\nquit\n");
             Assert.Contains("Invalid method.", run.Output);
+            Assert.Contains("Invalid input: String 'yes' was not recognized as a valid Boolean.", run.Output);
+            Assert.Contains("Invalid input: Arithmetic operation resulted in an overflow.", run.Output);
             Assert.Contains("Call function: adviceGetAdvice", run.Output);
+            Assert.Contains("adviceGetAdvice returned 0", run.Log);
         }
     }
 }
