@@ -48,7 +48,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fDUKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadKeys[" + i + "] (String): "));
-                failureDataUploadKeys[i] = (String)getInput();
+                failureDataUploadKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureDataUploadValues: "));
             int fDUValuesLength = int.Parse(getInput());
@@ -56,7 +56,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fDUValuesLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadValues[" + i + "] (String): "));
-                failureDataUploadValues[i] = (String)getInput();
+                failureDataUploadValues[i] = getInput();
             }
             // The session comes from the shared sessionContext, so this call only works once the
             // base class has set it up. A return value of 0 counts as success; any other value is
@@ -114,7 +114,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fDRKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataResultKeys[" + i + "] (String): "));
-                failureDataResultKeys[i] = (String)getInput();
+                failureDataResultKeys[i] = getInput();
             }
             // The number of result values returned is decided by the call, not by how many keys
             // were entered. The loop below only follows the length of the array it gets back.
@@ -182,7 +182,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fDKeysLength; i++)
             {
                 Console.Write(fillWithSpace("filterDataKeys[" + i + "] (String): "));
-                filterDataKeys[i] = (String)getInput();
+                filterDataKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for filterDataValues: "));
             // filterDataValues is sized independently of filterDataKeys, like the other key and
@@ -192,7 +192,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fDValuesLength; i++)
             {
                 Console.Write(fillWithSpace("filterDataValues[" + i + "] (String): "));
-                filterDataValues[i] = (String)getInput();
+                filterDataValues[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for productQuantityResultKeys: "));
             int pQRKeysLength = int.Parse(getInput());
@@ -200,7 +200,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < pQRKeysLength; i++)
             {
                 Console.Write(fillWithSpace("productQuantityResultKeys[" + i + "] (String): "));
-                productQuantityResultKeys[i] = (String)getInput();
+                productQuantityResultKeys[i] = getInput();
             }
             // The arguments are passed in the order the API signature expects, which is also the
             // order of the prompts above.
@@ -252,7 +252,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < pmBookingFailureKeysLength; i++)
             {
                 Console.Write(fillWithSpace("pmBookingFailureKeys[" + i + "] (String): "));
-                pmBookingFailureKeys[i] = (String)getInput();
+                pmBookingFailureKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for pmBookingFailureValues: "));
             int pmBookingFailureValuesLength = int.Parse(getInput());
@@ -260,7 +260,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < pmBookingFailureValuesLength; i++)
             {
                 Console.Write(fillWithSpace("pmBookingFailureValues[" + i + "] (String): "));
-                pmBookingFailureValues[i] = (String)getInput();
+                pmBookingFailureValues[i] = getInput();
             }
             // The out parameter bookingId is filled in by the call. It is printed only in the
             // success branch below.
@@ -307,7 +307,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < pmBookingFailureKeysLength; i++)
             {
                 Console.Write(fillWithSpace("pmBookingFailureKeys[" + i + "] (String): "));
-                pmBookingFailureKeys[i] = (String)getInput();
+                pmBookingFailureKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for pmBookingFailureValues: "));
             int pmBookingFailureValuesLength = int.Parse(getInput());
@@ -315,7 +315,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < pmBookingFailureValuesLength; i++)
             {
                 Console.Write(fillWithSpace("pmBookingFailureValues[" + i + "] (String): "));
-                pmBookingFailureValues[i] = (String)getInput();
+                pmBookingFailureValues[i] = getInput();
             }
             // Nothing is returned besides the status code, so printErrorText is the only feedback
             // when the call fails.
@@ -365,7 +365,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < pmBookingResultKeysLength; i++)
             {
                 Console.Write(fillWithSpace("pmBookingResultKeys[" + i + "] (String): "));
-                pmBookingResultKeys[i] = (String)getInput();
+                pmBookingResultKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for pmBookingFailureKeys: "));
             int pmBookingFailureKeysLength = int.Parse(getInput());
@@ -373,7 +373,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < pmBookingFailureKeysLength; i++)
             {
                 Console.Write(fillWithSpace("pmBookingFailureKeys[" + i + "] (String): "));
-                pmBookingFailureKeys[i] = (String)getInput();
+                pmBookingFailureKeys[i] = getInput();
             }
             // Input arrays and out arrays alternate in this call: result keys with their values,
             // then failure keys with their values, then hasMore.
@@ -445,7 +445,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fDUKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadKeys[" + i + "] (String): "));
-                failureDataUploadKeys[i] = (String)getInput();
+                failureDataUploadKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureDataUploadValues: "));
             int fDUValuesLength = int.Parse(getInput());
@@ -453,7 +453,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fDUValuesLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadValues[" + i + "] (String): "));
-                failureDataUploadValues[i] = (String)getInput();
+                failureDataUploadValues[i] = getInput();
             }
             // The tally card pairs are passed right after bookingFailureData, matching the order
             // the prompts asked for them.
@@ -505,7 +505,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fTCKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureTallyCardKeys[" + i + "] (String): "));
-                failureTallyCardKeys[i] = (String)getInput();
+                failureTallyCardKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureTallyCardFailureKeys: "));
             int fTCFKeysLength = int.Parse(getInput());
@@ -513,7 +513,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             for (int i = 0; i < fTCFKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureTallyCardFailureKeys[" + i + "] (String): "));
-                failureTallyCardFailureKeys[i] = (String)getInput();
+                failureTallyCardFailureKeys[i] = getInput();
             }
             // Each key array is directly followed by the out array it fills: card keys fill
             // failureTallyCardValues, and failure keys fill failureTallyCardFailureValues.

@@ -16,13 +16,13 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		 String serialNumber = "";
 		 String serialNumberPos = "";
 
-		System.Console.Write((""+ fillWithSpace("stationNumber (String): ")));
+		System.Console.Write(fillWithSpace("stationNumber (String): "));
 		stationNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("lotNumber (String): ")));
+		System.Console.Write(fillWithSpace("lotNumber (String): "));
 		lotNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("serialNumber (String): ")));
+		System.Console.Write(fillWithSpace("serialNumber (String): "));
 		serialNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("serialNumberPos (String): ")));
+		System.Console.Write(fillWithSpace("serialNumberPos (String): "));
 		serialNumberPos = getInput();
 
 		result = imsapi.shipCheckSerialNumberAddToShippingLot(sessionContext, stationNumber, lotNumber, serialNumber, serialNumberPos);
@@ -35,7 +35,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			System.Console.WriteLine();
 			// Only reached when result is 0, so this always prints "<0>"; it confirms the success
 			// path ran.
-			System.Console.WriteLine((""+ fillWithSpace("result value: ") + "<"+ result + ">"));
+			System.Console.WriteLine(fillWithSpace("result value: ") + "<"+ result + ">");
 			
 		}		
 		
@@ -46,15 +46,15 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		 String stationNumber = "";
 		 String lotNumberChild = "";
 		 String lotNumberParent = "";
-		 long bookDate = 0l;
+		 long bookDate = 0L;
 
-		System.Console.Write((""+ fillWithSpace("stationNumber (String): ")));
+		System.Console.Write(fillWithSpace("stationNumber (String): "));
 		stationNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("lotNumberChild (String): ")));
+		System.Console.Write(fillWithSpace("lotNumberChild (String): "));
 		lotNumberChild = getInput();
-		System.Console.Write((""+ fillWithSpace("lotNumberParent (String): ")));
+		System.Console.Write(fillWithSpace("lotNumberParent (String): "));
 		lotNumberParent = getInput();
-		System.Console.Write((""+ fillWithSpace("bookDate (long): ")));
+		System.Console.Write(fillWithSpace("bookDate (long): "));
 		// long.Parse throws FormatException on empty or non-numeric input and OverflowException
 		// beyond the long range, ending the test before the call is made.
 		bookDate = long.Parse(getInput());
@@ -65,7 +65,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
-			System.Console.WriteLine((""+ fillWithSpace("result value: ") + "<"+ result + ">"));
+			System.Console.WriteLine(fillWithSpace("result value: ") + "<"+ result + ">");
 			
 		}		
 		
@@ -76,23 +76,23 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		 String stationNumber = "";
 		 String lotNumberParent = "";
 		 String[] lotNumbersChild = null;
-		 long bookDate = 0l;
+		 long bookDate = 0L;
 		 ResultData[] resultArray = null;
 
-		System.Console.Write((""+ fillWithSpace("stationNumber (String): ")));
+		System.Console.Write(fillWithSpace("stationNumber (String): "));
 		stationNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("lotNumberParent (String): ")));
+		System.Console.Write(fillWithSpace("lotNumberParent (String): "));
 		lotNumberParent = getInput();
-		System.Console.Write((""+ fillWithSpace("Enter size for lotNumbersChild: ")));
+		System.Console.Write(fillWithSpace("Enter size for lotNumbersChild: "));
 		// The entered size sets the array length. Zero sends an empty array and skips the loop,
 		// and a negative value makes the array allocation throw OverflowException.
 		int lotNumbersChildSize = int.Parse(getInput());
 		lotNumbersChild = new String[lotNumbersChildSize];
 		for (int i = 0; i < lotNumbersChildSize; i++) {
-			System.Console.Write((""+ fillWithSpace("lotNumbersChild[" + i + "] (String): ")));
+			System.Console.Write(fillWithSpace("lotNumbersChild[" + i + "] (String): "));
 			lotNumbersChild[i] = getInput();
 		}
-		System.Console.Write((""+ fillWithSpace("bookDate (long): ")));
+		System.Console.Write(fillWithSpace("bookDate (long): "));
 		bookDate = long.Parse(getInput());
 
 		// resultArray is an out parameter, so the null set earlier is only a default; the call
@@ -103,16 +103,16 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
-			System.Console.WriteLine((""+ fillWithSpace("result value: ") + "<"+ result + ">"));
+			System.Console.WriteLine(fillWithSpace("result value: ") + "<"+ result + ">");
 			// The call may leave the out array null even on success, so it is checked before
 			// iterating.
 			if (resultArray != null){
 				for (int i = 0; i < resultArray.Length; i++) {
 					// Each ResultData entry is printed as name, value and failCode, so results can
 					// be matched to entries one by one.
-					System.Console.WriteLine((""+ fillWithSpace("resultArray[" + i + "].name: ") + "<"+ resultArray[i].name + ">"));
-					System.Console.WriteLine((""+ fillWithSpace("resultArray[" + i + "].value: ") + "<"+ resultArray[i].value + ">"));
-					System.Console.WriteLine((""+ fillWithSpace("resultArray[" + i + "].failCode: ") + "<"+ resultArray[i].failCode + ">"));
+					System.Console.WriteLine(fillWithSpace("resultArray[" + i + "].name: ") + "<"+ resultArray[i].name + ">");
+					System.Console.WriteLine(fillWithSpace("resultArray[" + i + "].value: ") + "<"+ resultArray[i].value + ">");
+					System.Console.WriteLine(fillWithSpace("resultArray[" + i + "].failCode: ") + "<"+ resultArray[i].failCode + ">");
 				}
 			}
 		}		
@@ -126,17 +126,17 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		 String[] childLotResultKeys = null;
 		 String[] childLotResultValues = null;
 
-		System.Console.Write((""+ fillWithSpace("stationNumber (String): ")));
+		System.Console.Write(fillWithSpace("stationNumber (String): "));
 		stationNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("lotNumberParent (String): ")));
+		System.Console.Write(fillWithSpace("lotNumberParent (String): "));
 		lotNumberParent = getInput();
-		System.Console.Write((""+ fillWithSpace("Enter size for childLotResultKeys: ")));
+		System.Console.Write(fillWithSpace("Enter size for childLotResultKeys: "));
 		// The key count decides how many values are asked for; a count of 0 sends an empty key
 		// array.
 		int childLotResultKeysSize = int.Parse(getInput());
 		childLotResultKeys = new String[childLotResultKeysSize];
 		for (int i = 0; i < childLotResultKeysSize; i++) {
-			System.Console.Write((""+ fillWithSpace("childLotResultKeys[" + i + "] (String): ")));
+			System.Console.Write(fillWithSpace("childLotResultKeys[" + i + "] (String): "));
 			childLotResultKeys[i] = getInput();
 		}
 
@@ -146,12 +146,12 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
-			System.Console.WriteLine((""+ fillWithSpace("result value: ") + "<"+ result + ">"));
+			System.Console.WriteLine(fillWithSpace("result value: ") + "<"+ result + ">");
 			// Values are printed by index only; if they are in key order, childLotResultValues[i]
 			// goes with childLotResultKeys[i].
 			if (childLotResultValues != null){
 				for (int i = 0; i < childLotResultValues.Length; i++) {
-					System.Console.WriteLine((""+ fillWithSpace("childLotResultValues[" + i + "]: ") + "<"+ childLotResultValues[i] + ">"));
+					System.Console.WriteLine(fillWithSpace("childLotResultValues[" + i + "]: ") + "<"+ childLotResultValues[i] + ">");
 				}
 			}
 		}		
@@ -164,12 +164,12 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		 StringStruct[] childLotArray = null;
 		 String actualParentLot = "";
 		 String newParentLot = "";
-		 long bookDate = 0l;
+		 long bookDate = 0L;
 		 ResultData[] resultDataArray = null;
 
-		System.Console.Write((""+ fillWithSpace("stationNumber (String): ")));
+		System.Console.Write(fillWithSpace("stationNumber (String): "));
 		stationNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("Enter size for childLotArray: ")));
+		System.Console.Write(fillWithSpace("Enter size for childLotArray: "));
 		int childLotArraySize = int.Parse(getInput());
 		// A new StringStruct array has only null slots, so each slot is created before its value
 		// field is set.
@@ -178,14 +178,14 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			// Without this assignment, the value assignment on the next line would throw
 			// NullReferenceException.
 			childLotArray[i]= new StringStruct();
-			System.Console.Write((""+ fillWithSpace("childLotArray[" + i + "] .value (String): ")));
+			System.Console.Write(fillWithSpace("childLotArray[" + i + "] .value (String): "));
 			childLotArray[i].value = getInput();
 		}
-		System.Console.Write((""+ fillWithSpace("actualParentLot (String): ")));
+		System.Console.Write(fillWithSpace("actualParentLot (String): "));
 		actualParentLot = getInput();
-		System.Console.Write((""+ fillWithSpace("newParentLot (String): ")));
+		System.Console.Write(fillWithSpace("newParentLot (String): "));
 		newParentLot = getInput();
-		System.Console.Write((""+ fillWithSpace("bookDate (long): ")));
+		System.Console.Write(fillWithSpace("bookDate (long): "));
 		bookDate = long.Parse(getInput());
 
 		// The child lots come before both parent lots in the argument list, matching the order of
@@ -196,12 +196,12 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
-			System.Console.WriteLine((""+ fillWithSpace("result value: ") + "<"+ result + ">"));
+			System.Console.WriteLine(fillWithSpace("result value: ") + "<"+ result + ">");
 			if (resultDataArray != null){
 				for (int i = 0; i < resultDataArray.Length; i++) {
-					System.Console.WriteLine((""+ fillWithSpace("resultDataArray[" + i + "].name: ") + "<"+ resultDataArray[i].name + ">"));
-					System.Console.WriteLine((""+ fillWithSpace("resultDataArray[" + i + "].value: ") + "<"+ resultDataArray[i].value + ">"));
-					System.Console.WriteLine((""+ fillWithSpace("resultDataArray[" + i + "].failCode: ") + "<"+ resultDataArray[i].failCode + ">"));
+					System.Console.WriteLine(fillWithSpace("resultDataArray[" + i + "].name: ") + "<"+ resultDataArray[i].name + ">");
+					System.Console.WriteLine(fillWithSpace("resultDataArray[" + i + "].value: ") + "<"+ resultDataArray[i].value + ">");
+					System.Console.WriteLine(fillWithSpace("resultDataArray[" + i + "].failCode: ") + "<"+ resultDataArray[i].failCode + ">");
 				}
 			}
 		}		
@@ -216,17 +216,17 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		 String[] lotResultKeys = null;
 		 String[] lotResultValues = null;
 
-		System.Console.Write((""+ fillWithSpace("stationNumber (String): ")));
+		System.Console.Write(fillWithSpace("stationNumber (String): "));
 		stationNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("serialNumber (String): ")));
+		System.Console.Write(fillWithSpace("serialNumber (String): "));
 		serialNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("serialNumberPos (String): ")));
+		System.Console.Write(fillWithSpace("serialNumberPos (String): "));
 		serialNumberPos = getInput();
-		System.Console.Write((""+ fillWithSpace("Enter size for lotResultKeys: ")));
+		System.Console.Write(fillWithSpace("Enter size for lotResultKeys: "));
 		int lotResultKeysSize = int.Parse(getInput());
 		lotResultKeys = new String[lotResultKeysSize];
 		for (int i = 0; i < lotResultKeysSize; i++) {
-			System.Console.Write((""+ fillWithSpace("lotResultKeys[" + i + "] (String): ")));
+			System.Console.Write(fillWithSpace("lotResultKeys[" + i + "] (String): "));
 			lotResultKeys[i] = getInput();
 		}
 
@@ -237,10 +237,10 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
-			System.Console.WriteLine((""+ fillWithSpace("result value: ") + "<"+ result + ">"));
+			System.Console.WriteLine(fillWithSpace("result value: ") + "<"+ result + ">");
 			if (lotResultValues != null){
 				for (int i = 0; i < lotResultValues.Length; i++) {
-					System.Console.WriteLine((""+ fillWithSpace("lotResultValues[" + i + "]: ") + "<"+ lotResultValues[i] + ">"));
+					System.Console.WriteLine(fillWithSpace("lotResultValues[" + i + "]: ") + "<"+ lotResultValues[i] + ">");
 				}
 			}
 		}		
@@ -257,23 +257,23 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		 String[] shippingPrefsResultKeys = null;
 		 String[] shippingPrefsResultValues = null;
 
-		System.Console.Write((""+ fillWithSpace("stationNumber (String): ")));
+		System.Console.Write(fillWithSpace("stationNumber (String): "));
 		stationNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("objectType (int): ")));
+		System.Console.Write(fillWithSpace("objectType (int): "));
 		// objectType and withPackagingRule are parsed with int.Parse, so anything other than a
 		// whole number in int range throws before the call.
 		objectType = int.Parse(getInput());
-		System.Console.Write((""+ fillWithSpace("objectNumber (String): ")));
+		System.Console.Write(fillWithSpace("objectNumber (String): "));
 		objectNumber = getInput();
-		System.Console.Write((""+ fillWithSpace("objectDetail (String): ")));
+		System.Console.Write(fillWithSpace("objectDetail (String): "));
 		objectDetail = getInput();
-		System.Console.Write((""+ fillWithSpace("withPackagingRule (int): ")));
+		System.Console.Write(fillWithSpace("withPackagingRule (int): "));
 		withPackagingRule = int.Parse(getInput());
-		System.Console.Write((""+ fillWithSpace("Enter size for shippingPrefsResultKeys: ")));
+		System.Console.Write(fillWithSpace("Enter size for shippingPrefsResultKeys: "));
 		int shippingPrefsResultKeysSize = int.Parse(getInput());
 		shippingPrefsResultKeys = new String[shippingPrefsResultKeysSize];
 		for (int i = 0; i < shippingPrefsResultKeysSize; i++) {
-			System.Console.Write((""+ fillWithSpace("shippingPrefsResultKeys[" + i + "] (String): ")));
+			System.Console.Write(fillWithSpace("shippingPrefsResultKeys[" + i + "] (String): "));
 			shippingPrefsResultKeys[i] = getInput();
 		}
 
@@ -285,10 +285,10 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
-			System.Console.WriteLine((""+ fillWithSpace("result value: ") + "<"+ result + ">"));
+			System.Console.WriteLine(fillWithSpace("result value: ") + "<"+ result + ">");
 			if (shippingPrefsResultValues != null){
 				for (int i = 0; i < shippingPrefsResultValues.Length; i++) {
-					System.Console.WriteLine((""+ fillWithSpace("shippingPrefsResultValues[" + i + "]: ") + "<"+ shippingPrefsResultValues[i] + ">"));
+					System.Console.WriteLine(fillWithSpace("shippingPrefsResultValues[" + i + "]: ") + "<"+ shippingPrefsResultValues[i] + ">");
 				}
 			}
 		}		

@@ -342,7 +342,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			String serialNumberRefPos = "";
 			int serialNumberState = 0;
 			long bookDate = 0;
-			float cycleTime = (float)0.0;
+			float cycleTime = 0.0f;
 			KeyValue[] workOrderUploadData = null;
 			String[] workOrderResultKeys = null;
 			String[] workOrderResultValues = null;

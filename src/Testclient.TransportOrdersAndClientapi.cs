@@ -5,7 +5,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_crpGetRoute()
         {
             int _result = 0;
-            string _stationNumber = ("");
+            string _stationNumber = "";
             com.daltenor.mes.imsapi.domain.container.KeyValue[] _routeFilter = null;
             string[] _routeResultKeys = null;
             string[] _routeResultValues = null;
@@ -113,7 +113,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_crpCreateTransportOrder()
         {
             int _result = 0;
-            string _stationNumber = ("");
+            string _stationNumber = "";
             com.daltenor.mes.imsapi.domain.container.KeyValue[] _transportOrderUploadKeyValues = null;
             string[] _productionOrderUploadKeys = null;
             string[] _productionOrderUploadValues = null;
@@ -217,7 +217,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_crpChangeTransportOrder()
         {
             int _result = 0;
-            string _stationNumber = ("");
+            string _stationNumber = "";
             com.daltenor.mes.imsapi.domain.container.KeyValue[] _transportOrderUploadKeyValues = null;
             string[] _productionOrderUploadKeys = null;
             string[] _productionOrderUploadValues = null;
@@ -337,7 +337,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_crpGetTransportOrder()
         {
             int _result = 0;
-            string _stationNumber = ("");
+            string _stationNumber = "";
             com.daltenor.mes.imsapi.domain.container.KeyValue[] _transportOrderFilterKeyValues = null;
             string[] _transportOrderResultKeys = null;
             string[] _transportOrderResultValues = null;
@@ -440,10 +440,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_clientapiGetSite()
         {
             int _result = 0;
-            string _filterJson = ("");
+            string _filterJson = "";
             // This starts as an empty string, not null. If the call leaves it unchanged on
             // success, the output shows "<>".
-            string _resultJson = ("");
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("filterJson (String): "));
             _filterJson = getInput();
             _result = imsapi.clientapiGetSite(sessionContext, _filterJson, ref _resultJson);
@@ -463,8 +463,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_clientapiGetSiteHistory()
         {
             int _result = 0;
-            string _filterJson = ("");
-            string _resultJson = ("");
+            string _filterJson = "";
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("filterJson (String): "));
             _filterJson = getInput();
             _result = imsapi.clientapiGetSiteHistory(sessionContext, _filterJson, ref _resultJson);
@@ -488,7 +488,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int _result = 0;
             long _id = 0L;
-            string _resultJson = ("");
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("id (long): "));
             // Input such as "12a" or an empty line throws here. The session is not touched by such
             // input.
@@ -513,8 +513,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_clientapiCreateSite()
         {
             int _result = 0;
-            string _site = ("");
-            string _resultJson = ("");
+            string _site = "";
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("site (String): "));
             _site = getInput();
             _result = imsapi.clientapiCreateSite(sessionContext, _site, ref _resultJson);
@@ -537,9 +537,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_clientapiUpdateSite()
         {
             int _result = 0;
-            string _site = ("");
-            string _changeComment = ("");
-            string _resultJson = ("");
+            string _site = "";
+            string _changeComment = "";
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("site (String): "));
             _site = getInput();
             System.Console.Write(fillWithSpace("changeComment (String): "));
@@ -560,8 +560,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_clientapiGetCell()
         {
             int _result = 0;
-            string _filterJson = ("");
-            string _resultJson = ("");
+            string _filterJson = "";
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("filterJson (String): "));
             _filterJson = getInput();
             _result = imsapi.clientapiGetCell(sessionContext, _filterJson, ref _resultJson);
@@ -581,7 +581,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int _result = 0;
             long _id = 0L;
-            string _resultJson = ("");
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("id (long): "));
             _id = long.Parse(getInput());
             _result = imsapi.clientapiFindCell(sessionContext, _id, ref _resultJson);
@@ -605,7 +605,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int _result = 0;
             long _cellId = 0L;
-            string _resultJson = ("");
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("cellId (long): "));
             _cellId = long.Parse(getInput());
             _result = imsapi.clientapiGetMachineGroup(sessionContext, _cellId, ref _resultJson);
@@ -629,7 +629,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int _result = 0;
             long _id = 0L;
-            string _resultJson = ("");
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("id (long): "));
             _id = long.Parse(getInput());
             _result = imsapi.clientapiFindMachineGroup(sessionContext, _id, ref _resultJson);
@@ -652,8 +652,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         public static void test_clientapiGetStation()
         {
             int _result = 0;
-            string _filterJson = ("");
-            string _resultJson = ("");
+            string _filterJson = "";
+            string _resultJson = "";
             System.Console.Write(fillWithSpace("filterJson (String): "));
             _filterJson = getInput();
             _result = imsapi.clientapiGetStation(sessionContext, _filterJson, ref _resultJson);
