@@ -28,11 +28,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("objectType (int): "));
-                String objectTypeStr = getInput();
                 // Int32.Parse throws on empty or non-numeric input and on values outside the int
                 // range; nothing here catches it, so a typo ends this test before the API is
                 // called.
-                objectType = Int32.Parse(objectTypeStr);
+                objectType = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("lockGroupName (String): "));
                 lockGroupName = getInput();
@@ -41,21 +40,18 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 lockInformation = getInput();
 
                 Console.Write(fillWithSpace("lockDate (long): "));
-                String lockDateStr = getInput();
                 // Int64.Parse accepts any signed 64-bit value; the number is passed through
                 // unchanged, so its unit and epoch are whatever the API expects.
-                lockDate = Int64.Parse(lockDateStr);
+                lockDate = Int64.Parse(getInput());
 
                 Console.Write(fillWithSpace("lockDependencies (int): "));
-                String lockDependenciesStr = getInput();
-                lockDependencies = Int32.Parse(lockDependenciesStr);
+                lockDependencies = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("Enter size for objectUploadKeys: "));
-                String objectUploadKeysSizeStr = getInput();
                 // A negative size makes the array allocation throw, and a very large one makes the
                 // loop prompt once per element, so the count should match what will actually be
                 // typed.
-                int objectUploadKeysSize = Int32.Parse(objectUploadKeysSizeStr);
+                int objectUploadKeysSize = Int32.Parse(getInput());
                 // The array length comes only from the entered size, so entering 2 produces
                 // prompts for index 0 and index 1.
                 objectUploadKeys = new String[objectUploadKeysSize];
@@ -65,8 +61,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for objectUploadValues: "));
-                String objectUploadValuesSizeStr = getInput();
-                int objectUploadValuesSize = Int32.Parse(objectUploadValuesSizeStr);
+                int objectUploadValuesSize = Int32.Parse(getInput());
                 objectUploadValues = new String[objectUploadValuesSize];
                 for (int i= 0; i< objectUploadValuesSize; i++) {
                     Console.Write(fillWithSpace("objectUploadValues[" + i + "] (String): "));
@@ -117,8 +112,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("objectType (int): "));
-                String objectTypeStr = getInput();
-                objectType = Int32.Parse(objectTypeStr);
+                objectType = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("lockGroupName (String): "));
                 lockGroupName = getInput();
@@ -127,22 +121,18 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 unlockInformation = getInput();
 
                 Console.Write(fillWithSpace("unlockCompleteGroup (int): "));
-                String unlockCompleteGroupStr = getInput();
                 // Read as a plain int and passed through; this code gives no meaning to particular
                 // values.
-                unlockCompleteGroup = Int32.Parse(unlockCompleteGroupStr);
+                unlockCompleteGroup = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("unlockDate (long): "));
-                String unlockDateStr = getInput();
-                unlockDate = Int64.Parse(unlockDateStr);
+                unlockDate = Int64.Parse(getInput());
 
                 Console.Write(fillWithSpace("lockDependencies (int): "));
-                String lockDependenciesStr = getInput();
-                lockDependencies = Int32.Parse(lockDependenciesStr);
+                lockDependencies = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("Enter size for objectUploadKeys: "));
-                String objectUploadKeysSizeStr = getInput();
-                int objectUploadKeysSize = Int32.Parse(objectUploadKeysSizeStr);
+                int objectUploadKeysSize = Int32.Parse(getInput());
                 objectUploadKeys = new String[objectUploadKeysSize];
                 for (int i= 0; i< objectUploadKeysSize; i++) {
                     Console.Write(fillWithSpace("objectUploadKeys[" + i + "] (String): "));
@@ -150,8 +140,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for objectUploadValues: "));
-                String objectUploadValuesSizeStr = getInput();
-                int objectUploadValuesSize = Int32.Parse(objectUploadValuesSizeStr);
+                int objectUploadValuesSize = Int32.Parse(getInput());
                 objectUploadValues = new String[objectUploadValuesSize];
                 for (int i= 0; i< objectUploadValuesSize; i++) {
                     Console.Write(fillWithSpace("objectUploadValues[" + i + "] (String): "));
@@ -197,8 +186,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("Enter size for lockGroupFilter: "));
-                String lockGroupFilterSizeStr = getInput();
-                int lockGroupFilterSize = Int32.Parse(lockGroupFilterSizeStr);
+                int lockGroupFilterSize = Int32.Parse(getInput());
                 // Each filter entry is a KeyValue whose key and value are both typed in; an entry
                 // is created before its fields are set because the new array holds only null
                 // references.
@@ -212,8 +200,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for lockGroupResultKeys: "));
-                String lockGroupResultKeysSizeStr = getInput();
-                int lockGroupResultKeysSize = Int32.Parse(lockGroupResultKeysSizeStr);
+                int lockGroupResultKeysSize = Int32.Parse(getInput());
                 lockGroupResultKeys = new String[lockGroupResultKeysSize];
                 for (int i= 0; i< lockGroupResultKeysSize; i++) {
                     Console.Write(fillWithSpace("lockGroupResultKeys[" + i + "] (String): "));
@@ -221,8 +208,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for lockClassResultKeys: "));
-                String lockClassResultKeysSizeStr = getInput();
-                int lockClassResultKeysSize = Int32.Parse(lockClassResultKeysSizeStr);
+                int lockClassResultKeysSize = Int32.Parse(getInput());
                 lockClassResultKeys = new String[lockClassResultKeysSize];
                 for (int i= 0; i< lockClassResultKeysSize; i++) {
                     Console.Write(fillWithSpace("lockClassResultKeys[" + i + "] (String): "));
@@ -230,8 +216,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for lockOutResultKeys: "));
-                String lockOutResultKeysSizeStr = getInput();
-                int lockOutResultKeysSize = Int32.Parse(lockOutResultKeysSizeStr);
+                int lockOutResultKeysSize = Int32.Parse(getInput());
                 lockOutResultKeys = new String[lockOutResultKeysSize];
                 for (int i= 0; i< lockOutResultKeysSize; i++) {
                     Console.Write(fillWithSpace("lockOutResultKeys[" + i + "] (String): "));
@@ -294,8 +279,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("recipeVersionId (int): "));
-                String recipeVersionIdStr = getInput();
-                recipeVersionId = Int32.Parse(recipeVersionIdStr);
+                recipeVersionId = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("function (String): "));
                 function = getInput();
@@ -307,11 +291,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 measurementName = getInput();
 
                 Console.Write(fillWithSpace("sequentialNumber (double): "));
-                String sequentialNumberStr = getInput();
                 // Double.Parse uses the current culture, so the decimal separator typed must match
                 // the machine's regional settings; for example, "1.5" may fail or parse
                 // differently under a comma-decimal culture.
-                sequentialNumber = Double.Parse(sequentialNumberStr);
+                sequentialNumber = Double.Parse(getInput());
 
                 Console.Write(fillWithSpace("type (String): "));
                 type = getInput();
@@ -320,12 +303,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 measurementType = getInput();
 
                 Console.Write(fillWithSpace("objectType (int): "));
-                String objectTypeStr = getInput();
-                objectType = Int32.Parse(objectTypeStr);
+                objectType = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("Enter size for recipeFilters: "));
-                String recipeFiltersSizeStr = getInput();
-                int recipeFiltersSize = Int32.Parse(recipeFiltersSizeStr);
+                int recipeFiltersSize = Int32.Parse(getInput());
                 recipeFilters = new KeyValue[recipeFiltersSize];
                 for (int i= 0; i< recipeFiltersSize; i++) {
                     recipeFilters[i] = new KeyValue();
@@ -336,8 +317,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for recipeResultKeys: "));
-                String recipeResultKeysSizeStr = getInput();
-                int recipeResultKeysSize = Int32.Parse(recipeResultKeysSizeStr);
+                int recipeResultKeysSize = Int32.Parse(getInput());
                 recipeResultKeys = new String[recipeResultKeysSize];
                 for (int i= 0; i< recipeResultKeysSize; i++) {
                     Console.Write(fillWithSpace("recipeResultKeys[" + i + "] (String): "));
@@ -378,16 +358,13 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("functionMode (int): "));
-                String functionModeStr = getInput();
-                functionMode = Int32.Parse(functionModeStr);
+                functionMode = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("recipeId (int): "));
-                String recipeIdStr = getInput();
-                recipeId = Int32.Parse(recipeIdStr);
+                recipeId = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("recipeVersionId (int): "));
-                String recipeVersionIdStr = getInput();
-                recipeVersionId = Int32.Parse(recipeVersionIdStr);
+                recipeVersionId = Int32.Parse(getInput());
 
                 // All three numbers are passed as entered; no check here ties recipeId to
                 // recipeVersionId.
@@ -430,26 +407,21 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 versionDesc = getInput();
 
                 Console.Write(fillWithSpace("majorVersionChange (int): "));
-                String majorVersionChangeStr = getInput();
-                majorVersionChange = Int32.Parse(majorVersionChangeStr);
+                majorVersionChange = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("activate (bool): "));
-                String activateStr = getInput();
                 // Boolean.Parse accepts only "true" or "false" in any letter case, with
                 // surrounding white space allowed; "1", "yes" or an empty line throw.
-                activate = Boolean.Parse(activateStr);
+                activate = Boolean.Parse(getInput());
 
                 Console.Write(fillWithSpace("creationDate (long): "));
-                String creationDateStr = getInput();
-                creationDate = Int64.Parse(creationDateStr);
+                creationDate = Int64.Parse(getInput());
 
                 Console.Write(fillWithSpace("objectType (int): "));
-                String objectTypeStr = getInput();
-                objectType = Int32.Parse(objectTypeStr);
+                objectType = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("Enter size for recipeFilters: "));
-                String recipeFiltersSizeStr = getInput();
-                int recipeFiltersSize = Int32.Parse(recipeFiltersSizeStr);
+                int recipeFiltersSize = Int32.Parse(getInput());
                 recipeFilters = new KeyValue[recipeFiltersSize];
                 for (int i= 0; i< recipeFiltersSize; i++) {
                     recipeFilters[i] = new KeyValue();
@@ -460,8 +432,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for recipeUploadKeys: "));
-                String recipeUploadKeysSizeStr = getInput();
-                int recipeUploadKeysSize = Int32.Parse(recipeUploadKeysSizeStr);
+                int recipeUploadKeysSize = Int32.Parse(getInput());
                 recipeUploadKeys = new String[recipeUploadKeysSize];
                 for (int i= 0; i< recipeUploadKeysSize; i++) {
                     Console.Write(fillWithSpace("recipeUploadKeys[" + i + "] (String): "));
@@ -469,8 +440,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for recipeUploadValues: "));
-                String recipeUploadValuesSizeStr = getInput();
-                int recipeUploadValuesSize = Int32.Parse(recipeUploadValuesSizeStr);
+                int recipeUploadValuesSize = Int32.Parse(getInput());
                 recipeUploadValues = new String[recipeUploadValuesSize];
                 for (int i= 0; i< recipeUploadValuesSize; i++) {
                     Console.Write(fillWithSpace("recipeUploadValues[" + i + "] (String): "));
@@ -512,8 +482,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("Enter size for attributeFilters: "));
-                String attributeFiltersSizeStr = getInput();
-                int attributeFiltersSize = Int32.Parse(attributeFiltersSizeStr);
+                int attributeFiltersSize = Int32.Parse(getInput());
                 attributeFilters = new KeyValue[attributeFiltersSize];
                 for (int i= 0; i< attributeFiltersSize; i++) {
                     attributeFilters[i] = new KeyValue();
@@ -524,8 +493,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for dataTypeFilters: "));
-                String dataTypeFiltersSizeStr = getInput();
-                int dataTypeFiltersSize = Int32.Parse(dataTypeFiltersSizeStr);
+                int dataTypeFiltersSize = Int32.Parse(getInput());
                 dataTypeFilters = new KeyValue[dataTypeFiltersSize];
                 for (int i= 0; i< dataTypeFiltersSize; i++) {
                     dataTypeFilters[i] = new KeyValue();
@@ -536,8 +504,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for mdaResultKeys: "));
-                String mdaResultKeysSizeStr = getInput();
-                int mdaResultKeysSize = Int32.Parse(mdaResultKeysSizeStr);
+                int mdaResultKeysSize = Int32.Parse(getInput());
                 mdaResultKeys = new String[mdaResultKeysSize];
                 for (int i= 0; i< mdaResultKeysSize; i++) {
                     Console.Write(fillWithSpace("mdaResultKeys[" + i + "] (String): "));
@@ -579,12 +546,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("targetType (int): "));
-                String targetTypeStr = getInput();
-                targetType = Int32.Parse(targetTypeStr);
+                targetType = Int32.Parse(getInput());
 
                 Console.Write(fillWithSpace("Enter size for attributeValues: "));
-                String attributeValuesSizeStr = getInput();
-                int attributeValuesSize = Int32.Parse(attributeValuesSizeStr);
+                int attributeValuesSize = Int32.Parse(getInput());
                 attributeValues = new KeyValue[attributeValuesSize];
                 for (int i= 0; i< attributeValuesSize; i++) {
                     attributeValues[i] = new KeyValue();
@@ -595,8 +560,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for mdaValues: "));
-                String mdaValuesSizeStr = getInput();
-                int mdaValuesSize = Int32.Parse(mdaValuesSizeStr);
+                int mdaValuesSize = Int32.Parse(getInput());
                 mdaValues = new KeyValue[mdaValuesSize];
                 for (int i= 0; i< mdaValuesSize; i++) {
                     mdaValues[i] = new KeyValue();
@@ -607,11 +571,10 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 }
 
                 Console.Write(fillWithSpace("Enter size for content: "));
-                String contentSizeStr = getInput();
                 // The byte count is entered first and each byte follows as a decimal number, so
                 // even a small document needs one prompt per byte; a size of 3 means three more
                 // inputs.
-                int contentSize = Int32.Parse(contentSizeStr);
+                int contentSize = Int32.Parse(getInput());
                 content = new byte[contentSize];
                 for (int i= 0; i< contentSize; i++) {
                     Console.Write(fillWithSpace("content[" + i + "] (byte): "));
@@ -647,8 +610,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 stationNumber = getInput();
 
                 Console.Write(fillWithSpace("documentId (long): "));
-                String documentIdStr = getInput();
-                documentId = Int64.Parse(documentIdStr);
+                documentId = Int64.Parse(getInput());
 
                 result = imsapi.mdaGetDocumentContent(sessionContext, stationNumber, documentId, out content);
 
