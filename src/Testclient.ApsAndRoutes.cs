@@ -13,8 +13,8 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsGetWorkordersFilters = null;
-            String[] strstationApsGetWorkordersResultKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsGetWorkordersFilters = null;
+            String[] apsGetWorkordersResultKeys = null;
             String[] outapsGetWorkordersResultValues = null;
             bool boolhasMore = false;
             Console.Write(fillWithSpace("stationNumber (String): "));
@@ -26,34 +26,34 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             int callapsGetWorkordersFiltersSize = int.Parse(getInput());
             // A size of 0 gives an empty array, not null, so the API always receives an array. The
             // loop below then asks for no entries.
-            strstationApsGetWorkordersFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkordersFiltersSize];
+            apsGetWorkordersFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkordersFiltersSize];
             int i = 0;
             while (i < callapsGetWorkordersFiltersSize) {
                 // Each slot gets its own new KeyValue before its key and value are set, so no two
                 // filters share one instance.
-                strstationApsGetWorkordersFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsGetWorkordersFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsGetWorkordersFilters[" + i + "] .key (String): "));
-                strstationApsGetWorkordersFilters[i].key = getInput();
+                apsGetWorkordersFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsGetWorkordersFilters[" + i + "] .value (String): "));
-                strstationApsGetWorkordersFilters[i].value = getInput();
+                apsGetWorkordersFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsGetWorkordersResultKeys: "));
             // The result-key count is asked for separately from the filter count, so either list
             // can be empty on its own.
             int callapsGetWorkordersResultKeysSize = int.Parse(getInput());
-            strstationApsGetWorkordersResultKeys = new String[callapsGetWorkordersResultKeysSize];
+            apsGetWorkordersResultKeys = new String[callapsGetWorkordersResultKeysSize];
             i = 0;
             while (i < callapsGetWorkordersResultKeysSize) {
                 Console.Write(fillWithSpace("apsGetWorkordersResultKeys[" + i + "] (String): "));
-                strstationApsGetWorkordersResultKeys[i] = getInput();
+                apsGetWorkordersResultKeys[i] = getInput();
                 i++;
             }
 
             // The out array and hasMore are passed by ref, so the values printed below are
             // whatever the API wrote into them. The null initialisers above only matter if the
             // call leaves them unchanged.
-            intReturn = imsapi.apsGetWorkorders(sessionContext, strstationNumber, strstationApsGetWorkordersFilters, strstationApsGetWorkordersResultKeys, ref outapsGetWorkordersResultValues, ref boolhasMore);
+            intReturn = imsapi.apsGetWorkorders(sessionContext, strstationNumber, apsGetWorkordersFilters, apsGetWorkordersResultKeys, ref outapsGetWorkordersResultValues, ref boolhasMore);
 
             // On any nonzero code the method prints the error text and returns, so partial output
             // values are never printed for a failed call.
@@ -84,35 +84,35 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsGetWorkorderDetailsFilters = null;
-            String[] strstationApsGetWorkorderDetailResultKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsGetWorkorderDetailsFilters = null;
+            String[] apsGetWorkorderDetailResultKeys = null;
             String[] outapsGetWorkorderDetailResultValues = null;
             bool boolhasMore = false;
             Console.Write(fillWithSpace("stationNumber (String): "));
             strstationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for apsGetWorkorderDetailsFilters: "));
             int callapsGetWorkorderDetailsFiltersSize = int.Parse(getInput());
-            strstationApsGetWorkorderDetailsFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkorderDetailsFiltersSize];
+            apsGetWorkorderDetailsFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkorderDetailsFiltersSize];
             int i = 0;
             while (i < callapsGetWorkorderDetailsFiltersSize) {
-                strstationApsGetWorkorderDetailsFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsGetWorkorderDetailsFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsGetWorkorderDetailsFilters[" + i + "] .key (String): "));
-                strstationApsGetWorkorderDetailsFilters[i].key = getInput();
+                apsGetWorkorderDetailsFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsGetWorkorderDetailsFilters[" + i + "] .value (String): "));
-                strstationApsGetWorkorderDetailsFilters[i].value = getInput();
+                apsGetWorkorderDetailsFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsGetWorkorderDetailResultKeys: "));
             int callapsGetWorkorderDetailResultKeysSize = int.Parse(getInput());
-            strstationApsGetWorkorderDetailResultKeys = new String[callapsGetWorkorderDetailResultKeysSize];
+            apsGetWorkorderDetailResultKeys = new String[callapsGetWorkorderDetailResultKeysSize];
             i = 0;
             while (i < callapsGetWorkorderDetailResultKeysSize) {
                 Console.Write(fillWithSpace("apsGetWorkorderDetailResultKeys[" + i + "] (String): "));
-                strstationApsGetWorkorderDetailResultKeys[i] = getInput();
+                apsGetWorkorderDetailResultKeys[i] = getInput();
                 i++;
             }
 
-            intReturn = imsapi.apsGetWorkorderDetails(sessionContext, strstationNumber, strstationApsGetWorkorderDetailsFilters, strstationApsGetWorkorderDetailResultKeys, ref outapsGetWorkorderDetailResultValues, ref boolhasMore);
+            intReturn = imsapi.apsGetWorkorderDetails(sessionContext, strstationNumber, apsGetWorkorderDetailsFilters, apsGetWorkorderDetailResultKeys, ref outapsGetWorkorderDetailResultValues, ref boolhasMore);
 
             if (intReturn != 0) {
                 printErrorText(intReturn);
@@ -140,63 +140,63 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsGetWorkorderDetailsOptGroupFilters = null;
-            String[] strstationApsGetWorkorderDetailsOptGroupResultKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsGetWorkorderDetailsOptGroupFilters = null;
+            String[] apsGetWorkorderDetailsOptGroupResultKeys = null;
             String[] outapsGetWorkorderDetailsOptGroupResultValues = null;
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsWorkorderOptimizationFilters = null;
-            String[] strstationApsWorkorderOptimizationResultDataKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsWorkorderOptimizationFilters = null;
+            String[] apsWorkorderOptimizationResultDataKeys = null;
             String[] outapsWorkorderOptimizationResultDataValues = null;
             bool boolhasMore = false;
             Console.Write(fillWithSpace("stationNumber (String): "));
             strstationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for apsGetWorkorderDetailsOptGroupFilters: "));
             int callapsGetWorkorderDetailsOptGroupFiltersSize = int.Parse(getInput());
-            strstationApsGetWorkorderDetailsOptGroupFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkorderDetailsOptGroupFiltersSize];
+            apsGetWorkorderDetailsOptGroupFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkorderDetailsOptGroupFiltersSize];
             int i = 0;
             while (i < callapsGetWorkorderDetailsOptGroupFiltersSize) {
-                strstationApsGetWorkorderDetailsOptGroupFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsGetWorkorderDetailsOptGroupFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsGetWorkorderDetailsOptGroupFilters[" + i + "] .key (String): "));
-                strstationApsGetWorkorderDetailsOptGroupFilters[i].key = getInput();
+                apsGetWorkorderDetailsOptGroupFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsGetWorkorderDetailsOptGroupFilters[" + i + "] .value (String): "));
-                strstationApsGetWorkorderDetailsOptGroupFilters[i].value = getInput();
+                apsGetWorkorderDetailsOptGroupFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsGetWorkorderDetailsOptGroupResultKeys: "));
             int callapsGetWorkorderDetailsOptGroupResultKeysSize = int.Parse(getInput());
-            strstationApsGetWorkorderDetailsOptGroupResultKeys = new String[callapsGetWorkorderDetailsOptGroupResultKeysSize];
+            apsGetWorkorderDetailsOptGroupResultKeys = new String[callapsGetWorkorderDetailsOptGroupResultKeysSize];
             i = 0;
             while (i < callapsGetWorkorderDetailsOptGroupResultKeysSize) {
                 Console.Write(fillWithSpace("apsGetWorkorderDetailsOptGroupResultKeys[" + i + "] (String): "));
-                strstationApsGetWorkorderDetailsOptGroupResultKeys[i] = getInput();
+                apsGetWorkorderDetailsOptGroupResultKeys[i] = getInput();
                 i++;
             }
             // The optimisation filters are a separate array from the detail filters above. An
             // empty size here still passes an empty array, not null.
             Console.Write(fillWithSpace("Enter size for apsWorkorderOptimizationFilters: "));
             int callapsWorkorderOptimizationFiltersSize = int.Parse(getInput());
-            strstationApsWorkorderOptimizationFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsWorkorderOptimizationFiltersSize];
+            apsWorkorderOptimizationFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsWorkorderOptimizationFiltersSize];
             i = 0;
             while (i < callapsWorkorderOptimizationFiltersSize) {
-                strstationApsWorkorderOptimizationFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsWorkorderOptimizationFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsWorkorderOptimizationFilters[" + i + "] .key (String): "));
-                strstationApsWorkorderOptimizationFilters[i].key = getInput();
+                apsWorkorderOptimizationFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsWorkorderOptimizationFilters[" + i + "] .value (String): "));
-                strstationApsWorkorderOptimizationFilters[i].value = getInput();
+                apsWorkorderOptimizationFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsWorkorderOptimizationResultDataKeys: "));
             int callapsWorkorderOptimizationResultDataKeysSize = int.Parse(getInput());
-            strstationApsWorkorderOptimizationResultDataKeys = new String[callapsWorkorderOptimizationResultDataKeysSize];
+            apsWorkorderOptimizationResultDataKeys = new String[callapsWorkorderOptimizationResultDataKeysSize];
             i = 0;
             while (i < callapsWorkorderOptimizationResultDataKeysSize) {
                 Console.Write(fillWithSpace("apsWorkorderOptimizationResultDataKeys[" + i + "] (String): "));
-                strstationApsWorkorderOptimizationResultDataKeys[i] = getInput();
+                apsWorkorderOptimizationResultDataKeys[i] = getInput();
                 i++;
             }
 
             // This call fills two result arrays from two separate key lists. They are printed one
             // after the other, each with its own prefix, so their lengths do not need to match.
-            intReturn = imsapi.apsGetWorkorderDetailsOptGroup(sessionContext, strstationNumber, strstationApsGetWorkorderDetailsOptGroupFilters, strstationApsGetWorkorderDetailsOptGroupResultKeys, ref outapsGetWorkorderDetailsOptGroupResultValues, strstationApsWorkorderOptimizationFilters, strstationApsWorkorderOptimizationResultDataKeys, ref outapsWorkorderOptimizationResultDataValues, ref boolhasMore);
+            intReturn = imsapi.apsGetWorkorderDetailsOptGroup(sessionContext, strstationNumber, apsGetWorkorderDetailsOptGroupFilters, apsGetWorkorderDetailsOptGroupResultKeys, ref outapsGetWorkorderDetailsOptGroupResultValues, apsWorkorderOptimizationFilters, apsWorkorderOptimizationResultDataKeys, ref outapsWorkorderOptimizationResultDataValues, ref boolhasMore);
 
             if (intReturn != 0) {
                 printErrorText(intReturn);
@@ -230,35 +230,35 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsGetStationcFilters = null;
-            String[] strstationApsGetStationsResultKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsGetStationsFilters = null;
+            String[] apsGetStationsResultKeys = null;
             String[] outapsGetStationsResultValues = null;
             bool boolhasMore = false;
             Console.Write(fillWithSpace("stationNumber (String): "));
             strstationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for apsGetStationsFilters: "));
             int callapsGetStationsFiltersSize = int.Parse(getInput());
-            strstationApsGetStationcFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetStationsFiltersSize];
+            apsGetStationsFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetStationsFiltersSize];
             int i = 0;
             while (i < callapsGetStationsFiltersSize) {
-                strstationApsGetStationcFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsGetStationsFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsGetStationsFilters[" + i + "] .key (String): "));
-                strstationApsGetStationcFilters[i].key = getInput();
+                apsGetStationsFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsGetStationsFilters[" + i + "] .value (String): "));
-                strstationApsGetStationcFilters[i].value = getInput();
+                apsGetStationsFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsGetStationsResultKeys: "));
             int callapsGetStationsResultKeysSize = int.Parse(getInput());
-            strstationApsGetStationsResultKeys = new String[callapsGetStationsResultKeysSize];
+            apsGetStationsResultKeys = new String[callapsGetStationsResultKeysSize];
             i = 0;
             while (i < callapsGetStationsResultKeysSize) {
                 Console.Write(fillWithSpace("apsGetStationsResultKeys[" + i + "] (String): "));
-                strstationApsGetStationsResultKeys[i] = getInput();
+                apsGetStationsResultKeys[i] = getInput();
                 i++;
             }
 
-            intReturn = imsapi.apsGetStations(sessionContext, strstationNumber, strstationApsGetStationcFilters, strstationApsGetStationsResultKeys, ref outapsGetStationsResultValues, ref boolhasMore);
+            intReturn = imsapi.apsGetStations(sessionContext, strstationNumber, apsGetStationsFilters, apsGetStationsResultKeys, ref outapsGetStationsResultValues, ref boolhasMore);
 
             if (intReturn != 0) {
                 printErrorText(intReturn);
@@ -283,35 +283,35 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsGetWorkersFilters = null;
-            String[] strstationApsGetWorkersResultKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsGetWorkersFilters = null;
+            String[] apsGetWorkersResultKeys = null;
             String[] outapsGetWorkersResultValues = null;
             bool boolhasMore = false;
             Console.Write(fillWithSpace("stationNumber (String): "));
             strstationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for apsGetWorkersFilters: "));
             int callapsGetWorkersFiltersSize = int.Parse(getInput());
-            strstationApsGetWorkersFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkersFiltersSize];
+            apsGetWorkersFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkersFiltersSize];
             int i = 0;
             while (i < callapsGetWorkersFiltersSize) {
-                strstationApsGetWorkersFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsGetWorkersFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsGetWorkersFilters[" + i + "] .key (String): "));
-                strstationApsGetWorkersFilters[i].key = getInput();
+                apsGetWorkersFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsGetWorkersFilters[" + i + "] .value (String): "));
-                strstationApsGetWorkersFilters[i].value = getInput();
+                apsGetWorkersFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsGetWorkersResultKeys: "));
             int callapsGetWorkersResultKeysSize = int.Parse(getInput());
-            strstationApsGetWorkersResultKeys = new String[callapsGetWorkersResultKeysSize];
+            apsGetWorkersResultKeys = new String[callapsGetWorkersResultKeysSize];
             i = 0;
             while (i < callapsGetWorkersResultKeysSize) {
                 Console.Write(fillWithSpace("apsGetWorkersResultKeys[" + i + "] (String): "));
-                strstationApsGetWorkersResultKeys[i] = getInput();
+                apsGetWorkersResultKeys[i] = getInput();
                 i++;
             }
 
-            intReturn = imsapi.apsGetWorkers(sessionContext, strstationNumber, strstationApsGetWorkersFilters, strstationApsGetWorkersResultKeys, ref outapsGetWorkersResultValues, ref boolhasMore);
+            intReturn = imsapi.apsGetWorkers(sessionContext, strstationNumber, apsGetWorkersFilters, apsGetWorkersResultKeys, ref outapsGetWorkersResultValues, ref boolhasMore);
 
             if (intReturn != 0) {
                 printErrorText(intReturn);
@@ -336,35 +336,35 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsGetWorkergroupsFilters = null;
-            String[] strstationApsGetWorkergroupsResultKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsGetWorkergroupsFilters = null;
+            String[] apsGetWorkergroupsResultKeys = null;
             String[] outapsGetWorkergroupsResultValues = null;
             bool boolhasMore = false;
             Console.Write(fillWithSpace("stationNumber (String): "));
             strstationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for apsGetWorkergroupsFilters: "));
             int callapsGetWorkergroupsFiltersSize = int.Parse(getInput());
-            strstationApsGetWorkergroupsFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkergroupsFiltersSize];
+            apsGetWorkergroupsFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetWorkergroupsFiltersSize];
             int i = 0;
             while (i < callapsGetWorkergroupsFiltersSize) {
-                strstationApsGetWorkergroupsFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsGetWorkergroupsFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsGetWorkergroupsFilters[" + i + "] .key (String): "));
-                strstationApsGetWorkergroupsFilters[i].key = getInput();
+                apsGetWorkergroupsFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsGetWorkergroupsFilters[" + i + "] .value (String): "));
-                strstationApsGetWorkergroupsFilters[i].value = getInput();
+                apsGetWorkergroupsFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsGetWorkergroupsResultKeys: "));
             int callapsGetWorkergroupsResultKeysSize = int.Parse(getInput());
-            strstationApsGetWorkergroupsResultKeys = new String[callapsGetWorkergroupsResultKeysSize];
+            apsGetWorkergroupsResultKeys = new String[callapsGetWorkergroupsResultKeysSize];
             i = 0;
             while (i < callapsGetWorkergroupsResultKeysSize) {
                 Console.Write(fillWithSpace("apsGetWorkergroupsResultKeys[" + i + "] (String): "));
-                strstationApsGetWorkergroupsResultKeys[i] = getInput();
+                apsGetWorkergroupsResultKeys[i] = getInput();
                 i++;
             }
 
-            intReturn = imsapi.apsGetWorkergroups(sessionContext, strstationNumber, strstationApsGetWorkergroupsFilters, strstationApsGetWorkergroupsResultKeys, ref outapsGetWorkergroupsResultValues, ref boolhasMore);
+            intReturn = imsapi.apsGetWorkergroups(sessionContext, strstationNumber, apsGetWorkergroupsFilters, apsGetWorkergroupsResultKeys, ref outapsGetWorkergroupsResultValues, ref boolhasMore);
 
             if (intReturn != 0) {
                 printErrorText(intReturn);
@@ -389,35 +389,35 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationApsGetEquipmentsFilters = null;
-            String[] strstationApsGetEquipmentsResultKeys = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] apsGetEquipmentsFilters = null;
+            String[] apsGetEquipmentsResultKeys = null;
             String[] outapsGetEquipmentsResultValues = null;
             bool boolhasMore = false;
             Console.Write(fillWithSpace("stationNumber (String): "));
             strstationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for apsGetEquipmentsFilters: "));
             int callapsGetEquipmentsFiltersSize = int.Parse(getInput());
-            strstationApsGetEquipmentsFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetEquipmentsFiltersSize];
+            apsGetEquipmentsFilters = new com.daltenor.mes.imsapi.domain.container.KeyValue[callapsGetEquipmentsFiltersSize];
             int i = 0;
             while (i < callapsGetEquipmentsFiltersSize) {
-                strstationApsGetEquipmentsFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                apsGetEquipmentsFilters[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("apsGetEquipmentsFilters[" + i + "] .key (String): "));
-                strstationApsGetEquipmentsFilters[i].key = getInput();
+                apsGetEquipmentsFilters[i].key = getInput();
                 Console.Write(fillWithSpace("apsGetEquipmentsFilters[" + i + "] .value (String): "));
-                strstationApsGetEquipmentsFilters[i].value = getInput();
+                apsGetEquipmentsFilters[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for apsGetEquipmentsResultKeys: "));
             int callapsGetEquipmentsResultKeysSize = int.Parse(getInput());
-            strstationApsGetEquipmentsResultKeys = new String[callapsGetEquipmentsResultKeysSize];
+            apsGetEquipmentsResultKeys = new String[callapsGetEquipmentsResultKeysSize];
             i = 0;
             while (i < callapsGetEquipmentsResultKeysSize) {
                 Console.Write(fillWithSpace("apsGetEquipmentsResultKeys[" + i + "] (String): "));
-                strstationApsGetEquipmentsResultKeys[i] = getInput();
+                apsGetEquipmentsResultKeys[i] = getInput();
                 i++;
             }
 
-            intReturn = imsapi.apsGetEquipments(sessionContext, strstationNumber, strstationApsGetEquipmentsFilters, strstationApsGetEquipmentsResultKeys, ref outapsGetEquipmentsResultValues, ref boolhasMore);
+            intReturn = imsapi.apsGetEquipments(sessionContext, strstationNumber, apsGetEquipmentsFilters, apsGetEquipmentsResultKeys, ref outapsGetEquipmentsResultValues, ref boolhasMore);
 
             if (intReturn != 0) {
                 printErrorText(intReturn);
@@ -444,25 +444,25 @@ namespace com.daltenor.mes.imsapi.client.dotnet
         {
             int intReturn = 0;
             String strstationNumber = "";
-            com.daltenor.mes.imsapi.domain.container.KeyValue[] strstationRouteUploadKeyValues = null;
-            String[] strstationRouteSegmentUploadKeys = null;
-            String[] strstationRouteSegmentUploadValues = null;
+            com.daltenor.mes.imsapi.domain.container.KeyValue[] routeUploadKeyValues = null;
+            String[] routeSegmentUploadKeys = null;
+            String[] routeSegmentUploadValues = null;
             String[] outrouteSegmentUploadResult = null;
-            String[] strstationRouteSegmentTransportOrderUploadKeys = null;
-            String[] strstationRouteSegmentTransportOrderUploadValues = null;
+            String[] routeSegmentTransportOrderUploadKeys = null;
+            String[] routeSegmentTransportOrderUploadValues = null;
             String[] outrouteSegmentTransportOrderUploadResult = null;
             Console.Write(fillWithSpace("stationNumber (String): "));
             strstationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for routeUploadKeyValues: "));
             int callrouteUploadKeyValuesSize = int.Parse(getInput());
-            strstationRouteUploadKeyValues = new com.daltenor.mes.imsapi.domain.container.KeyValue[callrouteUploadKeyValuesSize];
+            routeUploadKeyValues = new com.daltenor.mes.imsapi.domain.container.KeyValue[callrouteUploadKeyValuesSize];
             int i = 0;
             while (i < callrouteUploadKeyValuesSize) {
-                strstationRouteUploadKeyValues[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
+                routeUploadKeyValues[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
                 Console.Write(fillWithSpace("routeUploadKeyValues[" + i + "] .key (String): "));
-                strstationRouteUploadKeyValues[i].key = getInput();
+                routeUploadKeyValues[i].key = getInput();
                 Console.Write(fillWithSpace("routeUploadKeyValues[" + i + "] .value (String): "));
-                strstationRouteUploadKeyValues[i].value = getInput();
+                routeUploadKeyValues[i].value = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for routeSegmentUploadKeys: "));
@@ -470,49 +470,49 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // that the counts match or that one is a multiple of the other; the lists are passed
             // on exactly as entered.
             int callrouteSegmentUploadKeysSize = int.Parse(getInput());
-            strstationRouteSegmentUploadKeys = new String[callrouteSegmentUploadKeysSize];
+            routeSegmentUploadKeys = new String[callrouteSegmentUploadKeysSize];
             i = 0;
             while (i < callrouteSegmentUploadKeysSize) {
                 Console.Write(fillWithSpace("routeSegmentUploadKeys[" + i + "] (String): "));
-                strstationRouteSegmentUploadKeys[i] = getInput();
+                routeSegmentUploadKeys[i] = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for routeSegmentUploadValues: "));
             // Every value is read as a plain string. The client does no type or format checks, so
             // any rejection comes back as the API's return code.
             int callrouteSegmentUploadValuesSize = int.Parse(getInput());
-            strstationRouteSegmentUploadValues = new String[callrouteSegmentUploadValuesSize];
+            routeSegmentUploadValues = new String[callrouteSegmentUploadValuesSize];
             i = 0;
             while (i < callrouteSegmentUploadValuesSize) {
                 Console.Write(fillWithSpace("routeSegmentUploadValues[" + i + "] (String): "));
-                strstationRouteSegmentUploadValues[i] = getInput();
+                routeSegmentUploadValues[i] = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for routeSegmentTransportOrderUploadKeys: "));
             // The transport-order keys and values are also independent lists with their own
             // counts. A size of 0 sends an empty array.
             int callrouteSegmentTransportOrderUploadKeysSize = int.Parse(getInput());
-            strstationRouteSegmentTransportOrderUploadKeys = new String[callrouteSegmentTransportOrderUploadKeysSize];
+            routeSegmentTransportOrderUploadKeys = new String[callrouteSegmentTransportOrderUploadKeysSize];
             i = 0;
             while (i < callrouteSegmentTransportOrderUploadKeysSize) {
                 Console.Write(fillWithSpace("routeSegmentTransportOrderUploadKeys[" + i + "] (String): "));
-                strstationRouteSegmentTransportOrderUploadKeys[i] = getInput();
+                routeSegmentTransportOrderUploadKeys[i] = getInput();
                 i++;
             }
             Console.Write(fillWithSpace("Enter size for routeSegmentTransportOrderUploadValues: "));
             int callrouteSegmentTransportOrderUploadValuesSize = int.Parse(getInput());
-            strstationRouteSegmentTransportOrderUploadValues = new String[callrouteSegmentTransportOrderUploadValuesSize];
+            routeSegmentTransportOrderUploadValues = new String[callrouteSegmentTransportOrderUploadValuesSize];
             i = 0;
             while (i < callrouteSegmentTransportOrderUploadValuesSize) {
                 Console.Write(fillWithSpace("routeSegmentTransportOrderUploadValues[" + i + "] (String): "));
-                strstationRouteSegmentTransportOrderUploadValues[i] = getInput();
+                routeSegmentTransportOrderUploadValues[i] = getInput();
                 i++;
             }
 
             // The argument order mirrors the prompt order: route key-values, then segment keys,
             // values and result, then transport-order keys, values and result. Both results are
             // passed by ref.
-            intReturn = imsapi.crpManageRoute(sessionContext, strstationNumber, strstationRouteUploadKeyValues, strstationRouteSegmentUploadKeys, strstationRouteSegmentUploadValues, ref outrouteSegmentUploadResult, strstationRouteSegmentTransportOrderUploadKeys, strstationRouteSegmentTransportOrderUploadValues, ref outrouteSegmentTransportOrderUploadResult);
+            intReturn = imsapi.crpManageRoute(sessionContext, strstationNumber, routeUploadKeyValues, routeSegmentUploadKeys, routeSegmentUploadValues, ref outrouteSegmentUploadResult, routeSegmentTransportOrderUploadKeys, routeSegmentTransportOrderUploadValues, ref outrouteSegmentTransportOrderUploadResult);
 
             // On failure neither upload result is printed, even if the API filled one of them.
             if (intReturn != 0) {

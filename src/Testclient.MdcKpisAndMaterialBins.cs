@@ -20,61 +20,61 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mdcGetLogData()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String[] inCStationNumbers; // Input Parameter
-			System.String[] inCSubjects; // Input Parameter
-			System.String[] inCDetectionPoints; // Input Parameter
+			System.String stationNumber; // Input Parameter
+			System.String[] stationNumbers; // Input Parameter
+			System.String[] subjects; // Input Parameter
+			System.String[] detectionPoints; // Input Parameter
 			// The filter is entered as key/value pairs, so a filter of 2 entries costs one size
 			// prompt plus four further prompts, key then value for each entry.
-			KeyValue[] inCStationLogFilter; // Input Parameter
-			System.String[] inCStationLogResultKeys; // Input Parameter
-			System.String[] inCStationLogResultValues = null; // Output Parameter
+			KeyValue[] stationLogFilter; // Input Parameter
+			System.String[] stationLogResultKeys; // Input Parameter
+			System.String[] stationLogResultValues = null; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
 			Console.Write(fillWithSpace("Enter size for stationNumbers: "));
 			// Int32.Parse throws FormatException on non-numeric text and OverflowException beyond
 			// the int range; a negative size parses but makes the array allocation on the next
 			// line throw. A size of 0 gives an empty array, so the API receives an empty list
 			// rather than null.
-			int inCStationNumbers_length = System.Int32.Parse(getInput());
-			inCStationNumbers = new System.String[inCStationNumbers_length];
-			for (int i = 0; i < inCStationNumbers_length; i++) {
-				Console.Write(fillWithSpace("stationNumbers[" + i + "] (String): ")); inCStationNumbers[i] = getInput();
+			int stationNumbers_length = System.Int32.Parse(getInput());
+			stationNumbers = new System.String[stationNumbers_length];
+			for (int i = 0; i < stationNumbers_length; i++) {
+				Console.Write(fillWithSpace("stationNumbers[" + i + "] (String): ")); stationNumbers[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for subjects: "));
-			int inCSubjects_length = System.Int32.Parse(getInput());
-			inCSubjects = new System.String[inCSubjects_length];
-			for (int i = 0; i < inCSubjects_length; i++) {
-				Console.Write(fillWithSpace("subjects[" + i + "] (String): ")); inCSubjects[i] = getInput();
+			int subjects_length = System.Int32.Parse(getInput());
+			subjects = new System.String[subjects_length];
+			for (int i = 0; i < subjects_length; i++) {
+				Console.Write(fillWithSpace("subjects[" + i + "] (String): ")); subjects[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for detectionPoints: "));
-			int inCDetectionPoints_length = System.Int32.Parse(getInput());
-			inCDetectionPoints = new System.String[inCDetectionPoints_length];
-			for (int i = 0; i < inCDetectionPoints_length; i++) {
-				Console.Write(fillWithSpace("detectionPoints[" + i + "] (String): ")); inCDetectionPoints[i] = getInput();
+			int detectionPoints_length = System.Int32.Parse(getInput());
+			detectionPoints = new System.String[detectionPoints_length];
+			for (int i = 0; i < detectionPoints_length; i++) {
+				Console.Write(fillWithSpace("detectionPoints[" + i + "] (String): ")); detectionPoints[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for stationLogFilter: "));
-			int inCStationLogFilter_length = System.Int32.Parse(getInput());
-			inCStationLogFilter = new KeyValue[inCStationLogFilter_length];
-			for (int i = 0; i < inCStationLogFilter_length; i++) {
+			int stationLogFilter_length = System.Int32.Parse(getInput());
+			stationLogFilter = new KeyValue[stationLogFilter_length];
+			for (int i = 0; i < stationLogFilter_length; i++) {
 				// Each KeyValue must be created before its fields are set, because new KeyValue[n]
 				// only reserves n null slots; assigning .key on a null slot would throw
 				// NullReferenceException.
-				inCStationLogFilter[i] = new KeyValue();
-				Console.Write(fillWithSpace("stationLogFilter[" + i + "] .key (String): ")); inCStationLogFilter[i].key = getInput();
-				Console.Write(fillWithSpace("stationLogFilter[" + i + "] .value (String): ")); inCStationLogFilter[i].value = getInput();
+				stationLogFilter[i] = new KeyValue();
+				Console.Write(fillWithSpace("stationLogFilter[" + i + "] .key (String): ")); stationLogFilter[i].key = getInput();
+				Console.Write(fillWithSpace("stationLogFilter[" + i + "] .value (String): ")); stationLogFilter[i].value = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for stationLogResultKeys: "));
-			int inCStationLogResultKeys_length = System.Int32.Parse(getInput());
-			inCStationLogResultKeys = new System.String[inCStationLogResultKeys_length];
-			for (int i = 0; i < inCStationLogResultKeys_length; i++) {
-				Console.Write(fillWithSpace("stationLogResultKeys[" + i + "] (String): ")); inCStationLogResultKeys[i] = getInput();
+			int stationLogResultKeys_length = System.Int32.Parse(getInput());
+			stationLogResultKeys = new System.String[stationLogResultKeys_length];
+			for (int i = 0; i < stationLogResultKeys_length; i++) {
+				Console.Write(fillWithSpace("stationLogResultKeys[" + i + "] (String): ")); stationLogResultKeys[i] = getInput();
 			}
 			// The call runs only after every prompt has been answered, so a bad size or number
 			// typed earlier throws from Parse before anything reaches the API. Output arrays start
 			// as null and are filled through ref; the print loop below tests for null because
 			// nothing here guarantees the API assigns them.
-			result = imsapi.mdcGetLogData(sessionContext, inCStationNumber, inCStationNumbers, inCSubjects, inCDetectionPoints, inCStationLogFilter, inCStationLogResultKeys, ref inCStationLogResultValues);
+			result = imsapi.mdcGetLogData(sessionContext, stationNumber, stationNumbers, subjects, detectionPoints, stationLogFilter, stationLogResultKeys, ref stationLogResultValues);
 			// Any nonzero code is treated as a failure and only its text is printed; output arrays
 			// are not shown in that case even if the API filled them.
 			if (result != 0) {
@@ -86,9 +86,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				// instead of throwing; an empty array likewise prints only the result line above.
 				// Entries are wrapped in angle brackets so an empty or whitespace string is still
 				// visible, e.g. "<>".
-				for (int i = 0; inCStationLogResultValues != null && i < inCStationLogResultValues.Length; i++)
+				for (int i = 0; stationLogResultValues != null && i < stationLogResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("stationLogResultValues[" + i + "]: ") + "<" + inCStationLogResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("stationLogResultValues[" + i + "]: ") + "<" + stationLogResultValues[i] + ">");
 				}
 			}
 		}
@@ -102,45 +102,45 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mdcAcknowledgeStationConditions()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String inCUserAcknowledge; // Input Parameter
-			long inCDateAcknowledge; // Input Parameter
-			System.String inCTxtAcknowledge; // Input Parameter
-			int inCSelectionType; // Input Parameter
-			System.String[] inCStationConditionAcknowledgeKeys; // Input Parameter
-			System.String[] inCStationConditionAcknowledgeValues; // Input Parameter
-			System.String[] inCStationConditionResultValues = null; // Output Parameter
+			System.String stationNumber; // Input Parameter
+			System.String userAcknowledge; // Input Parameter
+			long dateAcknowledge; // Input Parameter
+			System.String txtAcknowledge; // Input Parameter
+			int selectionType; // Input Parameter
+			System.String[] stationConditionAcknowledgeKeys; // Input Parameter
+			System.String[] stationConditionAcknowledgeValues; // Input Parameter
+			System.String[] stationConditionResultValues = null; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
-			Console.Write(fillWithSpace("userAcknowledge (String): ")); inCUserAcknowledge = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
+			Console.Write(fillWithSpace("userAcknowledge (String): ")); userAcknowledge = getInput();
 			// The acknowledge date is read with Int64.Parse, so only an integer is accepted; text
 			// such as a formatted date throws before the call is made.
-			Console.Write(fillWithSpace("dateAcknowledge (long): ")); inCDateAcknowledge = System.Int64.Parse(getInput());
-			Console.Write(fillWithSpace("txtAcknowledge (String): ")); inCTxtAcknowledge = getInput();
+			Console.Write(fillWithSpace("dateAcknowledge (long): ")); dateAcknowledge = System.Int64.Parse(getInput());
+			Console.Write(fillWithSpace("txtAcknowledge (String): ")); txtAcknowledge = getInput();
 			// selectionType is passed to the API unchanged; the meaning of each value is not
 			// decided here.
-			Console.Write(fillWithSpace("selectionType (int): ")); inCSelectionType = System.Int32.Parse(getInput());
+			Console.Write(fillWithSpace("selectionType (int): ")); selectionType = System.Int32.Parse(getInput());
 			Console.Write(fillWithSpace("Enter size for stationConditionAcknowledgeKeys: "));
-			int inCStationConditionAcknowledgeKeys_length = System.Int32.Parse(getInput());
-			inCStationConditionAcknowledgeKeys = new System.String[inCStationConditionAcknowledgeKeys_length];
-			for (int i = 0; i < inCStationConditionAcknowledgeKeys_length; i++) {
-				Console.Write(fillWithSpace("stationConditionAcknowledgeKeys[" + i + "] (String): ")); inCStationConditionAcknowledgeKeys[i] = getInput();
+			int stationConditionAcknowledgeKeys_length = System.Int32.Parse(getInput());
+			stationConditionAcknowledgeKeys = new System.String[stationConditionAcknowledgeKeys_length];
+			for (int i = 0; i < stationConditionAcknowledgeKeys_length; i++) {
+				Console.Write(fillWithSpace("stationConditionAcknowledgeKeys[" + i + "] (String): ")); stationConditionAcknowledgeKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for stationConditionAcknowledgeValues: "));
-			int inCStationConditionAcknowledgeValues_length = System.Int32.Parse(getInput());
-			inCStationConditionAcknowledgeValues = new System.String[inCStationConditionAcknowledgeValues_length];
-			for (int i = 0; i < inCStationConditionAcknowledgeValues_length; i++) {
-				Console.Write(fillWithSpace("stationConditionAcknowledgeValues[" + i + "] (String): ")); inCStationConditionAcknowledgeValues[i] = getInput();
+			int stationConditionAcknowledgeValues_length = System.Int32.Parse(getInput());
+			stationConditionAcknowledgeValues = new System.String[stationConditionAcknowledgeValues_length];
+			for (int i = 0; i < stationConditionAcknowledgeValues_length; i++) {
+				Console.Write(fillWithSpace("stationConditionAcknowledgeValues[" + i + "] (String): ")); stationConditionAcknowledgeValues[i] = getInput();
 			}
-			result = imsapi.mdcAcknowledgeStationConditions(sessionContext, inCStationNumber, inCUserAcknowledge, inCDateAcknowledge, inCTxtAcknowledge, inCSelectionType, inCStationConditionAcknowledgeKeys, inCStationConditionAcknowledgeValues, ref inCStationConditionResultValues);
+			result = imsapi.mdcAcknowledgeStationConditions(sessionContext, stationNumber, userAcknowledge, dateAcknowledge, txtAcknowledge, selectionType, stationConditionAcknowledgeKeys, stationConditionAcknowledgeValues, ref stationConditionResultValues);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
 				Console.WriteLine(fillWithSpace("result value: ") + "<" + result + ">");
-				for (int i = 0; inCStationConditionResultValues != null && i < inCStationConditionResultValues.Length; i++)
+				for (int i = 0; stationConditionResultValues != null && i < stationConditionResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("stationConditionResultValues[" + i + "]: ") + "<" + inCStationConditionResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("stationConditionResultValues[" + i + "]: ") + "<" + stationConditionResultValues[i] + ">");
 				}
 			}
 		}
@@ -153,33 +153,33 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mdcManageConditionCode()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String[] inCManageConditionCodeUploadKeys; // Input Parameter
-			System.String[] inCManageConditionCodeUploadValues; // Input Parameter
-			System.String[] inCManageConditionCodeResultValues = null; // Output Parameter
+			System.String stationNumber; // Input Parameter
+			System.String[] manageConditionCodeUploadKeys; // Input Parameter
+			System.String[] manageConditionCodeUploadValues; // Input Parameter
+			System.String[] manageConditionCodeResultValues = null; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
 			Console.Write(fillWithSpace("Enter size for manageConditionCodeUploadKeys: "));
-			int inCManageConditionCodeUploadKeys_length = System.Int32.Parse(getInput());
-			inCManageConditionCodeUploadKeys = new System.String[inCManageConditionCodeUploadKeys_length];
-			for (int i = 0; i < inCManageConditionCodeUploadKeys_length; i++) {
-				Console.Write(fillWithSpace("manageConditionCodeUploadKeys[" + i + "] (String): ")); inCManageConditionCodeUploadKeys[i] = getInput();
+			int manageConditionCodeUploadKeys_length = System.Int32.Parse(getInput());
+			manageConditionCodeUploadKeys = new System.String[manageConditionCodeUploadKeys_length];
+			for (int i = 0; i < manageConditionCodeUploadKeys_length; i++) {
+				Console.Write(fillWithSpace("manageConditionCodeUploadKeys[" + i + "] (String): ")); manageConditionCodeUploadKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for manageConditionCodeUploadValues: "));
-			int inCManageConditionCodeUploadValues_length = System.Int32.Parse(getInput());
-			inCManageConditionCodeUploadValues = new System.String[inCManageConditionCodeUploadValues_length];
-			for (int i = 0; i < inCManageConditionCodeUploadValues_length; i++) {
-				Console.Write(fillWithSpace("manageConditionCodeUploadValues[" + i + "] (String): ")); inCManageConditionCodeUploadValues[i] = getInput();
+			int manageConditionCodeUploadValues_length = System.Int32.Parse(getInput());
+			manageConditionCodeUploadValues = new System.String[manageConditionCodeUploadValues_length];
+			for (int i = 0; i < manageConditionCodeUploadValues_length; i++) {
+				Console.Write(fillWithSpace("manageConditionCodeUploadValues[" + i + "] (String): ")); manageConditionCodeUploadValues[i] = getInput();
 			}
-			result = imsapi.mdcManageConditionCode(sessionContext, inCStationNumber, inCManageConditionCodeUploadKeys, inCManageConditionCodeUploadValues, ref inCManageConditionCodeResultValues);
+			result = imsapi.mdcManageConditionCode(sessionContext, stationNumber, manageConditionCodeUploadKeys, manageConditionCodeUploadValues, ref manageConditionCodeResultValues);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
 				Console.WriteLine(fillWithSpace("result value: ") + "<" + result + ">");
-				for (int i = 0; inCManageConditionCodeResultValues != null && i < inCManageConditionCodeResultValues.Length; i++)
+				for (int i = 0; manageConditionCodeResultValues != null && i < manageConditionCodeResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("manageConditionCodeResultValues[" + i + "]: ") + "<" + inCManageConditionCodeResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("manageConditionCodeResultValues[" + i + "]: ") + "<" + manageConditionCodeResultValues[i] + ">");
 				}
 			}
 		}
@@ -193,64 +193,64 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mdcGetKeyPerformanceIndicators()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			long inCFromDate; // Input Parameter
-			long inCToDate; // Input Parameter
-			System.String[] inCPerformanceIndicatorResultKeys; // Input Parameter
-			System.String[] inCPerformanceIndicatorResultValues = null; // Output Parameter
-			System.String[] inCMdeAmountResultKeys; // Input Parameter
-			System.String[] inCMdeAmountResultValues = null; // Output Parameter
-			System.String[] inCMdePlannedCycleTimeResultKeys; // Input Parameter
-			System.String[] inCMdePlannedCycleTimeResultValues = null; // Output Parameter
-			System.String[] inCMdeShiftTimeResultKeys; // Input Parameter
-			System.String[] inCMdeShiftTimeResultValues = null; // Output Parameter
-			System.String[] inCMdeConditionTimeResultKeys; // Input Parameter
-			System.String[] inCMdeConditionTimeResultValues = null; // Output Parameter
-			System.String[] inCMdePerformanceResultKeys; // Input Parameter
-			System.String[] inCMdePerformanceResultValues = null; // Output Parameter
+			System.String stationNumber; // Input Parameter
+			long fromDate; // Input Parameter
+			long toDate; // Input Parameter
+			System.String[] performanceIndicatorResultKeys; // Input Parameter
+			System.String[] performanceIndicatorResultValues = null; // Output Parameter
+			System.String[] mdeAmountResultKeys; // Input Parameter
+			System.String[] mdeAmountResultValues = null; // Output Parameter
+			System.String[] mdePlannedCycleTimeResultKeys; // Input Parameter
+			System.String[] mdePlannedCycleTimeResultValues = null; // Output Parameter
+			System.String[] mdeShiftTimeResultKeys; // Input Parameter
+			System.String[] mdeShiftTimeResultValues = null; // Output Parameter
+			System.String[] mdeConditionTimeResultKeys; // Input Parameter
+			System.String[] mdeConditionTimeResultValues = null; // Output Parameter
+			System.String[] mdePerformanceResultKeys; // Input Parameter
+			System.String[] mdePerformanceResultValues = null; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
 			// fromDate and toDate are parsed as longs and passed as given; nothing here checks
 			// that fromDate is not later than toDate.
-			Console.Write(fillWithSpace("fromDate (long): ")); inCFromDate = System.Int64.Parse(getInput());
-			Console.Write(fillWithSpace("toDate (long): ")); inCToDate = System.Int64.Parse(getInput());
+			Console.Write(fillWithSpace("fromDate (long): ")); fromDate = System.Int64.Parse(getInput());
+			Console.Write(fillWithSpace("toDate (long): ")); toDate = System.Int64.Parse(getInput());
 			Console.Write(fillWithSpace("Enter size for performanceIndicatorResultKeys: "));
-			int inCPerformanceIndicatorResultKeys_length = System.Int32.Parse(getInput());
-			inCPerformanceIndicatorResultKeys = new System.String[inCPerformanceIndicatorResultKeys_length];
-			for (int i = 0; i < inCPerformanceIndicatorResultKeys_length; i++) {
-				Console.Write(fillWithSpace("performanceIndicatorResultKeys[" + i + "] (String): ")); inCPerformanceIndicatorResultKeys[i] = getInput();
+			int performanceIndicatorResultKeys_length = System.Int32.Parse(getInput());
+			performanceIndicatorResultKeys = new System.String[performanceIndicatorResultKeys_length];
+			for (int i = 0; i < performanceIndicatorResultKeys_length; i++) {
+				Console.Write(fillWithSpace("performanceIndicatorResultKeys[" + i + "] (String): ")); performanceIndicatorResultKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for mdeAmountResultKeys: "));
-			int inCMdeAmountResultKeys_length = System.Int32.Parse(getInput());
-			inCMdeAmountResultKeys = new System.String[inCMdeAmountResultKeys_length];
-			for (int i = 0; i < inCMdeAmountResultKeys_length; i++) {
-				Console.Write(fillWithSpace("mdeAmountResultKeys[" + i + "] (String): ")); inCMdeAmountResultKeys[i] = getInput();
+			int mdeAmountResultKeys_length = System.Int32.Parse(getInput());
+			mdeAmountResultKeys = new System.String[mdeAmountResultKeys_length];
+			for (int i = 0; i < mdeAmountResultKeys_length; i++) {
+				Console.Write(fillWithSpace("mdeAmountResultKeys[" + i + "] (String): ")); mdeAmountResultKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for mdePlannedCycleTimeResultKeys: "));
-			int inCMdePlannedCycleTimeResultKeys_length = System.Int32.Parse(getInput());
-			inCMdePlannedCycleTimeResultKeys = new System.String[inCMdePlannedCycleTimeResultKeys_length];
-			for (int i = 0; i < inCMdePlannedCycleTimeResultKeys_length; i++) {
-				Console.Write(fillWithSpace("mdePlannedCycleTimeResultKeys[" + i + "] (String): ")); inCMdePlannedCycleTimeResultKeys[i] = getInput();
+			int mdePlannedCycleTimeResultKeys_length = System.Int32.Parse(getInput());
+			mdePlannedCycleTimeResultKeys = new System.String[mdePlannedCycleTimeResultKeys_length];
+			for (int i = 0; i < mdePlannedCycleTimeResultKeys_length; i++) {
+				Console.Write(fillWithSpace("mdePlannedCycleTimeResultKeys[" + i + "] (String): ")); mdePlannedCycleTimeResultKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for mdeShiftTimeResultKeys: "));
-			int inCMdeShiftTimeResultKeys_length = System.Int32.Parse(getInput());
-			inCMdeShiftTimeResultKeys = new System.String[inCMdeShiftTimeResultKeys_length];
-			for (int i = 0; i < inCMdeShiftTimeResultKeys_length; i++) {
-				Console.Write(fillWithSpace("mdeShiftTimeResultKeys[" + i + "] (String): ")); inCMdeShiftTimeResultKeys[i] = getInput();
+			int mdeShiftTimeResultKeys_length = System.Int32.Parse(getInput());
+			mdeShiftTimeResultKeys = new System.String[mdeShiftTimeResultKeys_length];
+			for (int i = 0; i < mdeShiftTimeResultKeys_length; i++) {
+				Console.Write(fillWithSpace("mdeShiftTimeResultKeys[" + i + "] (String): ")); mdeShiftTimeResultKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for mdeConditionTimeResultKeys: "));
-			int inCMdeConditionTimeResultKeys_length = System.Int32.Parse(getInput());
-			inCMdeConditionTimeResultKeys = new System.String[inCMdeConditionTimeResultKeys_length];
-			for (int i = 0; i < inCMdeConditionTimeResultKeys_length; i++) {
-				Console.Write(fillWithSpace("mdeConditionTimeResultKeys[" + i + "] (String): ")); inCMdeConditionTimeResultKeys[i] = getInput();
+			int mdeConditionTimeResultKeys_length = System.Int32.Parse(getInput());
+			mdeConditionTimeResultKeys = new System.String[mdeConditionTimeResultKeys_length];
+			for (int i = 0; i < mdeConditionTimeResultKeys_length; i++) {
+				Console.Write(fillWithSpace("mdeConditionTimeResultKeys[" + i + "] (String): ")); mdeConditionTimeResultKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for mdePerformanceResultKeys: "));
-			int inCMdePerformanceResultKeys_length = System.Int32.Parse(getInput());
-			inCMdePerformanceResultKeys = new System.String[inCMdePerformanceResultKeys_length];
-			for (int i = 0; i < inCMdePerformanceResultKeys_length; i++) {
-				Console.Write(fillWithSpace("mdePerformanceResultKeys[" + i + "] (String): ")); inCMdePerformanceResultKeys[i] = getInput();
+			int mdePerformanceResultKeys_length = System.Int32.Parse(getInput());
+			mdePerformanceResultKeys = new System.String[mdePerformanceResultKeys_length];
+			for (int i = 0; i < mdePerformanceResultKeys_length; i++) {
+				Console.Write(fillWithSpace("mdePerformanceResultKeys[" + i + "] (String): ")); mdePerformanceResultKeys[i] = getInput();
 			}
-			result = imsapi.mdcGetKeyPerformanceIndicators(sessionContext, inCStationNumber, inCFromDate, inCToDate, inCPerformanceIndicatorResultKeys, ref inCPerformanceIndicatorResultValues, inCMdeAmountResultKeys, ref inCMdeAmountResultValues, inCMdePlannedCycleTimeResultKeys, ref inCMdePlannedCycleTimeResultValues, inCMdeShiftTimeResultKeys, ref inCMdeShiftTimeResultValues, inCMdeConditionTimeResultKeys, ref inCMdeConditionTimeResultValues, inCMdePerformanceResultKeys, ref inCMdePerformanceResultValues);
+			result = imsapi.mdcGetKeyPerformanceIndicators(sessionContext, stationNumber, fromDate, toDate, performanceIndicatorResultKeys, ref performanceIndicatorResultValues, mdeAmountResultKeys, ref mdeAmountResultValues, mdePlannedCycleTimeResultKeys, ref mdePlannedCycleTimeResultValues, mdeShiftTimeResultKeys, ref mdeShiftTimeResultValues, mdeConditionTimeResultKeys, ref mdeConditionTimeResultValues, mdePerformanceResultKeys, ref mdePerformanceResultValues);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
@@ -259,29 +259,29 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				// The six result arrays are printed one group after another in call order, each
 				// under its own label, so an empty or null group simply adds no lines between its
 				// neighbours.
-				for (int i = 0; inCPerformanceIndicatorResultValues != null && i < inCPerformanceIndicatorResultValues.Length; i++)
+				for (int i = 0; performanceIndicatorResultValues != null && i < performanceIndicatorResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("performanceIndicatorResultValues[" + i + "]: ") + "<" + inCPerformanceIndicatorResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("performanceIndicatorResultValues[" + i + "]: ") + "<" + performanceIndicatorResultValues[i] + ">");
 				}
-				for (int i = 0; inCMdeAmountResultValues != null && i < inCMdeAmountResultValues.Length; i++)
+				for (int i = 0; mdeAmountResultValues != null && i < mdeAmountResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("mdeAmountResultValues[" + i + "]: ") + "<" + inCMdeAmountResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("mdeAmountResultValues[" + i + "]: ") + "<" + mdeAmountResultValues[i] + ">");
 				}
-				for (int i = 0; inCMdePlannedCycleTimeResultValues != null && i < inCMdePlannedCycleTimeResultValues.Length; i++)
+				for (int i = 0; mdePlannedCycleTimeResultValues != null && i < mdePlannedCycleTimeResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("mdePlannedCycleTimeResultValues[" + i + "]: ") + "<" + inCMdePlannedCycleTimeResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("mdePlannedCycleTimeResultValues[" + i + "]: ") + "<" + mdePlannedCycleTimeResultValues[i] + ">");
 				}
-				for (int i = 0; inCMdeShiftTimeResultValues != null && i < inCMdeShiftTimeResultValues.Length; i++)
+				for (int i = 0; mdeShiftTimeResultValues != null && i < mdeShiftTimeResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("mdeShiftTimeResultValues[" + i + "]: ") + "<" + inCMdeShiftTimeResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("mdeShiftTimeResultValues[" + i + "]: ") + "<" + mdeShiftTimeResultValues[i] + ">");
 				}
-				for (int i = 0; inCMdeConditionTimeResultValues != null && i < inCMdeConditionTimeResultValues.Length; i++)
+				for (int i = 0; mdeConditionTimeResultValues != null && i < mdeConditionTimeResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("mdeConditionTimeResultValues[" + i + "]: ") + "<" + inCMdeConditionTimeResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("mdeConditionTimeResultValues[" + i + "]: ") + "<" + mdeConditionTimeResultValues[i] + ">");
 				}
-				for (int i = 0; inCMdePerformanceResultValues != null && i < inCMdePerformanceResultValues.Length; i++)
+				for (int i = 0; mdePerformanceResultValues != null && i < mdePerformanceResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("mdePerformanceResultValues[" + i + "]: ") + "<" + inCMdePerformanceResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("mdePerformanceResultValues[" + i + "]: ") + "<" + mdePerformanceResultValues[i] + ">");
 				}
 			}
 		}
@@ -294,33 +294,33 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mlCreateNewMaterialBin()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String[] inCMaterialBinUploadKeys; // Input Parameter
-			System.String[] inCMaterialBinUploadValues; // Input Parameter
-			System.String[] inCMaterialBinResultValues = null; // Output Parameter
+			System.String stationNumber; // Input Parameter
+			System.String[] materialBinUploadKeys; // Input Parameter
+			System.String[] materialBinUploadValues; // Input Parameter
+			System.String[] materialBinResultValues = null; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
 			Console.Write(fillWithSpace("Enter size for materialBinUploadKeys: "));
-			int inCMaterialBinUploadKeys_length = System.Int32.Parse(getInput());
-			inCMaterialBinUploadKeys = new System.String[inCMaterialBinUploadKeys_length];
-			for (int i = 0; i < inCMaterialBinUploadKeys_length; i++) {
-				Console.Write(fillWithSpace("materialBinUploadKeys[" + i + "] (String): ")); inCMaterialBinUploadKeys[i] = getInput();
+			int materialBinUploadKeys_length = System.Int32.Parse(getInput());
+			materialBinUploadKeys = new System.String[materialBinUploadKeys_length];
+			for (int i = 0; i < materialBinUploadKeys_length; i++) {
+				Console.Write(fillWithSpace("materialBinUploadKeys[" + i + "] (String): ")); materialBinUploadKeys[i] = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for materialBinUploadValues: "));
-			int inCMaterialBinUploadValues_length = System.Int32.Parse(getInput());
-			inCMaterialBinUploadValues = new System.String[inCMaterialBinUploadValues_length];
-			for (int i = 0; i < inCMaterialBinUploadValues_length; i++) {
-				Console.Write(fillWithSpace("materialBinUploadValues[" + i + "] (String): ")); inCMaterialBinUploadValues[i] = getInput();
+			int materialBinUploadValues_length = System.Int32.Parse(getInput());
+			materialBinUploadValues = new System.String[materialBinUploadValues_length];
+			for (int i = 0; i < materialBinUploadValues_length; i++) {
+				Console.Write(fillWithSpace("materialBinUploadValues[" + i + "] (String): ")); materialBinUploadValues[i] = getInput();
 			}
-			result = imsapi.mlCreateNewMaterialBin(sessionContext, inCStationNumber, inCMaterialBinUploadKeys, inCMaterialBinUploadValues, ref inCMaterialBinResultValues);
+			result = imsapi.mlCreateNewMaterialBin(sessionContext, stationNumber, materialBinUploadKeys, materialBinUploadValues, ref materialBinResultValues);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
 				Console.WriteLine(fillWithSpace("result value: ") + "<" + result + ">");
-				for (int i = 0; inCMaterialBinResultValues != null && i < inCMaterialBinResultValues.Length; i++)
+				for (int i = 0; materialBinResultValues != null && i < materialBinResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("materialBinResultValues[" + i + "]: ") + "<" + inCMaterialBinResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("materialBinResultValues[" + i + "]: ") + "<" + materialBinResultValues[i] + ">");
 				}
 			}
 		}
@@ -332,24 +332,24 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mlSetMaterialBinLocation()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String inCMaterialBinNumber; // Input Parameter
-			long inCBookDate; // Input Parameter
-			System.String inCBinLocation; // Input Parameter
-			System.String inCBinLocationBarcode; // Input Parameter
-			int inCTransactionType; // Input Parameter
+			System.String stationNumber; // Input Parameter
+			System.String materialBinNumber; // Input Parameter
+			long bookDate; // Input Parameter
+			System.String binLocation; // Input Parameter
+			System.String binLocationBarcode; // Input Parameter
+			int transactionType; // Input Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
-			Console.Write(fillWithSpace("materialBinNumber (String): ")); inCMaterialBinNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
+			Console.Write(fillWithSpace("materialBinNumber (String): ")); materialBinNumber = getInput();
 			// bookDate must be an integer that fits in a long, otherwise Int64.Parse throws and
 			// the call is never made.
-			Console.Write(fillWithSpace("bookDate (long): ")); inCBookDate = System.Int64.Parse(getInput());
-			Console.Write(fillWithSpace("binLocation (String): ")); inCBinLocation = getInput();
-			Console.Write(fillWithSpace("binLocationBarcode (String): ")); inCBinLocationBarcode = getInput();
+			Console.Write(fillWithSpace("bookDate (long): ")); bookDate = System.Int64.Parse(getInput());
+			Console.Write(fillWithSpace("binLocation (String): ")); binLocation = getInput();
+			Console.Write(fillWithSpace("binLocationBarcode (String): ")); binLocationBarcode = getInput();
 			// transactionType is forwarded as typed; its allowed values are decided by the API,
 			// and an unsupported one would surface through printErrorText.
-			Console.Write(fillWithSpace("transactionType (int): ")); inCTransactionType = System.Int32.Parse(getInput());
-			result = imsapi.mlSetMaterialBinLocation(sessionContext, inCStationNumber, inCMaterialBinNumber, inCBookDate, inCBinLocation, inCBinLocationBarcode, inCTransactionType);
+			Console.Write(fillWithSpace("transactionType (int): ")); transactionType = System.Int32.Parse(getInput());
+			result = imsapi.mlSetMaterialBinLocation(sessionContext, stationNumber, materialBinNumber, bookDate, binLocation, binLocationBarcode, transactionType);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
@@ -365,23 +365,23 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mlChangeMaterialBinData()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String inCMaterialBinNumber; // Input Parameter
-			KeyValue[] inCMaterialBinDataUploadValues; // Input Parameter
+			System.String stationNumber; // Input Parameter
+			System.String materialBinNumber; // Input Parameter
+			KeyValue[] materialBinDataUploadValues; // Input Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
-			Console.Write(fillWithSpace("materialBinNumber (String): ")); inCMaterialBinNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
+			Console.Write(fillWithSpace("materialBinNumber (String): ")); materialBinNumber = getInput();
 			Console.Write(fillWithSpace("Enter size for materialBinDataUploadValues: "));
-			int inCMaterialBinDataUploadValues_length = System.Int32.Parse(getInput());
+			int materialBinDataUploadValues_length = System.Int32.Parse(getInput());
 			// As with the other KeyValue inputs, every slot is created inside the loop before its
 			// key and value are set.
-			inCMaterialBinDataUploadValues = new KeyValue[inCMaterialBinDataUploadValues_length];
-			for (int i = 0; i < inCMaterialBinDataUploadValues_length; i++) {
-				inCMaterialBinDataUploadValues[i] = new KeyValue();
-				Console.Write(fillWithSpace("materialBinDataUploadValues[" + i + "] .key (String): ")); inCMaterialBinDataUploadValues[i].key = getInput();
-				Console.Write(fillWithSpace("materialBinDataUploadValues[" + i + "] .value (String): ")); inCMaterialBinDataUploadValues[i].value = getInput();
+			materialBinDataUploadValues = new KeyValue[materialBinDataUploadValues_length];
+			for (int i = 0; i < materialBinDataUploadValues_length; i++) {
+				materialBinDataUploadValues[i] = new KeyValue();
+				Console.Write(fillWithSpace("materialBinDataUploadValues[" + i + "] .key (String): ")); materialBinDataUploadValues[i].key = getInput();
+				Console.Write(fillWithSpace("materialBinDataUploadValues[" + i + "] .value (String): ")); materialBinDataUploadValues[i].value = getInput();
 			}
-			result = imsapi.mlChangeMaterialBinData(sessionContext, inCStationNumber, inCMaterialBinNumber, inCMaterialBinDataUploadValues);
+			result = imsapi.mlChangeMaterialBinData(sessionContext, stationNumber, materialBinNumber, materialBinDataUploadValues);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
@@ -398,19 +398,19 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mlGetNextMaterialBinNumber()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String inCPartNumber; // Input Parameter
-			System.String inCMaterialBinNumber = ""; // Output Parameter
+			System.String stationNumber; // Input Parameter
+			System.String partNumber; // Input Parameter
+			System.String materialBinNumber = ""; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
-			Console.Write(fillWithSpace("partNumber (String): ")); inCPartNumber = getInput();
-			result = imsapi.mlGetNextMaterialBinNumber(sessionContext, inCStationNumber, inCPartNumber, ref inCMaterialBinNumber);
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
+			Console.Write(fillWithSpace("partNumber (String): ")); partNumber = getInput();
+			result = imsapi.mlGetNextMaterialBinNumber(sessionContext, stationNumber, partNumber, ref materialBinNumber);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
 				Console.WriteLine(fillWithSpace("result value: ") + "<" + result + ">");
-				Console.WriteLine(fillWithSpace("materialBinNumber: ") + "<" + inCMaterialBinNumber + ">");
+				Console.WriteLine(fillWithSpace("materialBinNumber: ") + "<" + materialBinNumber + ">");
 			}
 		}
 
@@ -422,46 +422,46 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mlGetMaterialBinData()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			KeyValue[] inCMaterialBinFilters; // Input Parameter
-			AttributeInfo[] inCAttributes; // Input Parameter
-			System.String[] inCMaterialBinResultKeys; // Input Parameter
-			System.String[] inCMaterialBinResultValues = null; // Output Parameter
+			System.String stationNumber; // Input Parameter
+			KeyValue[] materialBinFilters; // Input Parameter
+			AttributeInfo[] attributes; // Input Parameter
+			System.String[] materialBinResultKeys; // Input Parameter
+			System.String[] materialBinResultValues = null; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
 			Console.Write(fillWithSpace("Enter size for materialBinFilters: "));
-			int inCMaterialBinFilters_length = System.Int32.Parse(getInput());
-			inCMaterialBinFilters = new KeyValue[inCMaterialBinFilters_length];
-			for (int i = 0; i < inCMaterialBinFilters_length; i++) {
-				inCMaterialBinFilters[i] = new KeyValue();
-				Console.Write(fillWithSpace("materialBinFilters[" + i + "] .key (String): ")); inCMaterialBinFilters[i].key = getInput();
-				Console.Write(fillWithSpace("materialBinFilters[" + i + "] .value (String): ")); inCMaterialBinFilters[i].value = getInput();
+			int materialBinFilters_length = System.Int32.Parse(getInput());
+			materialBinFilters = new KeyValue[materialBinFilters_length];
+			for (int i = 0; i < materialBinFilters_length; i++) {
+				materialBinFilters[i] = new KeyValue();
+				Console.Write(fillWithSpace("materialBinFilters[" + i + "] .key (String): ")); materialBinFilters[i].key = getInput();
+				Console.Write(fillWithSpace("materialBinFilters[" + i + "] .value (String): ")); materialBinFilters[i].value = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for attributes: "));
-			int inCAttributes_length = System.Int32.Parse(getInput());
-			inCAttributes = new AttributeInfo[inCAttributes_length];
-			for (int i = 0; i < inCAttributes_length; i++) {
+			int attributes_length = System.Int32.Parse(getInput());
+			attributes = new AttributeInfo[attributes_length];
+			for (int i = 0; i < attributes_length; i++) {
 				// AttributeInfo elements are created one by one for the same reason as KeyValue:
 				// the array alone holds only null references.
-				inCAttributes[i] = new AttributeInfo();
-				Console.Write(fillWithSpace("attributes[" + i + "] .attributeCode (String): ")); inCAttributes[i].attributeCode = getInput();
-				Console.Write(fillWithSpace("attributes[" + i + "] .attributeValue (String): ")); inCAttributes[i].attributeValue = getInput();
+				attributes[i] = new AttributeInfo();
+				Console.Write(fillWithSpace("attributes[" + i + "] .attributeCode (String): ")); attributes[i].attributeCode = getInput();
+				Console.Write(fillWithSpace("attributes[" + i + "] .attributeValue (String): ")); attributes[i].attributeValue = getInput();
 			}
 			Console.Write(fillWithSpace("Enter size for materialBinResultKeys: "));
-			int inCMaterialBinResultKeys_length = System.Int32.Parse(getInput());
-			inCMaterialBinResultKeys = new System.String[inCMaterialBinResultKeys_length];
-			for (int i = 0; i < inCMaterialBinResultKeys_length; i++) {
-				Console.Write(fillWithSpace("materialBinResultKeys[" + i + "] (String): ")); inCMaterialBinResultKeys[i] = getInput();
+			int materialBinResultKeys_length = System.Int32.Parse(getInput());
+			materialBinResultKeys = new System.String[materialBinResultKeys_length];
+			for (int i = 0; i < materialBinResultKeys_length; i++) {
+				Console.Write(fillWithSpace("materialBinResultKeys[" + i + "] (String): ")); materialBinResultKeys[i] = getInput();
 			}
-			result = imsapi.mlGetMaterialBinData(sessionContext, inCStationNumber, inCMaterialBinFilters, inCAttributes, inCMaterialBinResultKeys, ref inCMaterialBinResultValues);
+			result = imsapi.mlGetMaterialBinData(sessionContext, stationNumber, materialBinFilters, attributes, materialBinResultKeys, ref materialBinResultValues);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
 				Console.WriteLine(fillWithSpace("result value: ") + "<" + result + ">");
-				for (int i = 0; inCMaterialBinResultValues != null && i < inCMaterialBinResultValues.Length; i++)
+				for (int i = 0; materialBinResultValues != null && i < materialBinResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("materialBinResultValues[" + i + "]: ") + "<" + inCMaterialBinResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("materialBinResultValues[" + i + "]: ") + "<" + materialBinResultValues[i] + ">");
 				}
 			}
 		}
@@ -474,32 +474,32 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		public static void  test_mlGetStorage()
 		{
 			int result;
-			System.String inCStationNumber; // Input Parameter
-			System.String inCStorageCellNumber; // Input Parameter
-			System.String inCStorageGroupNumber; // Input Parameter
-			System.String inCStorageNumber; // Input Parameter
-			System.String[] inCStorageResultKeys; // Input Parameter
-			System.String[] inCStorageResultValues = null; // Output Parameter
+			System.String stationNumber; // Input Parameter
+			System.String storageCellNumber; // Input Parameter
+			System.String storageGroupNumber; // Input Parameter
+			System.String storageNumber; // Input Parameter
+			System.String[] storageResultKeys; // Input Parameter
+			System.String[] storageResultValues = null; // Output Parameter
 			
-			Console.Write(fillWithSpace("stationNumber (String): ")); inCStationNumber = getInput();
-			Console.Write(fillWithSpace("storageCellNumber (String): ")); inCStorageCellNumber = getInput();
-			Console.Write(fillWithSpace("storageGroupNumber (String): ")); inCStorageGroupNumber = getInput();
-			Console.Write(fillWithSpace("storageNumber (String): ")); inCStorageNumber = getInput();
+			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
+			Console.Write(fillWithSpace("storageCellNumber (String): ")); storageCellNumber = getInput();
+			Console.Write(fillWithSpace("storageGroupNumber (String): ")); storageGroupNumber = getInput();
+			Console.Write(fillWithSpace("storageNumber (String): ")); storageNumber = getInput();
 			Console.Write(fillWithSpace("Enter size for storageResultKeys: "));
-			int inCStorageResultKeys_length = System.Int32.Parse(getInput());
-			inCStorageResultKeys = new System.String[inCStorageResultKeys_length];
-			for (int i = 0; i < inCStorageResultKeys_length; i++) {
-				Console.Write(fillWithSpace("storageResultKeys[" + i + "] (String): ")); inCStorageResultKeys[i] = getInput();
+			int storageResultKeys_length = System.Int32.Parse(getInput());
+			storageResultKeys = new System.String[storageResultKeys_length];
+			for (int i = 0; i < storageResultKeys_length; i++) {
+				Console.Write(fillWithSpace("storageResultKeys[" + i + "] (String): ")); storageResultKeys[i] = getInput();
 			}
-			result = imsapi.mlGetStorage(sessionContext, inCStationNumber, inCStorageCellNumber, inCStorageGroupNumber, inCStorageNumber, inCStorageResultKeys, ref inCStorageResultValues);
+			result = imsapi.mlGetStorage(sessionContext, stationNumber, storageCellNumber, storageGroupNumber, storageNumber, storageResultKeys, ref storageResultValues);
 			if (result != 0) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
 				Console.WriteLine(fillWithSpace("result value: ") + "<" + result + ">");
-				for (int i = 0; inCStorageResultValues != null && i < inCStorageResultValues.Length; i++)
+				for (int i = 0; storageResultValues != null && i < storageResultValues.Length; i++)
 				{
-					Console.WriteLine(fillWithSpace("storageResultValues[" + i + "]: ") + "<" + inCStorageResultValues[i] + ">");
+					Console.WriteLine(fillWithSpace("storageResultValues[" + i + "]: ") + "<" + storageResultValues[i] + ">");
 				}
 			}
 		}

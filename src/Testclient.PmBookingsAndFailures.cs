@@ -27,11 +27,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // int.Parse throws on text that is not a whole number, and that exception leaves this
             // method before any call is made. A negative size makes the array allocation below
             // throw, while a size of zero yields an empty array, not null.
-            int bFDLength = int.Parse(getInput());
-            bookingFailureData = new KeyValue[bFDLength];
+            int bookingFailureDataLength = int.Parse(getInput());
+            bookingFailureData = new KeyValue[bookingFailureDataLength];
             // Each element gets a new KeyValue before its key and value are set, because a fresh
             // KeyValue[] holds only null references.
-            for (int i = 0; i < bFDLength; i++)
+            for (int i = 0; i < bookingFailureDataLength; i++)
             {
                 bookingFailureData[i] = new KeyValue();
                 Console.Write(fillWithSpace("bookingFailureData[" + i + "] .key (String): "));
@@ -43,17 +43,17 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // The key count and the value count are read separately, so nothing here makes the two
             // arrays the same length. Entering 2 keys and 3 values passes exactly those arrays on
             // unchanged.
-            int fDUKeysLength = int.Parse(getInput());
-            failureDataUploadKeys = new String[fDUKeysLength];
-            for (int i = 0; i < fDUKeysLength; i++)
+            int failureDataUploadKeysLength = int.Parse(getInput());
+            failureDataUploadKeys = new String[failureDataUploadKeysLength];
+            for (int i = 0; i < failureDataUploadKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadKeys[" + i + "] (String): "));
                 failureDataUploadKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureDataUploadValues: "));
-            int fDUValuesLength = int.Parse(getInput());
-            failureDataUploadValues = new String[fDUValuesLength];
-            for (int i = 0; i < fDUValuesLength; i++)
+            int failureDataUploadValuesLength = int.Parse(getInput());
+            failureDataUploadValues = new String[failureDataUploadValuesLength];
+            for (int i = 0; i < failureDataUploadValuesLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadValues[" + i + "] (String): "));
                 failureDataUploadValues[i] = getInput();
@@ -98,9 +98,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             stationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for failureDataFilters: "));
             // A size of 0 sends an empty filter array to the call, not a null one.
-            int fDFLength = int.Parse(getInput());
-            failureDataFilters = new KeyValue[fDFLength];
-            for (int i = 0; i < fDFLength; i++)
+            int failureDataFiltersLength = int.Parse(getInput());
+            failureDataFilters = new KeyValue[failureDataFiltersLength];
+            for (int i = 0; i < failureDataFiltersLength; i++)
             {
                 failureDataFilters[i] = new KeyValue();
                 Console.Write(fillWithSpace("failureDataFilters[" + i + "] .key (String): "));
@@ -109,9 +109,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 failureDataFilters[i].value = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureDataResultKeys: "));
-            int fDRKeysLength = int.Parse(getInput());
-            failureDataResultKeys = new String[fDRKeysLength];
-            for (int i = 0; i < fDRKeysLength; i++)
+            int failureDataResultKeysLength = int.Parse(getInput());
+            failureDataResultKeys = new String[failureDataResultKeysLength];
+            for (int i = 0; i < failureDataResultKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataResultKeys[" + i + "] (String): "));
                 failureDataResultKeys[i] = getInput();
@@ -166,9 +166,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             Console.Write(fillWithSpace("functionMode (int): "));
             functionMode = int.Parse(getInput());
             Console.Write(fillWithSpace("Enter size for productQuantityFilters: "));
-            int pQFLength = int.Parse(getInput());
-            productQuantityFilters = new KeyValue[pQFLength];
-            for (int i = 0; i < pQFLength; i++)
+            int productQuantityFiltersLength = int.Parse(getInput());
+            productQuantityFilters = new KeyValue[productQuantityFiltersLength];
+            for (int i = 0; i < productQuantityFiltersLength; i++)
             {
                 productQuantityFilters[i] = new KeyValue();
                 Console.Write(fillWithSpace("productQuantityFilters[" + i + "] .key (String): "));
@@ -177,9 +177,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 productQuantityFilters[i].value = getInput();
             }
             Console.Write(fillWithSpace("Enter size for filterDataKeys: "));
-            int fDKeysLength = int.Parse(getInput());
-            filterDataKeys = new String[fDKeysLength];
-            for (int i = 0; i < fDKeysLength; i++)
+            int filterDataKeysLength = int.Parse(getInput());
+            filterDataKeys = new String[filterDataKeysLength];
+            for (int i = 0; i < filterDataKeysLength; i++)
             {
                 Console.Write(fillWithSpace("filterDataKeys[" + i + "] (String): "));
                 filterDataKeys[i] = getInput();
@@ -187,17 +187,17 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             Console.Write(fillWithSpace("Enter size for filterDataValues: "));
             // filterDataValues is sized independently of filterDataKeys, like the other key and
             // value pairs in this file.
-            int fDValuesLength = int.Parse(getInput());
-            filterDataValues = new String[fDValuesLength];
-            for (int i = 0; i < fDValuesLength; i++)
+            int filterDataValuesLength = int.Parse(getInput());
+            filterDataValues = new String[filterDataValuesLength];
+            for (int i = 0; i < filterDataValuesLength; i++)
             {
                 Console.Write(fillWithSpace("filterDataValues[" + i + "] (String): "));
                 filterDataValues[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for productQuantityResultKeys: "));
-            int pQRKeysLength = int.Parse(getInput());
-            productQuantityResultKeys = new String[pQRKeysLength];
-            for (int i = 0; i < pQRKeysLength; i++)
+            int productQuantityResultKeysLength = int.Parse(getInput());
+            productQuantityResultKeys = new String[productQuantityResultKeysLength];
+            for (int i = 0; i < productQuantityResultKeysLength; i++)
             {
                 Console.Write(fillWithSpace("productQuantityResultKeys[" + i + "] (String): "));
                 productQuantityResultKeys[i] = getInput();
@@ -416,9 +416,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             Console.Write(fillWithSpace("stationNumber (String): "));
             stationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for bookingFailureData: "));
-            int bFDLength = int.Parse(getInput());
-            bookingFailureData = new KeyValue[bFDLength];
-            for (int i = 0; i < bFDLength; i++)
+            int bookingFailureDataLength = int.Parse(getInput());
+            bookingFailureData = new KeyValue[bookingFailureDataLength];
+            for (int i = 0; i < bookingFailureDataLength; i++)
             {
                 bookingFailureData[i] = new KeyValue();
                 Console.Write(fillWithSpace("bookingFailureData[" + i + "] .key (String): "));
@@ -429,9 +429,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             Console.Write(fillWithSpace("Enter size for failureTallyCardData: "));
             // This size prompt comes second, so scripted input must give the tally card pairs
             // after the booking failure pairs.
-            int fTCDLength = int.Parse(getInput());
-            failureTallyCardData = new KeyValue[fTCDLength];
-            for (int i = 0; i < fTCDLength; i++)
+            int failureTallyCardDataLength = int.Parse(getInput());
+            failureTallyCardData = new KeyValue[failureTallyCardDataLength];
+            for (int i = 0; i < failureTallyCardDataLength; i++)
             {
                 failureTallyCardData[i] = new KeyValue();
                 Console.Write(fillWithSpace("failureTallyCardData[" + i + "] .key (String): "));
@@ -440,17 +440,17 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 failureTallyCardData[i].value = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureDataUploadKeys: "));
-            int fDUKeysLength = int.Parse(getInput());
-            failureDataUploadKeys = new String[fDUKeysLength];
-            for (int i = 0; i < fDUKeysLength; i++)
+            int failureDataUploadKeysLength = int.Parse(getInput());
+            failureDataUploadKeys = new String[failureDataUploadKeysLength];
+            for (int i = 0; i < failureDataUploadKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadKeys[" + i + "] (String): "));
                 failureDataUploadKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureDataUploadValues: "));
-            int fDUValuesLength = int.Parse(getInput());
-            failureDataUploadValues = new String[fDUValuesLength];
-            for (int i = 0; i < fDUValuesLength; i++)
+            int failureDataUploadValuesLength = int.Parse(getInput());
+            failureDataUploadValues = new String[failureDataUploadValuesLength];
+            for (int i = 0; i < failureDataUploadValuesLength; i++)
             {
                 Console.Write(fillWithSpace("failureDataUploadValues[" + i + "] (String): "));
                 failureDataUploadValues[i] = getInput();
@@ -489,9 +489,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             Console.Write(fillWithSpace("stationNumber (String): "));
             stationNumber = getInput();
             Console.Write(fillWithSpace("Enter size for failureTallyCardFilters: "));
-            int fTCFLength = int.Parse(getInput());
-            failureTallyCardFilters = new KeyValue[fTCFLength];
-            for (int i = 0; i < fTCFLength; i++)
+            int failureTallyCardFiltersLength = int.Parse(getInput());
+            failureTallyCardFilters = new KeyValue[failureTallyCardFiltersLength];
+            for (int i = 0; i < failureTallyCardFiltersLength; i++)
             {
                 failureTallyCardFilters[i] = new KeyValue();
                 Console.Write(fillWithSpace("failureTallyCardFilters[" + i + "] .key (String): "));
@@ -500,17 +500,17 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 failureTallyCardFilters[i].value = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureTallyCardKeys: "));
-            int fTCKeysLength = int.Parse(getInput());
-            failureTallyCardKeys = new String[fTCKeysLength];
-            for (int i = 0; i < fTCKeysLength; i++)
+            int failureTallyCardKeysLength = int.Parse(getInput());
+            failureTallyCardKeys = new String[failureTallyCardKeysLength];
+            for (int i = 0; i < failureTallyCardKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureTallyCardKeys[" + i + "] (String): "));
                 failureTallyCardKeys[i] = getInput();
             }
             Console.Write(fillWithSpace("Enter size for failureTallyCardFailureKeys: "));
-            int fTCFKeysLength = int.Parse(getInput());
-            failureTallyCardFailureKeys = new String[fTCFKeysLength];
-            for (int i = 0; i < fTCFKeysLength; i++)
+            int failureTallyCardFailureKeysLength = int.Parse(getInput());
+            failureTallyCardFailureKeys = new String[failureTallyCardFailureKeysLength];
+            for (int i = 0; i < failureTallyCardFailureKeysLength; i++)
             {
                 Console.Write(fillWithSpace("failureTallyCardFailureKeys[" + i + "] (String): "));
                 failureTallyCardFailureKeys[i] = getInput();

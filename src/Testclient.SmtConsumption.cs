@@ -70,11 +70,11 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			Console.Write(fillWithSpace("Enter size for serialNumbers: "));
 			// A size of zero gives an empty array and skips the loop, so the call still receives a
 			// non-null array. A negative size makes the array allocation throw.
-			int __sizeArray1 = Int32.Parse(getInput());
+			int serialNumbersSize = Int32.Parse(getInput());
 			// Each slot is filled with a new object inside the loop; the array starts out holding
 			// only nulls.
-			serialNumbers = new SmtSerialNo[__sizeArray1];
-			for (int __i = 0; __i < __sizeArray1; __i++)
+			serialNumbers = new SmtSerialNo[serialNumbersSize];
+			for (int __i = 0; __i < serialNumbersSize; __i++)
 			{
 				serialNumbers[__i] = new SmtSerialNo();
 				Console.Write(fillWithSpace("serialNumbers[" + __i + "] .serialNumber (String): "));
@@ -96,9 +96,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			Console.Write(fillWithSpace("Enter size for events: "));
 			// Each event asks for every field in turn, so N events need N times nineteen answers
 			// before the next section starts.
-			int __sizeArray2 = Int32.Parse(getInput());
-			events = new SmtEvent[__sizeArray2];
-			for (int __i = 0; __i < __sizeArray2; __i++)
+			int eventsSize = Int32.Parse(getInput());
+			events = new SmtEvent[eventsSize];
+			for (int __i = 0; __i < eventsSize; __i++)
 			{
 				events[__i] = new SmtEvent();
 				Console.Write(fillWithSpace("events[" + __i + "] .eventId (int): "));
@@ -166,9 +166,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			Console.Write(fillWithSpace("Enter size for placements: "));
 			// Same rules as the other size prompts: zero gives an empty array, a negative value
 			// throws.
-			int __sizeArray3 = Int32.Parse(getInput());
-			placements = new SmtPlacement[__sizeArray3];
-			for (int __i = 0; __i < __sizeArray3; __i++)
+			int placementsSize = Int32.Parse(getInput());
+			placements = new SmtPlacement[placementsSize];
+			for (int __i = 0; __i < placementsSize; __i++)
 			{
 				placements[__i] = new SmtPlacement();
 				Console.Write(fillWithSpace("placements[" + __i + "] .placementId (int): "));

@@ -19,7 +19,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			System.String[] parameterValues = null;
 			System.String[] formularResultKeys = null;
 			System.String[] formularResultValues = null;
-			int tmpint;
+			int size;
 			int i;
 
 			Console.Write(fillWithSpace("stationNumber (String): "));
@@ -29,41 +29,41 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// Int32.Parse throws FormatException on non-numeric input and OverflowException
 			// outside the int range. A negative size makes the array allocation throw
 			// OverflowException. A size of 0 gives an empty array, and the prompt loop is skipped.
-			tmpint = Int32.Parse(getInput());
-			formulaKeys = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			formulaKeys = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("formulaKeys[" + i + "] (String): "));
 				formulaKeys[i] = getInput();
 			}
 
 			Console.Write(fillWithSpace("Enter size for formulaValues: "));
-			tmpint = Int32.Parse(getInput());
-			formulaValues = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			formulaValues = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("formulaValues[" + i + "] (String): "));
 				formulaValues[i] = getInput();
 			}
 
 			Console.Write(fillWithSpace("Enter size for parameterKeys: "));
-			tmpint = Int32.Parse(getInput());
-			parameterKeys = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			parameterKeys = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("parameterKeys[" + i + "] (String): "));
 				parameterKeys[i] = getInput();
 			}
 
 			Console.Write(fillWithSpace("Enter size for parameterValues: "));
-			tmpint = Int32.Parse(getInput());
-			parameterValues = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			parameterValues = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("parameterValues[" + i + "] (String): "));
 				parameterValues[i] = getInput();
 			}
 
 			Console.Write(fillWithSpace("Enter size for formularResultKeys: "));
-			tmpint = Int32.Parse(getInput());
-			formularResultKeys = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			formularResultKeys = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("formularResultKeys[" + i + "] (String): "));
 				formularResultKeys[i] = getInput();
 			}
@@ -101,16 +101,16 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			com.daltenor.mes.imsapi.domain.container.KeyValue[] timerProcessFilter = null;
 			System.String[] timerProcessResultKeys = null;
 			System.String[] timerProcessResultValues = null;
-			int tmpint;
+			int size;
 			int i;
 
 			Console.Write(fillWithSpace("stationNumber (String): "));
 			stationNumber = getInput();
 
 			Console.Write(fillWithSpace("Enter size for timerProcessFilter: "));
-			tmpint = Int32.Parse(getInput());
-			timerProcessFilter = new com.daltenor.mes.imsapi.domain.container.KeyValue[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			timerProcessFilter = new com.daltenor.mes.imsapi.domain.container.KeyValue[size];
+			for (i = 0; i < size; i++) {
 				// Without this allocation, setting .key would throw NullReferenceException.
 				timerProcessFilter[i] = new com.daltenor.mes.imsapi.domain.container.KeyValue();
 				Console.Write(fillWithSpace("timerProcessFilter[" + i + "] .key (String): "));
@@ -120,9 +120,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			}
 
 			Console.Write(fillWithSpace("Enter size for timerProcessResultKeys: "));
-			tmpint = Int32.Parse(getInput());
-			timerProcessResultKeys = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			timerProcessResultKeys = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("timerProcessResultKeys[" + i + "] (String): "));
 				timerProcessResultKeys[i] = getInput();
 			}
@@ -365,13 +365,13 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			int result = 0;
 			System.String[] systemInfoResultKeys = null;
 			System.String[] systemInfoResultValues = null;
-			int tmpint;
+			int size;
 			int i;
 
 			Console.Write(fillWithSpace("Enter size for systemInfoResultKeys: "));
-			tmpint = Int32.Parse(getInput());
-			systemInfoResultKeys = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			systemInfoResultKeys = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("systemInfoResultKeys[" + i + "] (String): "));
 				systemInfoResultKeys[i] = getInput();
 			}
@@ -405,37 +405,37 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			int[] errorCodes = null;
 			System.String[] errorCodeResultKeys = null;
 			System.String[] errorCodeResultValues = null;
-			int tmpint;
+			int size;
 			int i;
 
 			Console.Write(fillWithSpace("Enter size for localeArray: "));
-			tmpint = Int32.Parse(getInput());
-			localeArray = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			localeArray = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("localeArray[" + i + "] (String): "));
 				localeArray[i] = getInput();
 			}
 
 			Console.Write(fillWithSpace("Enter size for groupNameArray: "));
-			tmpint = Int32.Parse(getInput());
-			groupNameArray = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			groupNameArray = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("groupNameArray[" + i + "] (String): "));
 				groupNameArray[i] = getInput();
 			}
 
 			Console.Write(fillWithSpace("Enter size for functionNameArray: "));
-			tmpint = Int32.Parse(getInput());
-			functionNameArray = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			functionNameArray = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("functionNameArray[" + i + "] (String): "));
 				functionNameArray[i] = getInput();
 			}
 
 			Console.Write(fillWithSpace("Enter size for errorCodes: "));
-			tmpint = Int32.Parse(getInput());
-			errorCodes = new int[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			errorCodes = new int[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("errorCodes[" + i + "] (int): "));
 				// Each error code is parsed separately. A bad entry aborts the whole test midway,
 				// and the values already entered are discarded.
@@ -443,9 +443,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			}
 
 			Console.Write(fillWithSpace("Enter size for errorCodeResultKeys: "));
-			tmpint = Int32.Parse(getInput());
-			errorCodeResultKeys = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			errorCodeResultKeys = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("errorCodeResultKeys[" + i + "] (String): "));
 				errorCodeResultKeys[i] = getInput();
 			}
@@ -485,7 +485,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			int maxRows = 0;
 			System.String[] objectResultKeys = null;
 			System.String[] objectResultValues = null;
-			int tmpint;
+			int size;
 			int i;
 
 			Console.Write(fillWithSpace("stationNumber (String): "));
@@ -512,9 +512,9 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			maxRows = Int32.Parse(getInput());
 
 			Console.Write(fillWithSpace("Enter size for objectResultKeys: "));
-			tmpint = Int32.Parse(getInput());
-			objectResultKeys = new String[tmpint];
-			for (i = 0; i < tmpint; i++) {
+			size = Int32.Parse(getInput());
+			objectResultKeys = new String[size];
+			for (i = 0; i < size; i++) {
 				Console.Write(fillWithSpace("objectResultKeys[" + i + "] (String): "));
 				objectResultKeys[i] = getInput();
 			}
