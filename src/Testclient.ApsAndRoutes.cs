@@ -57,7 +57,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             // On any nonzero code the method prints the error text and returns, so partial output
             // values are never printed for a failed call.
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }
@@ -114,7 +114,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             intReturn = imsapi.apsGetWorkorderDetails(sessionContext, strstationNumber, apsGetWorkorderDetailsFilters, apsGetWorkorderDetailResultKeys, ref outapsGetWorkorderDetailResultValues, ref boolhasMore);
 
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }
@@ -198,7 +198,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // after the other, each with its own prefix, so their lengths do not need to match.
             intReturn = imsapi.apsGetWorkorderDetailsOptGroup(sessionContext, strstationNumber, apsGetWorkorderDetailsOptGroupFilters, apsGetWorkorderDetailsOptGroupResultKeys, ref outapsGetWorkorderDetailsOptGroupResultValues, apsWorkorderOptimizationFilters, apsWorkorderOptimizationResultDataKeys, ref outapsWorkorderOptimizationResultDataValues, ref boolhasMore);
 
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }
@@ -260,7 +260,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             intReturn = imsapi.apsGetStations(sessionContext, strstationNumber, apsGetStationsFilters, apsGetStationsResultKeys, ref outapsGetStationsResultValues, ref boolhasMore);
 
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }
@@ -313,7 +313,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             intReturn = imsapi.apsGetWorkers(sessionContext, strstationNumber, apsGetWorkersFilters, apsGetWorkersResultKeys, ref outapsGetWorkersResultValues, ref boolhasMore);
 
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }
@@ -366,7 +366,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             intReturn = imsapi.apsGetWorkergroups(sessionContext, strstationNumber, apsGetWorkergroupsFilters, apsGetWorkergroupsResultKeys, ref outapsGetWorkergroupsResultValues, ref boolhasMore);
 
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }
@@ -419,7 +419,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             intReturn = imsapi.apsGetEquipments(sessionContext, strstationNumber, apsGetEquipmentsFilters, apsGetEquipmentsResultKeys, ref outapsGetEquipmentsResultValues, ref boolhasMore);
 
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }
@@ -515,7 +515,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             intReturn = imsapi.crpManageRoute(sessionContext, strstationNumber, routeUploadKeyValues, routeSegmentUploadKeys, routeSegmentUploadValues, ref outrouteSegmentUploadResult, routeSegmentTransportOrderUploadKeys, routeSegmentTransportOrderUploadValues, ref outrouteSegmentTransportOrderUploadResult);
 
             // On failure neither upload result is printed, even if the API filled one of them.
-            if (intReturn != 0) {
+            if (intReturn != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK) {
                 printErrorText(intReturn);
                 return;
             }

@@ -79,7 +79,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 					attributeValue, maxRows, attributeFilters, objectResultKeys, ref objectResultValues);
 			// A non-zero return code means the call failed; the ref result arrays are then not
 			// printed, only the error text for that code.
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -174,7 +174,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// Each key array is paired with the ref value array that follows it; swapping the
 			// order of arguments here would mix class, type, item and condition results.
 			ret = imsapi.attribGetAttributeClass(sessionContext, stationNumber, attributeClassFilter, classResultKeys, ref classResultValues, classTypeResultKeys, ref classTypeResultValues, classItemResultKeys, ref classItemResultValues, classItemConditionResultKeys, ref classItemConditionResultValues);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -248,7 +248,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			ret =
 				imsapi.attribGetAttributeCondition(sessionContext, stationNumber, attributeConditionFilter, conditionResultKeys,
 					ref conditionResultValues);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -302,7 +302,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			ret =
 				imsapi.attribCreateAttributeCondition(sessionContext, stationNumber, conditionKeys, conditionValues,
 					ref resultValues);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -370,7 +370,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			ret =
 				imsapi.attribManageAttributeCondition(sessionContext, stationNumber, attributeCodeFilter, conditionKeys,
 					conditionValues, ref resultValues);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -420,7 +420,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				}
 			}
 			ret = imsapi.attribRemoveAttributeClassValue(sessionContext, stationNumber, attributeRemoveKeys, attributeRemoveValues, ref attributeRemoveResult);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -461,7 +461,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				}
 			}
 			ret = imsapi.attribEditAttributeClassState(sessionContext, stationNumber, attributeClassData);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -537,7 +537,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			ret =
 				imsapi.attribCreateAttributeClass(sessionContext, stationNumber, attributeClassCreateFilter, classCreateKeys,
 					classCreateValues, classCreateResultKeys, ref classCreateResultValues);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -607,7 +607,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			ret =
 				imsapi.attribManageAttributeClassAttribute(sessionContext, stationNumber, attributeClassManageAttributeFilter,
 					classAttributeKeys, classAttributeValues, ref classAttributeResultValues);
-			if (ret != 0)
+			if (ret != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}

@@ -63,7 +63,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			__result = imsapi.attribManageAttributeClassCondition(sessionContext, __stationNumber, __attributeClassManageAttributeFilter, __classConditionKeys, __classConditionValues, out __classConditionResultValues);
 			// On any non-zero code only the error text is printed, and the out array is not read
 			// at all.
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -116,7 +116,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			}
 			// The arrays are passed in the order they were entered: keys first, then values.
 			__result = imsapi.attribCreateAttributeCode(sessionContext, __stationNumber, __codeKeys, __codeValues, out __codeResultValues);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -162,7 +162,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			}
 			// A non-zero return skips the printing of codeResultValues entirely.
 			__result = imsapi.attribUpdateAttributeCode(sessionContext, __stationNumber, __codeKeys, __codeValues, out __codeResultValues);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -226,7 +226,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// followed by its out array, then conditionResultKeys by its own. A reordering must
 			// keep each key list next to its result array.
 			__result = imsapi.attribGetAttributeCode(sessionContext, __stationNumber, __attributeCodeFilter, __codeResultKeys, out __codeResultValues, __conditionResultKeys, out __conditionResultValues);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -272,7 +272,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// This call has no out parameter, which means the result code is the only feedback the
 			// tool gets.
 			__result = imsapi.attribCreateAttributeCodeByCatalog(sessionContext, __stationNumber, __attributeCodeFilter);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -339,7 +339,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// Arguments follow the prompt order: filter, search keys, search values, result keys,
 			// then the out array.
 			__result = imsapi.attribGetAllAttributeValue(sessionContext, __stationNumber, __attributeValueSearchFilter, __attributeValueSearchKeys, __attributeValueSearchValues, __attributeValueResultKeys, out __attributeValueSearchResultValues);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -408,7 +408,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				__attributeResultKeys[i] = getInput();
 			}
 			__result = imsapi.attribGetAttributeValuesForObjectType(sessionContext, __stationNumber, __attributeFilterKeys, __attributeFilterArrayKeys, __attributeFilterArrayValues, __attributeResultKeys, out __attributeResultValues);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -479,7 +479,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// The scalar object fields come before the arrays here, matching the order of the
 			// prompts.
 			__result = imsapi.attribGetAttributeHistory(sessionContext, __stationNumber, __objectType, __objectNumber, __objectDetail, __attributeCodeArray, __attributeHistoryFilter, __attributeHistoryResultKeys, out __attributeHistoryResultValues);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -538,7 +538,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// left to the service.
 			__activateWorkOrder = int.Parse(getInput());
 			__result = imsapi.batchAssignBatchNumberToWorkOrder(sessionContext, __stationNumber, __workOrderNumber, __partNumber, __bomVersion, __bomIndex, __bomVersionErp, __processLayer, __batchNumber, __quantity, __activateWorkOrder);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -575,7 +575,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// whatever unit the service expects. No conversion happens here.
 			__registerDate = long.Parse(getInput());
 			__result = imsapi.batchRegisterBatch(sessionContext, __stationNumber, __batchNumber, __processLayer, __ignoreBatchComplete, __registerDate);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}
@@ -616,7 +616,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			__unregisterDate = long.Parse(getInput());
 			// Success prints only the result code, since this call returns no values.
 			__result = imsapi.batchUnregisterBatch(sessionContext, __stationNumber, __batchNumber, __processLayer, __batchTotalQuantity, __batchComplete, __unregisterDate);
-			if (0 != __result)
+			if (IMSApi.RC_OK != __result)
 			{
 			    printErrorText(__result);
 			}

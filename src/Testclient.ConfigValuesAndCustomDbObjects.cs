@@ -94,7 +94,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			result = imsapi.configUpdateValues(sessionContext, options, configContext, uploadKeys, uploadValues, resultKeys, out resultValues);
 			// Zero means success. Any other code goes only to printErrorText, and resultValues is
 			// not printed on that path.
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -181,7 +181,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			//ws client call
 			result = imsapi.configDeleteValues(sessionContext, options, configContext, uploadKeys, uploadValues, resultKeys, out resultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -233,7 +233,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			//ws client call
 			result = imsapi.configGetDimensionValues(sessionContext, options, dimensionFilter, out resultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -278,7 +278,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			result = imsapi.customFunction(sessionContext, methodName, inArgs, out outArgs, out customErrorString);
 			// On a non-zero result only printErrorText runs, so customErrorString from a failed
 			// call is never shown.
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -336,7 +336,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			//ws client call
 			result = imsapi.customGetDbObjectMetaData(sessionContext, stationName, dbObjectFilterKeyValues, dbColumnMetaDataResultKeys, out dbColumnMetaDataResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -435,7 +435,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			//ws client call
 			result = imsapi.customGetDbObjectData(sessionContext, stationName, dbObjectSearchKeyValues, dbColumnFilterKeys, dbColumnFilterValues, dbColumnOrderKeys, dbColumnOrderValues, dbColumnResultKeys, out dbColumnResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -564,7 +564,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			//ws client call
 			result = imsapi.customModifyDbObjectData(sessionContext, stationName, dbObjectModifyKeyValues, dbColumnInsertKeys, dbColumnInsertValues, dbColumnInsertResultKeys, dbColumnUpdateKeys, dbColumnUpdateValues, dbColumnUpdateResultKeys, dbRowDeleteFilterKeys, dbRowDeleteFilterValues, out dbColumnInsertResultValues, out dbColumnUpdateResultValues, out dbColumnDeleteResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();

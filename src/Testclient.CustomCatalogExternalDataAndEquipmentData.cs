@@ -85,7 +85,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		    // Any nonzero code is passed to printErrorText and none of the out arrays are printed,
 		    // even if the call filled some of them. The success branch is reached only with result
 		    // 0, so it always prints <0>.
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -146,7 +146,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			    functionInfoResultKeys[ix]=getInput();
 		    }
 		    result = imsapi.customGetFunctions(sessionContext, functionFilterKeyValues, functionInfoResultKeys, out functionInfoResultValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -221,7 +221,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		    // prompts ask for them in that same order, except for the session context, which comes
 		    // from the base class.
 		    result = imsapi.edaGetNextFreeExternalData(sessionContext, stationNumber, objectType, objectNumber, objectDetail, functionMode, nextFreeExternalDataFilterKeys, nextFreeExternalDataFilterValues, nextFreeExternalDataResultKeys, out nextFreeExternalDataResultValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -276,7 +276,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		    }
 		    // This call has no out values, so success prints only the result code.
 		    result = imsapi.edaAssignExternalData(sessionContext, stationNumber, objectType, objectNumber, objectDetail, assignExternalDataUploadKeys, assignExternalDataUploadValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -328,7 +328,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			    objectExternalDataResultKeys[ix]=getInput();
 		    }
 		    result = imsapi.edaGetObjectsForExternalData(sessionContext, stationNumber, objectExternalDataFilterKeys, objectExternalDataFilterValues, objectExternalDataResultKeys, out objectExternalDataResultValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -381,7 +381,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			    externalDataResultKeys[ix]=getInput();
 		    }
 		    result = imsapi.edaGetExternalDataForObject(sessionContext, stationNumber, externalDataFilterKeys, externalDataFilterValues, externalDataResultKeys, out externalDataResultValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -454,7 +454,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		    }
 		    // functionMode is forwarded unchanged as the parsed integer. No range is checked here.
 		    result = imsapi.edaManageExternalData(sessionContext, stationNumber, functionMode, partGroupArray, partNumberArray, manageExternalData, externalDataValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -504,7 +504,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		    // equipmentResultValues is populated only by the service. On a nonzero result it is
 		    // never read.
 		    result = imsapi.equCheckEquipmentData(sessionContext, stationNumber, workOrderNumber, serialNumber, partNumber, processLayer, returnFailuresOnly, equipmentResultKeys, out equipmentResultValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }
@@ -566,7 +566,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 		    // On success only the returned result values are listed. The uploaded keys and values
 		    // are not echoed back.
 		    result = imsapi.equUpdateEquipmentData(sessionContext, stationNumber, setupFlag, serialNumber, workOrderNumber, processLayer, equipmentUploadKeys, equipmentUploadValues, out equipmentResultValues);
-		    if (result != 0)
+		    if (result != IMSApi.RC_OK)
 		    {
                 printErrorText(result);
             }

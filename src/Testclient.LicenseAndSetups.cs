@@ -58,7 +58,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.regCheckLicense(sessionContext, stationNumber, licenseType, licenseUploadKeys, licenseUploadValues, ref licenseResultValues);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -131,7 +131,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupReplaceSetupForSerialNumber(sessionContext, stationNumber, processLayer, serialNumber, serialNumberPos, materialNumber, compName, materialBinNumberOld, materialBinNumberNew, bookDate);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -194,7 +194,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupCheck(sessionContext, stationNumber, serialNumberRef, serialNumberRefPos, workOrderNumber, processLayer, checkMode, resultMode, ref workorderNumber, ref productNumber, ref placementName, ref setupActive, ref checkSetupDataArray);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -264,7 +264,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupStateChange(sessionContext, stationNumber, processLayer, workOrderNumber, serialNumber, serialNumberPos, activateFlag);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -310,7 +310,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupGetStationSetupDataForMaterialBin(sessionContext, stationNumber, materialBinNumber, setupResultKeys, ref setupResultValues);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -375,7 +375,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupGetSetupDataBySerialNumber(sessionContext, stationNumber, serialNumber, partNumber, location, level, setupResultKeys, ref setupResultValues);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -409,7 +409,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupGetSetupName(sessionContext, stationNumber, ref setupName);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -501,7 +501,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupUpdateMaterialSetup(sessionContext, stationNumber, processLayer, workOrderNumber, productNumber, setupName, materialSetupUploadKeys, materialSetupUploadValues, compPositionsUploadKeys, compPositionsUploadValues, ref materialSetupResultValues, ref compPositionsResultValues);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -581,7 +581,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupGetMaterialSetup(sessionContext, stationNumber, processLayer, setupFlag, setupStartDate, setupEndDate, setupResultKeys, ref setupResultValues, componentResultKeys, ref componentResultValues);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }
@@ -672,7 +672,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             imsResult = imsapi.setupChangeSetupForSerialNumber(sessionContext, stationNumber, setupChangeSerialKeys, setupChangeSerialValues, setupChangePartKeys, setupChangePartValues, setupChangeResultKeys, ref setupChangeResultValues);
 
             // Show result values
-            if (imsResult != 0)
+            if (imsResult != IMSApi.RC_OK)
             {
                 printErrorText(imsResult);
             }

@@ -74,7 +74,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
                 // A non-zero return code is the only failure signal used here; on failure the out
                 // array is never printed, even if the call filled it.
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -152,7 +152,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 // values.
                 result = imsapi.lockUnlockObjects(sessionContext, stationNumber, objectType, lockGroupName, unlockInformation, unlockCompleteGroup, unlockDate, lockDependencies, objectUploadKeys, objectUploadValues, out objectResultValues);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -227,7 +227,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 // printed on its own below.
                 result = imsapi.lockGetLockGroups(sessionContext, stationNumber, lockGroupFilter, lockGroupResultKeys, lockClassResultKeys, lockOutResultKeys, out lockGroupResultValues, out lockClassResultValues, out lockOutResultValues);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -328,7 +328,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 // strings, so their order must match the mdaGetRecipeData signature exactly.
                 result = imsapi.mdaGetRecipeData(sessionContext, stationNumber, recipeVersionId, function, functionStep, measurementName, sequentialNumber, type, measurementType, objectType, recipeFilters, recipeResultKeys, out recipeResultValues);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -370,7 +370,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 // recipeVersionId.
                 result = imsapi.mdaActivateRecipe(sessionContext, stationNumber, functionMode, recipeId, recipeVersionId);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -451,7 +451,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 // swapped without a compile error, but the int and long fields around them can.
                 result = imsapi.mdaCreateRecipe(sessionContext, stationNumber, versionName, versionDesc, majorVersionChange, activate, creationDate, objectType, recipeFilters, recipeUploadKeys, recipeUploadValues, out recipeResultValues);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -515,7 +515,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 // never null.
                 result = imsapi.mdaGetDocuments(sessionContext, stationNumber, attributeFilters, dataTypeFilters, mdaResultKeys, out mdaResultValues);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -587,7 +587,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 // call, so one would be found through test_mdaGetDocuments.
                 result = imsapi.mdaUploadDocument(sessionContext, stationNumber, targetType, attributeValues, mdaValues, content);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();
@@ -614,7 +614,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
                 result = imsapi.mdaGetDocumentContent(sessionContext, stationNumber, documentId, out content);
 
-                if (result != 0) {
+                if (result != IMSApi.RC_OK) {
                     printErrorText(result);
                         } else {
                     Console.WriteLine ();

@@ -61,7 +61,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			// Any nonzero code counts as a failure. Only the code's text is printed then, and the
 			// out values are skipped because they are not read on that path.
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -117,7 +117,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdaActivateDocument(sessionContext, stationNumber, mdaActivateDocumentKeys, mdaActivateDocumentValues, out mdaActivateDocumentResult);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -177,7 +177,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdaUploadCustomFunction(sessionContext, stationNumber, mdaValues, content);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -229,7 +229,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdataGetPartData(sessionContext, stationNumber, partFilter, partDataResultKeys, out partDataResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -303,7 +303,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// compile but send the wrong values.
 			functionResult = imsapi.mdataGetProductInfo(sessionContext, stationNumber, partNumber, bomVersion, bomIndex, processVersion, desolvingFlag, onlyReleased, onlyValid, productInfoResultKeys, out productInfoResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -399,7 +399,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdataBomVerify(sessionContext, stationNumber, processLayer, workOrderNumber, productNumber, bareBoardNumber, bomIndex, bomInfo, bomValidFrom, bomVersionERP, verifyCompNameBased, createNewBom, bomUploadKeys, bomUploadValues, out bomResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -456,7 +456,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdataGetBomData(sessionContext, stationNumber, bomDataFilter, bomDataResultKeys, out bomDataResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -498,7 +498,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdataGetCalendarData(sessionContext, stationNumber, calendarDataResultKeys, out calendarDataResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -555,7 +555,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdataGetWorkplanData(sessionContext, stationNumber, workplanFilter, workplanDataResultKeys, out workplanDataResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -601,7 +601,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			functionResult = imsapi.mdataGetFailureDataForStation(sessionContext, stationNumber, functionMode, failureDataResultKeys, out failureDataResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}
@@ -668,7 +668,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// are swapped the call still compiles, so the order must be kept by hand.
 			functionResult = imsapi.mdataGetFailureDefinition(sessionContext, stationNumber, stationMode, functionMode, failureDataFilter, failureDataResultKeys, out failureDataResultValues);
 
-			if (functionResult != 0)
+			if (functionResult != IMSApi.RC_OK)
 			{
 				printErrorText(functionResult);
 			}

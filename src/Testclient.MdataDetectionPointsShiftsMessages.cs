@@ -81,7 +81,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			// Only a zero result counts as success. Any other code goes to printErrorText, and the
 			// out arrays are then not printed at all, even if the call filled them.
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -143,7 +143,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataCreateDetectionPoint(sessionContext, stationNumber, detectionPointName, detectionPointType, detectionPointKeyValues);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -203,7 +203,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataGetDetectionPoint(sessionContext, stationNumber, detectionPointType, detectionPointFilter, detectionPointKeys, out detectionPointValues, out hasMore);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -275,7 +275,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataGetShiftData(sessionContext, stationNumber, shiftFilterKeys, shiftFilterValues, shiftResultKeys, out shiftResultValues);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -334,7 +334,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataGetMessageClass(sessionContext, stationNumber, messageClassFilter, messageClassKeys, out messageClassValues, out hasMore);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -395,7 +395,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataGetMessageCause(sessionContext, stationNumber, messageCauseFilter, messageCauseKeys, out messageCauseValues, out hasMore);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -456,7 +456,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataGetMessageEffect(sessionContext, stationNumber, messageEffectFilter, messageEffectKeys, out messageEffectValues, out hasMore);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -511,7 +511,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataCreateSpecialTime(sessionContext, stationNumber, entityType, entityKey, timeEventName, dateFrom, dateTo, out specialTimeId);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -578,7 +578,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataChangeWorkOrderWorkStepState(sessionContext, stationNumber, workstepChangeKeys, workstepChangeValues, workstepResultKeys, out workstepResultValues);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -635,7 +635,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataGetUserSkill(sessionContext, stationNumber, userSkillFilter, userSkillResultKeys, out userSkillResultValues);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}
@@ -693,7 +693,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			result = imsapi.mdataGetWorkstepSkill(sessionContext, stationNumber, workstepSkillFilter, workstepSkillResultKeys, out workstepSkillResultValues);
 
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result);
 			}

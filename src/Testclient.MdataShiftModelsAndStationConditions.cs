@@ -82,7 +82,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				
 
 			// On a nonzero code only the error text is printed, and the out arrays are ignored.
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -151,7 +151,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -190,7 +190,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -255,7 +255,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -338,7 +338,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -425,7 +425,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -497,7 +497,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -563,7 +563,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -628,7 +628,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}
@@ -704,7 +704,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 
 
-			if(rc != 0)
+			if(rc != IMSApi.RC_OK)
 			{
 				printErrorText(rc);
 			}

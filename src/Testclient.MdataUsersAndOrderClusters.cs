@@ -50,7 +50,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // that path. Zero is the only value that reaches the result printout, so the printed
             // "result value" is always 0.
             retVal = imsapi.mdataGetCostCenter(sessionContext, stationNumber, mdataGetCostCenterFilter, mdataGetCostCenterKeys, out mdataGetCostCenterValues, out hasMore);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -106,7 +106,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 mdataGetWageTypeKeys[i_mdataGetWageTypeKeys] = getInput();
             }
             retVal = imsapi.mdataGetWageType(sessionContext, stationNumber, mdataGetWageTypeFilter, mdataGetWageTypeKeys, out mdataGetWageTypeValues, out hasMore);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -157,7 +157,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 mdataGetUserDataKeys[i_mdataGetUserDataKeys] = getInput();
             }
             retVal = imsapi.mdataGetUserData(sessionContext, stationNumber, mdataGetUserDataFilter, mdataGetUserDataKeys, out mdataGetUserDataValues, out hasMore);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -212,7 +212,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // key with a value relies on the operator entering them in the same order and number.
             // For example, 2 keys and 3 values are passed through unchanged.
             retVal = imsapi.mdataChangeWorkorderBomData(sessionContext, stationNumber, workorderNumber, changeWorkorderBomUploadKeys, changeWorkorderBomUploadValues, out changeWorkorderBomResultValues);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -276,7 +276,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // values are printed first, then item values, each in their own index range starting
             // at 0.
             retVal = imsapi.mdataGetOrderCluster(sessionContext, stationNumber, orderClusterFilter, orderClusterHeadResultKeys, orderClusterItemResultKeys, out orderClusterHeadResultValues, out orderClusterItemResultValues, out hasMore);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -326,7 +326,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // This call has no out data, so success shows only the return code. The filter entered
             // above is the whole selection sent with the delete request.
             retVal = imsapi.mdataDeleteOrderCluster(sessionContext, stationNumber, orderClusterDeleteFilter);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -385,7 +385,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // parallel key and value string arrays. The two shapes are built by different prompt
             // blocks.
             retVal = imsapi.mdataCreateOrderCluster(sessionContext, stationNumber, createOrderClusterValues, createOrderClusterItemUploadKeys, createOrderClusterItemUploadValues, out createOrderClusterResultValues, out createOrderClusterItemResultValues);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -498,7 +498,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // update, delete order. The prompts above follow the parameter order, so reordering
             // them changes what the operator is asked for but not what is sent.
             retVal = imsapi.mdataUpdateOrderCluster(sessionContext, stationNumber, clusterName, updateOrderClusterValues, createOrderClusterItemUploadKeys, createOrderClusterItemUploadValues, updateOrderClusterItemUploadKeys, updateOrderClusterItemUploadValues, deleteOrderClusterItemUploadKeys, deleteOrderClusterItemUploadValues, out createOrderClusterItemResultValues, out updateOrderClusterItemResultValues, out deleteOrderClusterItemResultValues);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }
@@ -558,7 +558,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // Unlike the other getters in this file, this call has no hasMore out parameter, so
             // nothing indicates whether the returned values are complete.
             retVal = imsapi.mdataGetUserGroupData(sessionContext, stationNumber, mdataGetUserGroupDataFilter, mdataGetUserGroupDataKeys, out mdataGetUserGroupDataValues);
-            if (retVal != 0)
+            if (retVal != IMSApi.RC_OK)
             {
                 printErrorText(retVal);
             }

@@ -52,7 +52,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // Any nonzero code counts as failure, and only the error text is printed then; the
             // out-arrays are not printed, so partial data returned alongside an error is never
             // shown.
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -114,7 +114,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 resultKeys[ix1] = getInput();
             }
             result = imsapi.mdataGetWorkorders(sessionContext, stationNumber, filter, resultKeys, out resultValues, out hasMore);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -182,7 +182,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // Arguments are passed in the service's positional order; swapping setupCycleTime and
             // prodCycleTime would still compile because both are double.
             result = imsapi.mdataSetProductionCycleTime(sessionContext, stationNumber, serialNumber, serialNumberPos, workOrderNumber, processLayer, setupCycleTime, prodCycleTime, processType, cycleTimeForMultipleBoard);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -228,7 +228,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 workorderResultKeys[ix1] = getInput();
             }
             result = imsapi.mdataCreateWorkorder(sessionContext, stationNumber, workorderUploadKeyValues, workorderResultKeys, out workorderResultValues);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -270,7 +270,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 workorderChangeData[ix1].value = getInput();
             }
             result = imsapi.mdataChangeWorkorderData(sessionContext, stationNumber, workorderChangeData);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -330,7 +330,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // The two key/value pairs of arguments alternate input keys and out-values; the
             // out-arrays are printed separately, bill of material first, then work plan.
             result = imsapi.mdataGetProductsForLineOrStation(sessionContext, stationNumber, productForLineOrStationFilter, bomResultKeys, out bomResultValues, workplanResultKeys, out workplanResultValues);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -386,7 +386,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 machineAssetStructureResultKeys[ix1] = getInput();
             }
             result = imsapi.mdataGetMachineAssetStructure(sessionContext, stationNumber, machineAssetStructureFilter, machineAssetStructureResultKeys, out machineAssetStructureValues);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -462,7 +462,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // The argument order interleaves each key array with its out-array; keep the pairing
             // intact when editing.
             result = imsapi.mdataGetStationConfiguration(sessionContext, stationNumber, stationConfigFilter, stationConfigCodeResultKeys, out stationConfigCodeResultValues, stationParamResultKeys, out stationParamResultValues, stationLicenseResultKeys, out stationLicenseResultValues);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {
@@ -559,7 +559,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // compile, since all are string arrays, but would request one group's keys for
             // another.
             result = imsapi.mdataGetWorkplanActivities(sessionContext, stationNumber, workplanFilter, workplanDataResultKeys, out workplanDataResultValues, activitiesDataResultKeys, out activitiesDataResultValues, activityParamResultKeys, out activityParamResultValues, deviceDataResultKeys, out deviceDataResultValues);
-            if (0 != result)
+            if (IMSApi.RC_OK != result)
                printErrorText(result);
             else
             {

@@ -77,7 +77,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			result = imsapi.mdcGetLogData(sessionContext, stationNumber, stationNumbers, subjects, detectionPoints, stationLogFilter, stationLogResultKeys, ref stationLogResultValues);
 			// Any nonzero code is treated as a failure and only its text is printed; output arrays
 			// are not shown in that case even if the API filled them.
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -133,7 +133,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				Console.Write(fillWithSpace("stationConditionAcknowledgeValues[" + i + "] (String): ")); stationConditionAcknowledgeValues[i] = getInput();
 			}
 			result = imsapi.mdcAcknowledgeStationConditions(sessionContext, stationNumber, userAcknowledge, dateAcknowledge, txtAcknowledge, selectionType, stationConditionAcknowledgeKeys, stationConditionAcknowledgeValues, ref stationConditionResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -172,7 +172,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				Console.Write(fillWithSpace("manageConditionCodeUploadValues[" + i + "] (String): ")); manageConditionCodeUploadValues[i] = getInput();
 			}
 			result = imsapi.mdcManageConditionCode(sessionContext, stationNumber, manageConditionCodeUploadKeys, manageConditionCodeUploadValues, ref manageConditionCodeResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -251,7 +251,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				Console.Write(fillWithSpace("mdePerformanceResultKeys[" + i + "] (String): ")); mdePerformanceResultKeys[i] = getInput();
 			}
 			result = imsapi.mdcGetKeyPerformanceIndicators(sessionContext, stationNumber, fromDate, toDate, performanceIndicatorResultKeys, ref performanceIndicatorResultValues, mdeAmountResultKeys, ref mdeAmountResultValues, mdePlannedCycleTimeResultKeys, ref mdePlannedCycleTimeResultValues, mdeShiftTimeResultKeys, ref mdeShiftTimeResultValues, mdeConditionTimeResultKeys, ref mdeConditionTimeResultValues, mdePerformanceResultKeys, ref mdePerformanceResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -313,7 +313,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				Console.Write(fillWithSpace("materialBinUploadValues[" + i + "] (String): ")); materialBinUploadValues[i] = getInput();
 			}
 			result = imsapi.mlCreateNewMaterialBin(sessionContext, stationNumber, materialBinUploadKeys, materialBinUploadValues, ref materialBinResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -350,7 +350,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// and an unsupported one would surface through printErrorText.
 			Console.Write(fillWithSpace("transactionType (int): ")); transactionType = System.Int32.Parse(getInput());
 			result = imsapi.mlSetMaterialBinLocation(sessionContext, stationNumber, materialBinNumber, bookDate, binLocation, binLocationBarcode, transactionType);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -382,7 +382,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				Console.Write(fillWithSpace("materialBinDataUploadValues[" + i + "] .value (String): ")); materialBinDataUploadValues[i].value = getInput();
 			}
 			result = imsapi.mlChangeMaterialBinData(sessionContext, stationNumber, materialBinNumber, materialBinDataUploadValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -405,7 +405,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			Console.Write(fillWithSpace("stationNumber (String): ")); stationNumber = getInput();
 			Console.Write(fillWithSpace("partNumber (String): ")); partNumber = getInput();
 			result = imsapi.mlGetNextMaterialBinNumber(sessionContext, stationNumber, partNumber, ref materialBinNumber);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -454,7 +454,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				Console.Write(fillWithSpace("materialBinResultKeys[" + i + "] (String): ")); materialBinResultKeys[i] = getInput();
 			}
 			result = imsapi.mlGetMaterialBinData(sessionContext, stationNumber, materialBinFilters, attributes, materialBinResultKeys, ref materialBinResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -492,7 +492,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				Console.Write(fillWithSpace("storageResultKeys[" + i + "] (String): ")); storageResultKeys[i] = getInput();
 			}
 			result = imsapi.mlGetStorage(sessionContext, stationNumber, storageCellNumber, storageGroupNumber, storageNumber, storageResultKeys, ref storageResultValues);
-			if (result != 0) {
+			if (result != IMSApi.RC_OK) {
 				printErrorText(result);
 			} else {
 				Console.WriteLine();

@@ -117,7 +117,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 	    // Any nonzero code counts as failure and only the error text is printed; values returned
 	    // by ref are not shown in that case.
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -168,7 +168,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // accepts null or an empty array.
 	    result = imsapi.mdcGetMessageType(sessionContext, stationNumberString, messageTypeFilterArray, messageTypeResultKeysString, ref messageTypeResultValuesString);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -210,7 +210,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // This service returns only a result code, so the success branch prints nothing beyond it.
 	    result = imsapi.mdcCreateLog(sessionContext, stationNumberString, startDateLong, endDateLong, subjectString, textString, forLineInt);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -240,7 +240,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // result code.
 	    result = imsapi.mdcGetLog(sessionContext, stationNumberString, fromDateLong, toDateLong, ref logArrayMdcLog);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -291,7 +291,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    string[] conditionCodeResultValuesString = null;
 	    result = imsapi.mdcGetConditionCodes(sessionContext, stationNumberString, conditionCodeFilterArray, conditionCodeResultKeysString, ref conditionCodeResultValuesString);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -361,7 +361,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // with no format check here.
 	    result = imsapi.mdcCreateConditionCode(sessionContext, stationNumberString, conditionClassString, conditionGroupString, conditionCodeString, conditionNameString, conditionDescString, conditionCauseString, conditionTypeString, colorRGBString, stationNumbersString, lineNumbersString);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -398,7 +398,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // The password read without echo is passed on as plain text in this call.
 	    result = imsapi.mdcRegisterUserAtLine(sessionContext, stationNumberString, userIdString, passwordString, registrationTypeInt, bookDateLong);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -443,7 +443,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    string[] mdcGetRegisteredUserValuesString = null;
 	    result = imsapi.mdcGetRegisteredUser(sessionContext, stationNumberString, mdcGetRegisteredUserFilterArray, mdcGetRegisteredUserKeysString, ref mdcGetRegisteredUserValuesString);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -490,7 +490,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // the service; this method sends both arrays as entered.
 	    result = imsapi.mdcUploadDetectionPoint(sessionContext, stationNumberString, detectionPointKeysString, detectionPointValuesString, ref detectionPointResultValuesString);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -538,7 +538,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // successful call.
 	    result = imsapi.mdcUpdateStationCondition(sessionContext, stationNumberString, objectTypeInt, conditionIdLong, stationConditionUpdateKeysArray, ref stationConditionResultValuesString);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {
@@ -591,7 +591,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 	    // and zero length.
 	    result = imsapi.mdcCreateLogData(sessionContext, stationNumberString, subjectString, forLineInt, stationLogKeysString, stationLogValuesString, ref stationLogResultValuesString);
 
-	    if (result != 0) {
+	    if (result != IMSApi.RC_OK) {
 	      printErrorText(result);
 	    }
 	    else {

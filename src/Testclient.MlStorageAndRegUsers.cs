@@ -43,7 +43,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// values are not printed.
 			result = imsapi.mlUploadMaterialBinBooking(sessionContext, stationNumber, materialBinBookingUploadKeys, materialBinBookingUploadValues, out materialBinBookingResultValues);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -108,7 +108,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// earlier prompt means nothing is sent.
 			result = imsapi.mlSplitMaterialBin(sessionContext, stationNumber, materialBinNumber, splitMaterialBinKeys, splitMaterialBinUploadValues, splitMaterialBinResultKeys, out splitMaterialBinResultValues);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -158,7 +158,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
 			result = imsapi.mlGetPurchaseOrderData(sessionContext, stationNumber, purchaseDataFilters, purchaseDataResultKeys, out purchaseDataResultValues, out hasMore);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -220,7 +220,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
 			result = imsapi.mlGetIncomingGoods(sessionContext, stationNumber, incomingGoodsFilters, incomingGoodsHeadResultKeys, incomingGoodsItemResultKeys, out incomingGoodsHeadResultValues, out incomingGoodsItemResultValues, out hasMore);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -271,7 +271,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
 			result = imsapi.mlUpdateStorageCell(sessionContext, stationNumber, storageUpdateKeys, storageUpdateValues, out storageUpdateResultValues);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -315,7 +315,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
 			result = imsapi.mlUpdateStorageGroup(sessionContext, stationNumber, storageGroupUpdateKeys, storageGroupUpdateValues, out storageGroupUpdateResultValues);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -378,7 +378,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
 			result = imsapi.mlUpdateStorage(sessionContext, stationNumber, storageUpdateKeys, storageUpdateValues, storagePartAssignmentUpdateKeys, storagePartAssignmentUpdateValues, out storageUpdateResultValues, out storagePartAssignmentUpdateResultValues);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -463,7 +463,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// entered.
 			result = imsapi.mlGetStorageData(sessionContext, stationNumber, storageDataFilter, storageCellResultKeys, storageGroupResultKeys, storageResultKeys, storagePartAssignmentResultKeys, out storageCellResultValues, out storageGroupResultValues, out storageResultValues, out storagePartAssignmentResultValues);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -517,7 +517,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// The password string is passed to the API as entered, with no trimming or checks.
 			result = imsapi.regRegisterUser(sessionContext, stationNumber, userName, password, client);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -550,7 +550,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 
 			result = imsapi.regUnregisterUser(sessionContext, stationNumber, userName, password, client);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {
@@ -576,7 +576,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// assigned, even if some of them are empty.
 			result = imsapi.regGetRegisteredUser(sessionContext, stationNumber, out userName, out name, out firstname);
 
-			if (result != 0)  {
+			if (result != IMSApi.RC_OK)  {
 				printErrorText(result); 
 			}
 			else {

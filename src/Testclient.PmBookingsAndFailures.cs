@@ -62,7 +62,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // base class has set it up. A return value of 0 counts as success; any other value is
             // handed to printErrorText.
             returnValue = imsapi.pmUploadQuantityAndFailureData(sessionContext, stationNumber, bookingFailureData, failureDataUploadKeys, failureDataUploadValues, out failureDataUploadResultValues);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 // On failure only the error text is printed, and any out values are ignored.
                 printErrorText(returnValue);
@@ -119,7 +119,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // The number of result values returned is decided by the call, not by how many keys
             // were entered. The loop below only follows the length of the array it gets back.
             returnValue = imsapi.pmGetFailureData(sessionContext, stationNumber, failureDataFilters, failureDataResultKeys, out failureDataResultValues);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 printErrorText(returnValue);
             } else
@@ -205,7 +205,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // The arguments are passed in the order the API signature expects, which is also the
             // order of the prompts above.
             returnValue = imsapi.pmGetProductQuantity(sessionContext, stationNumber, processLayer, dateFrom, dateTo, functionMode, productQuantityFilters, filterDataKeys, filterDataValues, productQuantityResultKeys, out productQuantityResultValues);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 printErrorText(returnValue);
             } else
@@ -265,7 +265,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // The out parameter bookingId is filled in by the call. It is printed only in the
             // success branch below.
             returnValue = imsapi.pmUploadBooking(sessionContext, stationNumber, pmUploadBookingData, pmBookingFailureKeys, pmBookingFailureValues, out bookingId);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 printErrorText(returnValue);
             } else
@@ -320,7 +320,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // Nothing is returned besides the status code, so printErrorText is the only feedback
             // when the call fails.
             returnValue = imsapi.pmUpdateBooking(sessionContext, stationNumber, pmUpdateBookingData, pmBookingFailureKeys, pmBookingFailureValues);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 printErrorText(returnValue);
             } else
@@ -378,7 +378,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // Input arrays and out arrays alternate in this call: result keys with their values,
             // then failure keys with their values, then hasMore.
             returnValue = imsapi.pmGetBooking(sessionContext, stationNumber, pmBookingFilters, pmBookingResultKeys, out pmBookingResultValues, pmBookingFailureKeys, out pmBookingFailureValues, out hasMore);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 printErrorText(returnValue);
             } else
@@ -458,7 +458,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // The tally card pairs are passed right after bookingFailureData, matching the order
             // the prompts asked for them.
             returnValue = imsapi.pmUploadQuantityFailureTallyCardAndFailureData(sessionContext, stationNumber, bookingFailureData, failureTallyCardData, failureDataUploadKeys, failureDataUploadValues, out failureDataUploadResultValues);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 printErrorText(returnValue);
             } else
@@ -518,7 +518,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // Each key array is directly followed by the out array it fills: card keys fill
             // failureTallyCardValues, and failure keys fill failureTallyCardFailureValues.
             returnValue = imsapi.pmGetFailureTallyCard(sessionContext, stationNumber, failureTallyCardFilters, failureTallyCardKeys, out failureTallyCardValues, failureTallyCardFailureKeys, out failureTallyCardFailureValues);
-            if (returnValue != 0)
+            if (returnValue != IMSApi.RC_OK)
             {
                 printErrorText(returnValue);
             } else

@@ -85,7 +85,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			result = imsapi.setupAttachPreSetup(sessionContext, stationNumber, presetupHeadFilter, presetupAttachPositionUploadKeys, presetupAttachPositionUploadValues, presetupAttachPositionResultKeys, out presetupAttachPositionResultValues);
 			// A non-zero return is treated as an error code and handed to printErrorText; only 0
 			// counts as success and prints the output.
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -152,7 +152,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				presetupMaterialAlternativeResultKeys[i] = getInput();
 			}
 			result = imsapi.setupGetRequiredMaterialForPreSetup(sessionContext, stationNumber, presetupHeadFilter, presetupMaterialResultKeys, presetupMaterialAlternativeResultKeys, out presetupMaterialResultValues, out presetupMaterialAlternativeResultValues);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -236,7 +236,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				presetupPositionComponentResultKeys[i] = getInput();
 			}
 			result = imsapi.setupCheckPreSetup(sessionContext, stationNumber, presetupHeadFilter, presetupHeadResultKeys, presetupPositionResultKeys, presetupPositionComponentResultKeys, out presetupHeadResultValues, out presetupPositionResultValues, out presetupPositionComponentResultValues);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -296,7 +296,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				setupResultKeys[i] = getInput();
 			}
 			result = imsapi.setupGetSetupDataBySerialNumberRef(sessionContext, stationNumber, serialSetupFilter, setupResultKeys, out setupResultValues);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -343,7 +343,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// before the call.
 			bookDate = System.Int64.Parse(getInput());
 			result = imsapi.shipRemoveSerialNumberFromShippingLot(sessionContext, stationNumber, lotNumber, serialNumber, serialNumberPos, bookDate);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -376,7 +376,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			System.Console.Write(fillWithSpace("serialNumberPos (String): ")); 
 			serialNumberPos = getInput();
 			result = imsapi.shipCheckSerialNumberFromShippingLot(sessionContext, stationNumber, lotNumber, serialNumber, serialNumberPos);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -415,7 +415,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			System.Console.Write(fillWithSpace("bookDate (long): ")); 
 			bookDate = System.Int64.Parse(getInput());
 			result = imsapi.shipAddSerialNumberToShippingLot(sessionContext, stationNumber, lotNumber, serialNumber, serialNumberPos, bookDate);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -441,7 +441,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			System.Console.Write(fillWithSpace("lotNumber (String): ")); 
 			lotNumber = getInput();
 			result = imsapi.shipDeactivateShippingLotAtKap(sessionContext, stationNumber, lotNumber);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -466,7 +466,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			System.Console.Write(fillWithSpace("lotNumber (String): ")); 
 			lotNumber = getInput();
 			result = imsapi.shipActivateShippingLotAtKap(sessionContext, stationNumber, lotNumber);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -504,7 +504,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				serialNumberResultKeys[i] = getInput();
 			}
 			result = imsapi.shipGetSerialNumberDataForShippingLot(sessionContext, stationNumber, lotNumber, serialNumberResultKeys, out serialNumberResultValues);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -542,7 +542,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			System.Console.Write(fillWithSpace("bookDate (long): ")); 
 			bookDate = System.Int64.Parse(getInput());
 			result = imsapi.shipCompleteLot(sessionContext, stationNumber, lotNumber, allowLessQuantity, bookDate);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -588,7 +588,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				shippingLotSendValues[i].value = getInput();
 			}
 			result = imsapi.shipSendLot(sessionContext, stationNumber, lotNumber, bookDate, shippingLotSendValues);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -632,7 +632,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				shippingLotResultKeys[i] = getInput();
 			}
 			result = imsapi.shipReuseCompletedShippingLot(sessionContext, stationNumber, functionMode, lotNumber, shippingLotResultKeys, out shippingLotResultValues);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}
@@ -684,7 +684,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				shippingLotResultKeys[i] = getInput();
 			}
 			result = imsapi.shipGetShippingLotInfo(sessionContext, stationNumber, shippingLotFilters, shippingLotResultKeys, out shippingLotResultValues);
-			if (result != 0)
+			if (result != IMSApi.RC_OK)
 			{
 				printErrorText(result); 
 			}

@@ -120,7 +120,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// Any nonzero code is treated as failure. Only the error text is printed, and the
 			// function returns before any result array is read, since none of them is trusted to
 			// be filled.
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 				return;
@@ -231,7 +231,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			                                 presetupConsumerUploadKeys, presetupConsumerUploadValues,
 			                                 presetupSectionUploadKeys, presetupSectionUploadValues,
 			                                 ref presetupConsumerResultValues, ref presetupSectionResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 				return;
@@ -334,7 +334,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			                                     ref presetupConsumerResultValues, ref presetupSectionResultValues,
 			                                     ref presetupPositionResultValues,
 			                                     ref presetupPositionComponentResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 				return;
@@ -431,7 +431,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			                                 presetupHeadResultKeys, presetupConsumerResultKeys,
 			                                 presetupSectionResultKeys, ref presetupHeadResultValues,
 			                                 ref presetupConsumerResultValues, ref presetupSectionResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 				return;
@@ -527,7 +527,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			                                         presetupPositionComponentUploadValues,
 			                                         ref presetupPositionResultValues,
 			                                         ref presetupPositionComponentResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 				return;

@@ -29,7 +29,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             // A nonzero result means failure; the JSON is printed only on zero, since it may stay
             // empty otherwise.
             i_result = imsapi.clientapiFindStation(sessionContext, l_id, ref s_result_json);
-            if (i_result != 0) printErrorText(i_result);
+            if (i_result != IMSApi.RC_OK) printErrorText(i_result);
             else {
                 Console.WriteLine();
                 Console.WriteLine(fillWithSpace("result value: ") + "<" + i_result + ">");
@@ -46,7 +46,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             // The filter text goes to the server exactly as typed; an empty line is sent as an
             // empty string.
             i_result = imsapi.clientapiGetBooking(sessionContext, s_filtering_json, ref s_result_json);
-            if (i_result != 0) printErrorText(i_result);
+            if (i_result != IMSApi.RC_OK) printErrorText(i_result);
             else {
                 Console.WriteLine();
                 Console.WriteLine(fillWithSpace("result value: ") + "<" + i_result + ">");
@@ -61,7 +61,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             Console.Write(fillWithSpace("filterJson (String): "));
             s_filtering_json = getInput();
             i_result = imsapi.clientapiGetUser(sessionContext, s_filtering_json, ref s_result_json);
-            if (i_result != 0) printErrorText(i_result);
+            if (i_result != IMSApi.RC_OK) printErrorText(i_result);
             else {
                 Console.WriteLine();
                 Console.WriteLine(fillWithSpace("result value: ") + "<" + i_result + ">");

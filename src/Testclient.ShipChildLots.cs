@@ -29,7 +29,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 
 		// Any nonzero return counts as failure, and then no output arrays are printed, even if the
 		// call filled them.
-		if ( result != 0){
+		if ( result != IMSApi.RC_OK){
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
@@ -61,7 +61,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 
 		result = imsapi.shipAddChildLotToParentLot(sessionContext, stationNumber, lotNumberChild, lotNumberParent, bookDate);
 
-		if ( result != 0){
+		if ( result != IMSApi.RC_OK){
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
@@ -99,7 +99,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		// decides what it holds.
 		result = imsapi.shipRemoveChildLots(sessionContext, stationNumber, lotNumberParent, lotNumbersChild, bookDate, out resultArray);
 
-		if ( result != 0){
+		if ( result != IMSApi.RC_OK){
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
@@ -142,7 +142,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 
 		result = imsapi.shipGetChildLotsForParentLot(sessionContext, stationNumber, lotNumberParent, childLotResultKeys, out childLotResultValues);
 
-		if ( result != 0){
+		if ( result != IMSApi.RC_OK){
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
@@ -192,7 +192,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		// the prompts above.
 		result = imsapi.shipMoveChildLots(sessionContext, stationNumber, childLotArray, actualParentLot, newParentLot, bookDate, out resultDataArray);
 
-		if ( result != 0){
+		if ( result != IMSApi.RC_OK){
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
@@ -233,7 +233,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		// serialNumberPos is passed as text exactly as typed; no check or parse is done here.
 		result = imsapi.shipGetLotFromSerialNumber(sessionContext, stationNumber, serialNumber, serialNumberPos, lotResultKeys, out lotResultValues);
 
-		if ( result != 0){
+		if ( result != IMSApi.RC_OK){
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();
@@ -281,7 +281,7 @@ internal partial class Testclient : IMSApiDotNetTestclientBase  {
 		// prompts does not change the call.
 		result = imsapi.shipGetShippingPrefs(sessionContext, stationNumber, objectType, objectNumber, objectDetail, withPackagingRule, shippingPrefsResultKeys, out shippingPrefsResultValues);
 
-		if ( result != 0){
+		if ( result != IMSApi.RC_OK){
 			printErrorText(result);
 		} else {
 			System.Console.WriteLine();

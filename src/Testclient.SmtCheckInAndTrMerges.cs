@@ -127,7 +127,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             // Any non-zero result counts as failure. Only the error text is printed, and none of
             // the out arrays are shown, even if partly filled.
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }
@@ -336,7 +336,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 attribFailUploadValues,
                 out attribFailUploadResults);
 
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }
@@ -420,7 +420,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 mergePartsResultKeys,
                 out mergePartsResultValues);
 
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }
@@ -489,7 +489,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 mergePartsResultKeys,
                 out mergePartsResultValues);
 
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }
@@ -554,7 +554,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 mergePartsResultKeys,
                 out mergePartsResultValues);
 
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }
@@ -618,7 +618,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 serialNumberStateResultKeys,
                 out serialNumberStateResultValues);
 
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }
@@ -678,7 +678,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             // A non-zero result skips printing, so serialNumberStateDataArray is never read on
             // failure.
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }
@@ -739,7 +739,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 serialNumberSlave,
                 level);
 
-            if ( result != 0 ) 
+            if ( result != IMSApi.RC_OK ) 
             {
                 printErrorText( result );
             }

@@ -209,7 +209,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// operator entered. A return value of zero is treated as success and any other value
 			// is handed to printErrorText.
 			retVal = imsapi.smtConsumption(sessionContext, stationNumber, processLayer, lineName, setupName, productName, bomVersion, placementRecipe, assignSerialNumbers, bookSerialNumbers, activateSetup, ref serialNumbers, ref events, ref placements, ignoreContainerProblems, createWorkOrder, activateWorkOrder, workOrderNumber, cycleTime);
-			if (retVal != 0)
+			if (retVal != IMSApi.RC_OK)
 				printErrorText(retVal);
 			else
 			{

@@ -174,7 +174,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             );
             // A non-zero result is treated as an error code and only its text is printed. The
             // by-ref arrays are not shown in that case, even if the service filled them.
-            if (result != 0)
+            if (result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(result);
             }

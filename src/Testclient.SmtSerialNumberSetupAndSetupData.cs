@@ -174,7 +174,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             
             // Any nonzero code counts as failure. Only the error text is printed then, and none of
             // the ref arrays, because their contents are not read on that path.
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
                 return;
@@ -334,7 +334,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                   // printed afterwards.
                   result = imsapi.smtSetupData(sessionContext, stationNumber, functionMode, smtSetupHeaderKeys, smtSetupHeaderValues, ref smtSetupHeaderResultValues, smtSerialNumberKeys, smtSerialNumberValues, ref smtSerialNumberResultValues, smtEventKeys, smtEventValues, ref smtEventResultValues, smtPlacementKeys, smtPlacementValues);
                   
-                  if (result != 0)
+                  if (result != IMSApi.RC_OK)
                   {
                       printErrorText(result);
                       return;
@@ -398,7 +398,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             result = imsapi.smtCheckMaterialBin(sessionContext, stationNumber, materialBinUploadKeys, materialBinUploadValues, ref materialBinResultValues);
             
             // On a nonzero code only the error text is shown and the result array is ignored.
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
                 return;

@@ -48,7 +48,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			err = imsapi.trGetTopFailures(sessionContext, stationNumber, trGetTopFailuresFilter, topFailuresResultKeys, ref topFailuresResultValues);
 			// Any non-zero return is treated as a failure and only its error text is printed;
 			// result arrays are never shown in that case, even if the call filled some of them.
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -108,7 +108,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// The two result arrays come back through separate ref parameters and are printed one
 			// after the other, failure data first, then slip data, each numbered from zero.
 			err = imsapi.trGetCapturedRepairHistoryData(sessionContext, stationNumber, processLayer, repairHistoryFilter, failureDataResultKey, failureSlipDataResultKey, ref failureDataResultValues, ref failureSlipDataResultValues);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -154,7 +154,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				mergedHistoryResultKeys[i] = getInput();
 			}
 			err = imsapi.trGetMergeHistory(sessionContext, stationNumber, mergedHistoryFilters, mergedHistoryResultKeys, ref mergedHistoryResultValues);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -225,7 +225,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// placed between the input arrays, so the argument order must follow the call's own
 			// signature exactly.
 			err = imsapi.trUploadFailuresForMergedParts(sessionContext, stationNumber, uploadMasterSerialNumberKeys, uploadSlaveSerialNumberKeys, uploadSlaveSerialNumberValues, ref uploadSlaveSerialNumberResults, uploadFailuresForSlaveSerialNumberKeys, uploadFailuresForSlaveSerialNumberValues, ref uploadFailuresForSlaveSerialNumberResults);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -271,7 +271,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				poolSerialNumberValues[i] = getInput();
 			}
 			err = imsapi.trChangePoolSerialNumber(sessionContext, stationNumber, serialNumberPoolName, poolSerialNumberKeys, poolSerialNumberValues, ref poolSerialNumberResults);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -320,7 +320,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				splitPanelValues[i] = getInput();
 			}
 			err = imsapi.trSplitPanel(sessionContext, stationNumber, serialNumberRef, serialNumberRefPos, functionMode, splitPanelKeys, splitPanelValues, ref splitPanelResults);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -399,7 +399,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// Two separate result arrays come back, one for the work order result keys and one for
 			// the serial number upload; each is printed in its own loop below.
 			err = imsapi.trAddExternalSerialNumber(sessionContext, stationNumber, serialNumberRef, serialNumberRefPos, serialNumberState, bookDate, cycleTime, workOrderUploadData, workOrderResultKeys, ref workOrderResultValues, serialNumberUploadKeys, serialNumberUploadValues, ref serialNumberResultValues);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -455,7 +455,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 				orderClusterSerialnumberAssignValues[i] = getInput();
 			}
 			err = imsapi.trAssignSerialnumberToOrderCluster(sessionContext, stationNumber, orderClusterSerialnumberHeader, orderClusterSerialnumberAssignKeys, orderClusterSerialnumberAssignValues, ref orderClusterSerialnumberAssignResultValues);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();
@@ -489,7 +489,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// This call returns only a status code, so a successful run prints just the result
 			// value line and no data rows.
 			err = imsapi.trActivateOrderCluster(sessionContext, stationNumber, orderClusterActivateData);
-			if (err != 0) {
+			if (err != IMSApi.RC_OK) {
 				printErrorText(err);
 			} else {
 				System.Console.WriteLine();

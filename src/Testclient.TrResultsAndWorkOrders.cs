@@ -109,7 +109,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
                 ref lastReportDate, ref lotNumber, ref isLocked);
             // A non-zero code means the call failed. The error text is printed and none of the ref
             // outputs are shown, since they may still hold their initial values or partial data.
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -173,7 +173,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             scrapQty = double.Parse(getInput());
 
             result = imsapi.trUploadPmQuantity(sessionContext, stationNumber, processLayer, workOrderNumber, passQty, failQty, scrapQty);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -246,7 +246,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // arrays are always allocated above.
             result = imsapi.trGetProductQuantity(sessionContext, stationNumber, processLayer, functionMode,
                 workorderFilters, filterDataArray, productQuantityResultKeys, ref productQuantityResultValues);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -328,7 +328,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             result = imsapi.trUploadResultDataAndRecipe(sessionContext, stationNumber, processLayer, recipeVersionId,
                 serialNumberRef, serialNumberRefPos, serialNumberState, duplicateSerialNumber, bookDate, cycleTime,
                 recipeVersionMode, resultUploadKeys, resultUploadValues, ref resultValues);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -400,7 +400,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             result = imsapi.trUploadStationResult(sessionContext, stationNumber, partNumber, bomVersion, bomIndex,
                 bomVersionErp, workOrderNumber, bookDate, serialUnitTrace,
                 stationResultUploadKeys, stationResultUploadValues, ref stationResultValues);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -468,7 +468,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             result = imsapi.trAssignSerialNumberMergeAndUploadState(sessionContext, stationNumber, processLayer,
                 serialNumberRef, serialNumberRefPos, serialNumberArray, serialNumberSlave,
                 doUploadState, serialNumberState, multiplePanel);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -531,7 +531,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             result = imsapi.trAssignSerialNumberForProductOrWorkOrder(sessionContext, stationNumber, workOrderNumber,
                 partNumber, bomVersion, serialNumberRef, serialNumberRefPos, processLayer,
                 serialNumberArray, activateWorkOrder);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -570,7 +570,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             flag = int.Parse(getInput());
 
             result = imsapi.trActivateWorkOrder(sessionContext, stationNumber, workOrderNumber, serialNumber, serialNumberPos, processLayer, flag);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }
@@ -605,7 +605,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             model = int.Parse(getInput());
 
             result = imsapi.trTestPaa(sessionContext, stationNumber, serialNumber, processLayer, model, ref resultPaa, ref infoText);
-            if (result != 0)
+            if (result != IMSApi.RC_OK)
             {
                 printErrorText(result);
             }

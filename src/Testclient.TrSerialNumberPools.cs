@@ -42,7 +42,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             // A non-zero return value is treated as an error, and only its text is shown. The out
             // values are not printed on that path, even if the call filled them.
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -112,7 +112,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             iReturnValue = imsapi.trGetWorkOrderForStation(sessionContext, stationNumber, workorderFilter, workorderResultKeys, out workorderResultValues);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -193,7 +193,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             iReturnValue = imsapi.trGetResultDataForSerialNumber(sessionContext, stationNumber, processLayer, serialNumber, serialNumberPos, type, name, allProductEntries, onlyLastEntry, resultDataFilters, resultDataKeys, out resultDataValues);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -268,7 +268,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // wrong parameters.
             iReturnValue = imsapi.trGetSerialNumberForWorkOrderAndWorkstep(sessionContext, stationNumber, processLayer, workOrderNumber, sequenceType, workstepNumber, multiplePanel, state, maxRows, confirmFlag, sortFlag, serialNumberResultKeys, out serialNumberResultValues);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -307,7 +307,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             iReturnValue = imsapi.trRemoveSerialNumberFromSerialNumberPool(sessionContext, stationNumber, serialNumber, serialNumberPos, serialNumberPoolName);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -349,7 +349,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // rather than a key-driven array.
             iReturnValue = imsapi.trAddSerialNumberToSerialNumberPool(sessionContext, stationNumber, serialNumber, serialNumberPos, serialNumberPoolName, out state, out partNumber, out workOrderNumber);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -393,7 +393,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             serialNumberPoolType = System.Int32.Parse(getInput());
             iReturnValue = imsapi.trCreateSerialNumberPool(sessionContext, stationNumber, serialNumberPoolName, serialNumberPoolDesc, changeOrderNumber, infoTxt, serialNumberPoolType);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -422,7 +422,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             iReturnValue = imsapi.trDeleteSerialNumberPool(sessionContext, stationNumber, serialNumberPoolName);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -488,7 +488,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // variable gets which field, and the print block below relies on that mapping.
             iReturnValue = imsapi.trGetSerialNumberPoolInfo(sessionContext, stationNumber, serialNumberPoolName, workOrderInfo, poolInfoResultKeys, out poolInfoResultValues, out changeOrder, out partNumber, out erpBomIndex, out infoTxtChangeOrder, out infoTxtSnrPool, out qtyAssignedSerialNumbers, out qtyIdentifiedSerialNumbers, out qtyCOAssignedSerialNumbers, out snrPoolState, out snrPoolDescription);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -570,7 +570,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             iReturnValue = imsapi.trGetPoolSerialNumber(sessionContext, stationNumber, serialNumberPoolName, serialNumber, serialNumberPos, startPosition, maxRowCount, processingStateFlag, snrStateFlag, poolSerialNumberResultKeys, out poolSerialNumberResultValues, out hasMore, out outSerialNumberPoolName);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -627,7 +627,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             iReturnValue = imsapi.trGetPools(sessionContext, stationNumber, serialNumberPoolName, changeOrder, snrPoolState, serialNumberPoolResultKeys, out serialNumberPoolResultValues);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }
@@ -665,7 +665,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
             iReturnValue = imsapi.trIdentifyPoolSerialNumber(sessionContext, stationNumber, serialNumber, serialNumberPos, serialNumberPoolName);
 
-            if (iReturnValue != 0)
+            if (iReturnValue != IMSApi.RC_OK)
             {
                 printErrorText(iReturnValue);
             }

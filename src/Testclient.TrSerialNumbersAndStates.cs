@@ -39,7 +39,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// A nonzero return means failure. Only the error text is printed then, and
 			// workorderResultValues is not read.
 			ret = imsapi.trChangeWorkOrder(sessionContext, stationNumber, lineFlag, workorderResultKeys, out workorderResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -80,7 +80,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// A nonzero return prints only the error text. The out values are printed only on
 			// success.
 			ret = imsapi.trGetStationSetting(sessionContext, stationNumber, stationSettingResultKeys, out stationSettingResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -124,7 +124,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			// serialNumberPos is passed through as typed, even when it is empty.
 			ret = imsapi.trGetSerialNumberInfo(sessionContext, stationNumber, serialNumber, serialNumberPos, serialNumberResultKeys, out serialNumberResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -175,7 +175,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// Prompts follow the parameter order of the call, so a transcript of the inputs can be
 			// compared with the argument list.
 			ret = imsapi.trGetSerialNumberUploadInfo(sessionContext, stationNumber, processLayer, serialNumber, serialNumberPos, checkProcessStep, uploadInfoResultKeys, out uploadInfoResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -222,7 +222,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// trMergeParts returns only a status code and no out data, so on success the result
 			// value is the only output.
 			ret = imsapi.trMergeParts(sessionContext, stationNumber, processLayer, duplicateSerialNumber, serialNumberMaster, serialNumberMasterPos, serialNumberSlave, serialNumberSlavePos);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -256,7 +256,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 
 			// textInfo may be left empty. It is forwarded as the empty string, not as null.
 			ret = imsapi.trRemoveMergeParts(sessionContext, stationNumber, processLayer, serialNumberSlave, serialNumberSlavePos, textInfo);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -286,7 +286,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// Each returned SerialNumberData is printed with its three fields on separate lines,
 			// all tagged with the same index.
 			ret = imsapi.trGetSerialNumberBySerialNumberRef(sessionContext, stationNumber, serialNumberRef, serialNumberRefPos, out serialNumberArray);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -346,7 +346,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// another array or null. The loop below prints whatever the call left in the variable,
 			// not what the operator typed.
 			ret = imsapi.trSwitchSerialNumber(sessionContext, stationNumber, serialNumberRef, serialNumberRefPos, ref serialNumberArray);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -423,7 +423,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// bookDate comes before cycleTime here, while trUploadFailureAndResultData takes
 			// cycleTime first. The prompts in each method follow its own call's order.
 			ret = imsapi.trUploadState(sessionContext, stationNumber, processLayer, serialNumberRef, serialNumberRefPos, serialNumberState, duplicateSerialNumber, bookDate, cycleTime, serialNumberUploadKeys, serialNumberUploadValues, out serialNumberResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -462,7 +462,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// numberOfRecords is forwarded unchecked, so 0 or a negative number reaches the call
 			// as typed.
 			ret = imsapi.trGetNextSerialNumber(sessionContext, stationNumber, workOrderNumber, partNumber, numberOfRecords, out serialNumberArray);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}
@@ -573,7 +573,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
 			// The three out arrays come back together. Each one is printed by its own loop only
 			// when ret is 0.
 			ret = imsapi.trUploadFailureAndResultData(sessionContext, stationNumber, processLayer, serialNumberRef, serialNumberRefPos, serialNumberState, duplicateSerialNumber, cycleTime, bookDate, measureKeys, measureValues, out measureResultValues, failureKeys, failureValues, out failureResultValues, failureSlipKeys, failureSlipValues, out failureSlipResultValues);
-			if (ret != 0)
+			if (ret != IMSApi.RC_OK)
 			{
 				printErrorText(ret);
 			}

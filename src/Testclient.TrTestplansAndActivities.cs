@@ -44,7 +44,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			result = imsapi.trAddSerialNumberToPool(sessionContext, stationNumber, serialNumberPoolName, serialNumberPoolKeys, serialNumberPoolValues, ref serialNumberPoolResults);
             // Any non-zero result counts as failure and is passed to printErrorText; success
             // prints the code 0 and then the returned values.
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -90,7 +90,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				serialNumberPoolData[i].value = getInput();
 			}
 			result = imsapi.trChangeSerialNumberPool(sessionContext, stationNumber, serialNumberPoolName, serialNumberPoolData);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -195,7 +195,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// back through ref; each value array starts as null, so a failed or empty reply leaves
 			// nothing to print.
 			result = imsapi.trGetTestplanData(sessionContext, stationNumber, serialNumber, serialNumberPos, processLayer, workorderNumber, testplanFilters, varParamResultKeys, ref varParamResultValues, varFailCodeResultKeys, ref varFailCodeResultValues, attribParamResultKeys, ref attribParamResultValues, attribParamValueResultKeys, ref attribParamValueResultValues, attribFailCodeResultKeys, ref attribFailCodeResultValues);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -272,7 +272,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 			// The production step values come back in productionStepResultValues; the service is
 			// sent productionStepResultKeys as entered.
 			result = imsapi.trGetNextProductionStep(sessionContext, stationNumber, serialNumber, serialNumberPos, functionMode, stateCheck, confirmFlag, productionStepResultKeys, ref productionStepResultValues);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -327,7 +327,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				simulateMergeResultKeys[i] = getInput();
 			}
 			result = imsapi.trSimulateMerge(sessionContext, stationNumber, serialNumberMaster, serialNumberMasterPos, workorderNumberMaster, serialNumberSlave, serialNumberSlavePos, workorderNumberSlave, simulateMergeResultKeys, ref simulateMergeResultValues);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -403,7 +403,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				stationResultKeys[i] = getInput();
 			}
 			result = imsapi.trGetStationResult(sessionContext, stationNumber, workorderNumber, partNumber, bomVersion, bomIndex, bomVersionErp, fromDate, toDate, measurementNames, functionMode, stationResultKeys, ref stationResultValues);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -449,7 +449,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				checkUserSkillFilter[i].value = getInput();
 			}
 			result = imsapi.trCheckUserSkill(sessionContext, stationNumber, processLayer, userId, checkUserSkillFilter);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -521,7 +521,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				activityDataValues[i] = getInput();
 			}
 			result = imsapi.trUploadActivity(sessionContext, stationNumber, processLayer, serialNumberRef, serialNumberRefPos, serialNumberState, duplicateSerialNumber, bookDate, cycleTime, activityDataKeys, activityDataValues, ref activityDataResults);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();
@@ -578,7 +578,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
 				activityDataResultKeys[i] = getInput();
 			}
 			result = imsapi.trGetSerialNumberActivityUploadInfo(sessionContext, stationNumber, serialNumberRef, serialNumberRefPos, activityFilter, activityDataResultKeys, ref activityDataResultValues);
-            if (result != 0) {
+            if (result != IMSApi.RC_OK) {
                 printErrorText(result);
             } else {
                 System.Console.WriteLine();

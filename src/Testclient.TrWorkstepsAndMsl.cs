@@ -41,7 +41,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                            ref stationMultiSettingsResultValues);
             // A nonzero return code prints only the error text. On that path no result values are
             // printed, even if the call filled some.
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -87,7 +87,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
             resultValue = imsapi.trActivateWorkstep(sessionContext,
                                                     stationNumber,
                                                     activateWorkstepKeys);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -147,7 +147,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                        serialNumberPassingValues,
                                                        serialNumberPassingResultKeys,
                                                        ref serialNumberPassingResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -199,7 +199,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                    checkUserSkillsFilter,
                                                    checkUserSkillsResultKeys,
                                                    ref checkUserSkillsResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -264,7 +264,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                    mslObjectKeys,
                                                    mslObjectValues,
                                                    ref mslResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -325,7 +325,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                  mslObjectKeys,
                                                  mslObjectValues,
                                                  ref mslResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -381,7 +381,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                           mslObjectKeys,
                                                           mslObjectValues,
                                                           ref mslResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -438,7 +438,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                          mslObjectKeys,
                                                          mslObjectValues,
                                                          ref mslResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -494,7 +494,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                   mslInfoFilters,
                                                   mslInfoResultKeys,
                                                   ref mslInfoResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();
@@ -558,7 +558,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet {
                                                                  ref mslWorstCaseMinDryTimeResultValues,
                                                                  mslMinDryTimeResultKeys,
                                                                  ref mslMinDryTimeResultValues);
-            if (resultValue != 0) {
+            if (resultValue != IMSApi.RC_OK) {
                 printErrorText(resultValue);
             } else {
                 Console.WriteLine();

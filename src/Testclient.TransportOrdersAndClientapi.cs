@@ -75,7 +75,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             
             // Any nonzero code counts as failure, and the method returns before printing anything
             // else. Ref arrays the call may have partly filled are never shown in that case.
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -199,7 +199,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // allocated from its entered size.
             _result = imsapi.crpCreateTransportOrder(sessionContext, _stationNumber, _transportOrderUploadKeyValues, _productionOrderUploadKeys, _productionOrderUploadValues, _pickingItemUploadKeys, _pickingItemUploadValues, _commissionItemUploadKeys, _commissionItemUploadValues);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -303,7 +303,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // parameters without a compile error, because they are all string[].
             _result = imsapi.crpChangeTransportOrder(sessionContext, _stationNumber, _transportOrderUploadKeyValues, _productionOrderUploadKeys, _productionOrderUploadValues, ref _productionOrderUploadResult, _pickingItemUploadKeys, _pickingItemUploadValues, ref _pickingItemUploadResult, _commissionItemUploadKeys, _commissionItemUploadValues, ref _commissionItemUploadResult);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -401,7 +401,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             // values. Swapping two sections would still compile, because all the types match.
             _result = imsapi.crpGetTransportOrder(sessionContext, _stationNumber, _transportOrderFilterKeyValues, _transportOrderResultKeys, ref _transportOrderResultValues, _productionOrderResultKeys, ref _productionOrderResultValues, _pickingItemResultKeys, ref _pickingItemResultValues, _commissionItemResultKeys, ref _commissionItemResultValues);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -448,7 +448,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _filterJson = getInput();
             _result = imsapi.clientapiGetSite(sessionContext, _filterJson, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -469,7 +469,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _filterJson = getInput();
             _result = imsapi.clientapiGetSiteHistory(sessionContext, _filterJson, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -495,7 +495,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _id = long.Parse(getInput());
             _result = imsapi.clientapiFindSite(sessionContext, _id, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -519,7 +519,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _site = getInput();
             _result = imsapi.clientapiCreateSite(sessionContext, _site, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -546,7 +546,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _changeComment = getInput();
             _result = imsapi.clientapiUpdateSite(sessionContext, _site, _changeComment, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -566,7 +566,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _filterJson = getInput();
             _result = imsapi.clientapiGetCell(sessionContext, _filterJson, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -586,7 +586,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _id = long.Parse(getInput());
             _result = imsapi.clientapiFindCell(sessionContext, _id, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -610,7 +610,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _cellId = long.Parse(getInput());
             _result = imsapi.clientapiGetMachineGroup(sessionContext, _cellId, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -634,7 +634,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _id = long.Parse(getInput());
             _result = imsapi.clientapiFindMachineGroup(sessionContext, _id, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;
@@ -658,7 +658,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet
             _filterJson = getInput();
             _result = imsapi.clientapiGetStation(sessionContext, _filterJson, ref _resultJson);
             
-            if (_result != 0)
+            if (_result != com.daltenor.mes.imsapi.domain.container.IMSApi.RC_OK)
             {
                 printErrorText(_result);
                 return;

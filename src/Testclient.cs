@@ -127,7 +127,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 			Console.WriteLine();
 			// When the lookup itself fails, a fixed message is printed instead of the library
 			// text, and the original result code is still shown.
-			if(errorTextResult != 0){
+			if(errorTextResult != IMSApi.RC_OK){
 				errorText = "Unable to get errortext.";
 			}
 			Console.WriteLine(fillWithSpace("result value: ") + "<" + resultValue + ">");
@@ -137,7 +137,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 		public static void test_imsapiGetLibraryVersion(){
 			string version = null;
 			int result = imsapi.imsapiGetLibraryVersion(out version);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -148,7 +148,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 		public static void test_imsapiInit(){
 			// A result of 0 means success. Every other value is reported through printErrorText.
 			int result = imsapi.imsapiInit();
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -158,7 +158,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 		}
 		public static void test_imsapiShutdown(){
 			int result = imsapi.imsapiShutdown();
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -190,7 +190,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 			Console.Write(fillWithSpace("sessValData.systemIdentifier (String): "));
 			sessionValidation.systemIdentifier = getInput();
 			int result = imsapi.regLogin(sessionValidation, out sessionContextNew);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 				// On failure, the active session and allSessions are left unchanged.
 				return;
@@ -210,7 +210,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 		/// </summary>
 		public static void test_regLogout(){
 			int result = imsapi.regLogout(sessionContext);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 				return;
 			} else {
@@ -267,7 +267,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 				adviceFilters[i].value = getInput();
 			}
 			result = imsapi.adviceGetAdvice(sessionContext, stationNumber, ignoreStationNumber, checkStationGroup, checkPartGroup, adviceFilters, out adviceArray);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 				return;
 			}
@@ -310,7 +310,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 				adviceEditTextArray[i] = getInput();
 			}
 			result = imsapi.adviceConfirmAdvice(sessionContext, stationNumber, userName, password, adviceId, confirmationStatus, adviceEditTextArray);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -335,7 +335,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 			Console.Write(fillWithSpace("uniquenessType (String): "));
 			uniquenessType = getInput();
 			result = imsapi.attribCreateAttribute(sessionContext, stationNumber, objectType, attributeCode, attributeDesc, uniquenessType);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -384,7 +384,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 				attributeUploadValuesArray[i] = getInput();
 			}
 			result = imsapi.attribCheckAttributeValues(sessionContext, stationNumber, objectType, objectNumber, objectDetail, bookDate, allowOverWrite, attributeUploadKeysArray, attributeUploadValuesArray, out attributeResultValuesArray);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -435,7 +435,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 				attributeUploadValuesArray[i] = getInput();
 			}
 			result = imsapi.attribAppendAttributeValues(sessionContext, stationNumber, objectType, objectNumber, objectDetail, bookDate, allowOverWrite, attributeUploadKeysArray, attributeUploadValuesArray, out attributeResultValuesArray);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -466,7 +466,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 			Console.Write(fillWithSpace("attributeValueKey (String): "));
 			attributeValueKey = getInput();
 			result = imsapi.attribRemoveAttributeValue(sessionContext, stationNumber, objectType, objectNumber, objectDetail, attributeCode, attributeValueKey);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
@@ -510,7 +510,7 @@ namespace com.daltenor.mes.imsapi.client.dotnet{
 				attributeResultKeysArray[i] = getInput();
 			}
 			result = imsapi.attribGetAttributeValues(sessionContext, stationNumber, objectType, objectNumber, objectDetail, attributeCodeArray, allMergeLevel, attributeResultKeysArray, out attributeResultValuesArray);
-			if(result != 0){
+			if(result != IMSApi.RC_OK){
 				printErrorText(result);
 			} else {
 				Console.WriteLine();
