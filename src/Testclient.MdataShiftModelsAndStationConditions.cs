@@ -3,8 +3,6 @@ using com.daltenor.mes.imsapi.domain.wrapper;
 using com.daltenor.mes.imsapi.domain.container;
 using com.daltenor.mes.imsapi.domain.service;
 
-#pragma warning disable 168
-
 namespace com.daltenor.mes.imsapi.client.dotnet 
 {
 	partial class Testclient : IMSApiDotNetTestclientBase 
